@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds the program, the stand-ins and the tests, then runs the tests under Mono.
+# Usage: bash test.sh   (needs a display: run it under `xvfb-run -a` where there is none)
+set -euo pipefail
+cd "$(dirname "$0")"
+source ./monoenv.sh
+dotnet build -nologo -v q tests/EleInvoicePrint.Tests/EleInvoicePrint.Tests.csproj -c Debug
+out=tests/EleInvoicePrint.Tests/bin/Debug/net48
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+set +e
+mono "$runner" "$out/EleInvoicePrint.Tests.dll" -noshadow -parallel none -xml "$out/results.xml" | tee "$out/results.txt"
+rc=${PIPESTATUS[0]}
+set -e
+python3 - "$out/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find('assembly')
+print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
+PY
+exit $rc
