@@ -1,8 +1,6 @@
 using EleInvoicePrint;
 using EleInvoMgmtProfession;
 using MyCtrls;
-using MyExtensions;
-using MyHelper;
 using System;
 using System.ComponentModel;
 using System.Drawing;

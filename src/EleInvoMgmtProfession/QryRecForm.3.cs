@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using SQLiteUtil;
 using Com.Vars;
 using Utility;
-using FybUtility;
 using ElneTo.DatabaseHelp;
 using System.Threading;
 using System.Data.SQLite;
 using Newtonsoft.Json;
-using PdfOfInvoicesDemo;
-using SoureSever;
 using RestSharp;
 using ControlExs.ControlExs;
 

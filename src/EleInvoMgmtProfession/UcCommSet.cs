@@ -8,14 +8,9 @@
  */
 using System;
 using System.Windows.Forms;
-using Com.Helpers;
-using Com.Log;
 using Com.Vars;
-using DataGridViewAutoFilter;
 using Spire.Pdf;
 using Com.XmlOp;
-using EleInvoMgmtProfession.Controls;
-using Com.Encrypt;
 using MyCtrls;
 
 namespace EleInvoMgmtProfession

@@ -3,14 +3,9 @@
  * click handler is attached.
  */
 using System.Windows.Forms;
-using Com.Helpers;
-using Com.Log;
 using Com.Vars;
-using DataGridViewAutoFilter;
 using Spire.Pdf;
 using Com.XmlOp;
-using EleInvoMgmtProfession.Controls;
-using Com.Encrypt;
 using MyCtrls;
 
 namespace EleInvoMgmtProfession

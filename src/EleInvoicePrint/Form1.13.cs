@@ -6,7 +6,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 using System.Security.Cryptography;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
 using System.Drawing.Imaging;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
@@ -15,15 +14,11 @@ using NPOI.HSSF.Util;
 using System.Linq;
 using System.Drawing.Printing;
 using System.Security;
-using OfficeOpenXml;
-using ComAxFpxViewLib;
 using System.Management.Instrumentation;
 using NPOI.HPSF;
 using System.Web.Services.Description;
 using System.Data.SQLite;
-using ExcelDataReader;
 using Newtonsoft.Json.Linq;
-using Electronic_Tools;
 using NPOI.OpenXmlFormats.Dml.Diagram;
 
 namespace EleInvoicePrint

@@ -1,4 +1,3 @@
-using EleInvoicePrint.Utility;
 using HtmlAgilityPack;
 using Spire.Pdf;
 using SuperWebSocket;
@@ -8,33 +7,22 @@ using System.Data;
 using System.IO;
 using System.Web;
 using System.Windows.Forms;
-using Spire.Pdf.Exporting.XPS;
 using System.Linq;
-using EleInvoicePrint.Controls;
-using EleInvoicePrint.Utility.Serivce;
 using ICSharpCode.SharpZipLib.Zip;
 using ElneTo.DatabaseHelp;
 using Newtonsoft.Json;
-using EleInvoicePrint.Properties;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
-using ICSharpCode.SharpZipLib.Checksums;
-using SuperWebSocket.Config;
 using SuperSocket.SocketBase;
 using System.Management;
 using FormExHelper;
 using MessageBoxExHelper;
 using SQLiteUtil;
 using General.Utility;
-using static EleInvoicePrint.Controls.UsercontrolExHelper;
-using static EleInvoicePrint.Utility.UtilityHeper;
-using static EleInvoicePrint.Utility.CommWithServ;
-using static EleInvoicePrint.Utility.ExcelHelper;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using SuperSocket.SocketBase.Command;
-using SuperSocket.SocketBase.Config;
+using Utility;
 
 
 namespace EleInvoicePrint

@@ -18,15 +18,12 @@ using AccessHelper;
 using ComputerMsg;
 using DemoQrCode;
 using FormExHelper;
-using FormSize;
 using General.Utility;
 using ICSharpCode.SharpZipLib.Zip;
-using ImageControl;
 using MessageBoxExHelper;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using NormalProc;
-using NormalProc.NormalProc2;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -36,9 +33,6 @@ using Spire.Pdf;
 using SQLiteUtil;
 using System.Data.SqlClient;
 using System.Collections.Concurrent;
-using VirusScanHelper;
-using Count;
-using SellerTaxinfo;
 using RestSharp.Serialization.Json;
 using CefSharp;
 using CefSharp.WinForms;
@@ -50,7 +44,6 @@ using DataFormats = System.Windows.Forms.DataFormats;
 using DragEventArgs = System.Windows.Forms.DragEventArgs;
 using Label = System.Windows.Forms.Label;
 using Message = NormalProc.Message;
-using EleBillGoodsCollProc;
 
 
 

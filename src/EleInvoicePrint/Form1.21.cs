@@ -10,23 +10,17 @@ using System.Threading;
 using System.Data.SQLite;
 using Spire.Pdf;
 using System.Security.Cryptography;
-using InvoCheckHelper;
 using ICSharpCode.SharpZipLib.Zip;
 using MessageBoxExHelper;
 using ZXing;
-using AdoDbHelper;
 using RestSharp;
-using InvoKeyHelper;
 using Newtonsoft.Json.Linq;
-using RealTimeInpHelper;
 using Newtonsoft.Json;
 using CefSharp;
 using System.Net.Sockets;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
-using sEmailHelper;
-using Cfg;
 using FormExHelper;
 
 namespace EleInvoicePrint

@@ -12,27 +12,13 @@ using System.Text;
 using System.Windows.Forms;
 using MyCtrls;
 using ICSharpCode.SharpZipLib.Zip;
-using FastReport;
 using System.Windows.Threading;
-using FastReport.Table;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using EleInvoicePrint.SelectForm;
-using EleInvoicePrint.BLL;
-using EleInvoicePrint.Model;
-using EleInvoicePrint.W32ABT;
 using FormExHelper;
 using ZXing;
-using ZXing.Internal;
 using ZXing.Common;
 using System.Security.Cryptography.X509Certificates;
-using EleInvoicePrint.Web;
-using EleInvoicePrint.W32;
-using FastReport.Gauge.Linear;
-using EleInvoicePrint.Model.Eles;
-using PdfToImgHelper.Tool;
-using FastReport.Utils;
-using EleInvoicePrint.Helpers.Pdf;
 
 
 namespace EleInvoicePrint

@@ -20,9 +20,6 @@ using NPOI.SS.UserModel;
 using System.ComponentModel;
 using NPOI.SS.Util;
 using ICSharpCode.SharpZipLib.Zip;
-using PaperCod;
-using PaperCod.Common;
-using PaperCod.BarCodec.MicroPDF417;
 using System.Management;
 
 

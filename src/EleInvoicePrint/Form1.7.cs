@@ -12,7 +12,6 @@ using System.Data.SQLite;
 using System.Drawing.Imaging;
 using Newtonsoft.Json.Linq;
 using FormExHelper;                         //自定义消息框在前台显示
-using zxing;                //支持二维码
 using CefSharp.WinForms;
 using System.Web;
 using System.Web.Configuration;

@@ -18,7 +18,6 @@ using NPOI.XSSF.UserModel;
 using Utility;
 using SQLiteUtil;
 using ElneTo.DatabaseHelp;
-using ElneTo.UtilityHelp;
 using HtmlAgilityPack;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;

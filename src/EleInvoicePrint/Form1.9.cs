@@ -19,7 +19,6 @@ using System.Linq;
 using HtmlAgilityPack;
 using System.Threading;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;

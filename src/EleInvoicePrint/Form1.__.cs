@@ -10,12 +10,6 @@ using System.Security.Cryptography;
 using TabControlExHelper;
 using System.Data.SqlClient;
 using System.Web;
-using dmFunciontHelper;
-using excelTableHelper;
-using MSScriptControlHelper;
-using IniFileHelper;
-using pdfHelper;
-using EleInvoUploadHelper;
 
 namespace EleInvoicePrint
 {

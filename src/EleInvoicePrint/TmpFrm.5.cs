@@ -10,16 +10,12 @@ using System.Text;
 using System.Windows.Forms;
 using FormExHelper;
 using System.Net.Sockets;
-using SocketHelper;
-using DBHelper;
-using LocalSocketHelper;
 using HtmlAgilityPack;
 using CefSharp;
 using CefSharp.WinForms;
 using System.Security.Permissions;
 using Newtonsoft.Json;
 using System.Data.SQLite;
-using OfflineInvoiceReader;
 
 namespace EleInvoicePrint
 {

@@ -22,7 +22,6 @@ using ICSharpCode.SharpZipLib.Core;
 using HtmlAgilityPack;
 
 using Spire.Pdf;
-using Spire.Pdf.Texts;
 
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;

@@ -12,11 +12,8 @@ using System.Threading;
 using System.Windows.Forms;
 using HwndOpHelper;
 using Loading;
-using NomalEleInvoiceManage.Utility;
 using ElneTo.DatabaseHelp;
 using System.Data.SqlClient;
-using static NomalEleInvoiceManage.Com.Vars.GlobalVars;
-using static NomalEleInvoiceManage.Utility.UtilityHeper;
 
 namespace NomalEleInvoiceManage
 {
