@@ -284,7 +284,7 @@ namespace SQLiteUtil
                 string sql = "CREATE TABLE " + dt + "(" + tab + ")";
                 try
                 {
-                    result = ExcuteNonSQL(sql, DbFileFullName);
+                    ExcuteNonSQL(sql, DbFileFullName);
                 }
                 catch (Exception err)
                 {
@@ -293,6 +293,30 @@ namespace SQLiteUtil
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// 执行数据库文件旁的同名建表脚本（如 db\SoftCfg.sql，随软件发布），补建缺少的数据表及内置数据
+        /// </summary>
+        /// <param name="DbFileFullName">数据库文件全名</param>
+        public static bool ExcuteDbScript(string DbFileFullName)
+        {
+            string SqlFileFullName = Path.ChangeExtension(DbFileFullName, ".sql");
+            if (!File.Exists(SqlFileFullName))
+            {
+                UtilityHeper.WrErrLog("建表脚本“" + SqlFileFullName + "”不存在！");
+                return false;
+            }
+            try
+            {
+                ExcuteNonSQL(File.ReadAllText(SqlFileFullName), DbFileFullName);
+            }
+            catch (Exception err)
+            {
+                UtilityHeper.WrErrLog("建表脚本执行出错：" + err.Message);
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
