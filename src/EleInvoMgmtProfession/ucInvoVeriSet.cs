@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Utility;
 using Com.Vars;
+using Com.XmlOp;
 namespace EleInvoMgmtProfession
 {
     public partial class UcInvoVeriSet : UserControl

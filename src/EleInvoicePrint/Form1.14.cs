@@ -9,6 +9,7 @@ using EleInvoMgmtProfession;
 using General;
 
 using ExcelHelper;
+using Com.XmlOp;
 
 namespace EleInvoicePrint
 {

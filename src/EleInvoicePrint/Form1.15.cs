@@ -14,6 +14,7 @@ using EleInvoMgmtProfession;
 using NomalEleInvoiceManage;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
+using Com.XmlOp;
 
 namespace EleInvoicePrint
 {

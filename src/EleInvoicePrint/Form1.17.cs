@@ -23,6 +23,7 @@ using SuperSocket.SocketBase;
 using ICSharpCode.SharpZipLib.Zip;
 using HtmlAgilityPack;
 using System.Web;
+using Com.XmlOp;
 namespace EleInvoicePrint
 {
     public partial class Form1 : FormExHelper.FormEx

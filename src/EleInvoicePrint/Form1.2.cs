@@ -37,6 +37,7 @@ using RestSharp.Serialization.Json;
 using CefSharp;
 using CefSharp.WinForms;
 using HtmlAgilityPack;
+using Com.XmlOp;
 using Application = System.Windows.Forms.Application;
 using CheckBox = System.Windows.Forms.CheckBox;
 using Clipboard = System.Windows.Forms.Clipboard;

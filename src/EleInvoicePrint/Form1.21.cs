@@ -22,6 +22,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using FormExHelper;
+using Com.XmlOp;
 
 namespace EleInvoicePrint
 {

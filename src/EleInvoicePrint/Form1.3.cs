@@ -6,7 +6,7 @@ using MyCtrls;
 using NomalEleInvoiceManage;
 using SoftKeyYT88Helper;
 using ElneTo.DatabaseHelp;
-using SystemConfigHelper;
+using SystemConfigHelper = Com.XmlOp;
 
 namespace EleInvoicePrint
 {

@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using WsServQrCodeHelper;
+using Com.XmlOp;
 
 namespace EleInvoicePrint
 {

@@ -373,11 +373,11 @@ namespace EleInvoicePrint
                             {
                                 if (BillType == CurInputBillTypeEnum.INPUT_INVO)
                                 {
-                                    fConnFileServState = SolveVex.OpLanShareFileHelper.ChkConnState(MainFormOpParaClass.InvoFileSavePath.Trim(), MainFormOpParaClass.SharePathLoginUn.Trim(), MainFormOpParaClass.SharePathLoginPsw.Trim());
+                                    fConnFileServState = PrivonorUtility.OpLanShareFileHelper.ChkConnState(MainFormOpParaClass.InvoFileSavePath.Trim(), MainFormOpParaClass.SharePathLoginUn.Trim(), MainFormOpParaClass.SharePathLoginPsw.Trim());
                                 }
                                 else
                                 {
-                                    fConnFileServState = SolveVex.OpLanShareFileHelper.ChkConnState(MainFormOpParaClass.EleBillFileSavePath.Trim(), MainFormOpParaClass.SharePathLoginUn.Trim(), MainFormOpParaClass.SharePathLoginPsw.Trim());
+                                    fConnFileServState = PrivonorUtility.OpLanShareFileHelper.ChkConnState(MainFormOpParaClass.EleBillFileSavePath.Trim(), MainFormOpParaClass.SharePathLoginUn.Trim(), MainFormOpParaClass.SharePathLoginPsw.Trim());
                                 }
                             }
                             catch (Exception ex)

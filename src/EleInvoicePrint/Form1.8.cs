@@ -24,6 +24,7 @@ using ICSharpCode.SharpZipLib.Core;
 using ZXing.Common;
 using ZXing.QrCode;
 using EleInvoMgmtProfession;
+using Com.XmlOp;
 namespace EleInvoicePrint
 {
     public partial class Form1 : FormExHelper.FormEx
