@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.WebSockets;
@@ -7,12 +10,99 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml;
+using ElneTo.DatabaseHelp;
+using SQLiteUtil;
 using Xunit;
 
 namespace EleInvoicePrint.Tests
 {
     public class StubsTests
     {
+        #region SQLite (System.Data.SQLite stand-in over Mono.Data.Sqlite + SQLCipher)
+
+        // SQLiteHelper fixes its folder from the current directory when first used: point it at a
+        // fresh folder when it is this class that uses it first, and give each test its own file.
+        private static string NewDbFile(string name)
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = TestUtil.NewDir();
+            string dbDir = Path.GetDirectoryName(SQLiteHelper.RecDbFullName.Replace('\\', Path.DirectorySeparatorChar));
+            Environment.CurrentDirectory = cwd;
+            Directory.CreateDirectory(dbDir);
+            string file = Path.Combine(dbDir, name + "_" + Guid.NewGuid().ToString("N") + ".db");
+            return file;
+        }
+
+        private static Dictionary<string, string> InvoCols()
+        {
+            return new Dictionary<string, string> { { "fpdm", "varchar(20)" }, { "fphm", "varchar(20)" } };
+        }
+
+        private static MsSlqMultItems Item(string name, string val)
+        {
+            return new MsSlqMultItems { name = name, val = val };
+        }
+
+        [Fact]
+        public void SQLiteHelperKeepsAnEncryptedDatabaseAndBacksItUpAndRestoresIt()
+        {
+            string db = NewDbFile("rec");
+            SQLiteHelper.CreateDataTable(db, "record", InvoCols());
+            Assert.True(SQLiteHelper.IsTableExist(db, "record"));
+            Assert.True(SQLiteHelper.InsertNewVals(db, "record", Item("fpdm", "044001900111"), Item("fphm", "12345678")));
+            Assert.Equal("12345678", SQLiteHelper.AccurateGetTabOneRecord(db, "fphm", "record", "fpdm", "044001900111"));
+
+            byte[] raw = File.ReadAllBytes(db);
+            Assert.NotEqual("SQLite format 3", Encoding.ASCII.GetString(raw, 0, 15));
+            Assert.DoesNotContain("044001900111", Encoding.ASCII.GetString(raw));
+
+            string bakDir = TestUtil.NewDir();
+            Assert.True(SQLiteHelper.DbBackup(Path.GetFileName(db), ".rec", bakDir));
+            string bak = Directory.GetFiles(bakDir).Single();
+
+            Assert.True(SQLiteHelper.DelTabAllRec(db, "record"));
+            Assert.Equal(0, SQLiteHelper.GetDataTable("SELECT * FROM record", db).Rows.Count);
+            Assert.True(SQLiteHelper.DbRecovery(db, "record", bak));
+            DataTable dt = SQLiteHelper.GetDataTable("SELECT fpdm, fphm FROM record", db);
+            Assert.Equal("044001900111", dt.Rows.Cast<DataRow>().Single()["fpdm"]);
+        }
+
+        [Fact]
+        public void DbRecoveryRefusesABackupWithoutTheTableAndKeepsTheDatabase()
+        {
+            string db = NewDbFile("cfg");
+            SQLiteHelper.CreateDataTable(db, "userMsg", new Dictionary<string, string> { { "id", "varchar(10)" } });
+            Assert.True(SQLiteHelper.InsertNewVals(db, "userMsg", Item("id", "001")));
+            string other = NewDbFile("other");
+            SQLiteHelper.CreateDataTable(other, "record", InvoCols());
+
+            Assert.False(SQLiteHelper.DbRecovery(db, "userMsg", other));
+            Assert.False(SQLiteHelper.DbRecovery(db, "userMsg", Path.Combine(TestUtil.NewDir(), "none.db")));
+            Assert.True(SQLiteHelper.MatchItemValue(db, "userMsg", "id", "001"));
+        }
+
+        [Fact]
+        public void BulkImportAndNewFieldsGoIntoTheEncryptedDatabase()
+        {
+            string db = NewDbFile("bulk");
+            SQLiteHelper.CreateDataTable(db, "record", InvoCols());
+            DataTable rows = new DataTable();
+            rows.Columns.Add("fpdm");
+            rows.Columns.Add("fphm");
+            rows.Rows.Add("1", "a'b");
+            rows.Rows.Add("2", "c");
+            SQLiteHelper.InsertDataBulkWay(db, "record", rows);
+            Assert.Equal(2, SQLiteHelper.GetCntByExecuteNonQry("SELECT COUNT(*) FROM record", db));
+            Assert.Equal("a’b", SQLiteHelper.AccurateGetTabOneRecord(db, "fphm", "record", "fpdm", "1"));
+
+            Assert.False(SQLiteHelper.JudgeFieldExist(db, "record", "fpbclj"));
+            Assert.True(SQLiteHelper.AddNewFields2DbTab(db, "RecDat", "record", new Dictionary<string, string> { { "fpbclj", "200" } }));
+            Assert.True(SQLiteHelper.AddNewFields2DbTab(db, "RecDat", "record", new Dictionary<string, string> { { "fpbclj", "200" } }));
+            Assert.True(SQLiteHelper.JudgeFieldExist(db, "record", "fpbclj"));
+        }
+
+        #endregion
+
         #region WebSocket (SuperWebSocket stand-in) and the vendor site stand-in (FySite)
 
         private static int FreePort()
