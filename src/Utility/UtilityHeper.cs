@@ -330,16 +330,12 @@ namespace Utility
         }
 
         /// <summary>
-        /// 获取本机的公网IP（由公网IP查询服务返回）
+        /// 获取本机对外使用的IP（本机在用的第一个IPv4地址）
         /// </summary>
         public static string GetCurPcPublicIp()
         {
-            using (WebClientExHelper.WebClientEx wc = new WebClientExHelper.WebClientEx(3000))
-            {
-                string ip = wc.DownloadString("https://api.ipify.org").Trim();
-                IPAddress addr;
-                return IPAddress.TryParse(ip, out addr) ? addr.ToString() : string.Empty;
-            }
+            System.Collections.Generic.List<string> ipList = ComputerMsg.GetHardwareMsg.getCurInuseIpv4List();
+            return ipList.Count > 0 ? ipList[0] : string.Empty;
         }
         #endregion
 
