@@ -39,7 +39,7 @@ using System.Net.Mail;
 
 namespace EleInvoicePrint
 {
-    public partial class TmpFrm : FormExHelper.FormEx
+    public partial class Form1 : FormExHelper.FormEx
     {
         /// <summary>
         /// Every control field used here must already be constructed, or the first assignment
@@ -47,7 +47,33 @@ namespace EleInvoicePrint
         /// </summary>
         private void InitializeComponentPart2()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TmpFrm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            this.linkLabel2.Location = new System.Drawing.Point(270, 193);
+            this.linkLabel2.Name = "linkLabel2";
+            this.linkLabel2.Size = new System.Drawing.Size(75, 20);
+            this.linkLabel2.TabIndex = 104;
+            this.linkLabel2.TabStop = true;
+            this.linkLabel2.Text = "忘记密码?";
+            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            // 
+            // label56
+            // 
+            this.label56.AutoSize = true;
+            this.label56.Location = new System.Drawing.Point(215, 193);
+            this.label56.Name = "label56";
+            this.label56.Size = new System.Drawing.Size(0, 20);
+            this.label56.TabIndex = 103;
+            // 
+            // checkBox2
+            // 
+            this.checkBox2.AutoSize = true;
+            this.checkBox2.Location = new System.Drawing.Point(120, 191);
+            this.checkBox2.Name = "checkBox2";
+            this.checkBox2.Size = new System.Drawing.Size(91, 24);
+            this.checkBox2.TabIndex = 3;
+            this.checkBox2.Text = "记住密码";
+            this.checkBox2.UseVisualStyleBackColor = true;
+            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
             // 
             // UserPswTb
             // 
@@ -69,7 +95,7 @@ namespace EleInvoicePrint
             this.UserJobNoTb.Size = new System.Drawing.Size(229, 27);
             this.UserJobNoTb.TabIndex = 1;
             this.UserJobNoTb.TextChanged += new System.EventHandler(this.UserJobNoTb_TextChanged);
-            this.UserJobNoTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.UserJobNoTb_KeyDown);
+            this.UserJobNoTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.UserJobNoTb_KeyPress);
             // 
             // label40
             // 
@@ -95,7 +121,7 @@ namespace EleInvoicePrint
             this.LoginBtn.TabIndex = 0;
             this.LoginBtn.Text = "登 录";
             this.LoginBtn.UseVisualStyleBackColor = true;
-            this.LoginBtn.Click += new System.EventHandler(this.LoginBtn_Click);
+            this.LoginBtn.Click += new System.EventHandler(this.button35_Click);
             // 
             // DipUserNameLab
             // 
@@ -157,14 +183,12 @@ namespace EleInvoicePrint
             // 
             // OpBtnAreaPanel
             // 
-            this.OpBtnAreaPanel.Controls.Add(this.ScannerScanFailTipsLinkLab);
             this.OpBtnAreaPanel.Controls.Add(this.EnInvoInputCb);
             this.OpBtnAreaPanel.Controls.Add(this.InvoChkBtn);
             this.OpBtnAreaPanel.Controls.Add(this.ClearInvoInputBtn);
             this.OpBtnAreaPanel.Controls.Add(this.StartScanQrCode);
             this.OpBtnAreaPanel.Controls.Add(this.SaveInvoInfoBtn);
             this.OpBtnAreaPanel.Controls.Add(this.RdPdfInvoBtn);
-            this.OpBtnAreaPanel.Controls.Add(this.BcInvoRegionLab);
             this.OpBtnAreaPanel.Controls.Add(this.InvoInputPersonBtm);
             this.OpBtnAreaPanel.Controls.Add(this.label33);
             this.OpBtnAreaPanel.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -172,22 +196,6 @@ namespace EleInvoicePrint
             this.OpBtnAreaPanel.Name = "OpBtnAreaPanel";
             this.OpBtnAreaPanel.Size = new System.Drawing.Size(1207, 207);
             this.OpBtnAreaPanel.TabIndex = 124;
-            // 
-            // ScannerScanFailTipsLinkLab
-            // 
-            this.ScannerScanFailTipsLinkLab.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.ScannerScanFailTipsLinkLab.AutoSize = true;
-            this.ScannerScanFailTipsLinkLab.BackColor = System.Drawing.Color.Transparent;
-            this.ScannerScanFailTipsLinkLab.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.ScannerScanFailTipsLinkLab.LinkColor = System.Drawing.Color.DimGray;
-            this.ScannerScanFailTipsLinkLab.Location = new System.Drawing.Point(5, 180);
-            this.ScannerScanFailTipsLinkLab.Name = "ScannerScanFailTipsLinkLab";
-            this.ScannerScanFailTipsLinkLab.Size = new System.Drawing.Size(189, 20);
-            this.ScannerScanFailTipsLinkLab.TabIndex = 135;
-            this.ScannerScanFailTipsLinkLab.TabStop = true;
-            this.ScannerScanFailTipsLinkLab.Text = "扫码枪扫描的数据不正确？";
-            this.toolTip1.SetToolTip(this.ScannerScanFailTipsLinkLab, "USB扫码枪扫描的发票数据不正确时，点击此处查看解决方法");
-            this.ScannerScanFailTipsLinkLab.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ScannerScanFailTipsLinkLab_LinkClicked);
             // 
             // EnInvoInputCb
             // 
@@ -198,7 +206,6 @@ namespace EleInvoicePrint
             this.EnInvoInputCb.Size = new System.Drawing.Size(121, 24);
             this.EnInvoInputCb.TabIndex = 8;
             this.EnInvoInputCb.Text = "修正发票数据";
-            this.toolTip1.SetToolTip(this.EnInvoInputCb, "当录入的数据存在错误时，勾选此选项后允许手工修正");
             this.EnInvoInputCb.UseVisualStyleBackColor = true;
             this.EnInvoInputCb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.EnInvoInputCb_MouseClick);
             // 
@@ -255,7 +262,7 @@ namespace EleInvoicePrint
             this.StartScanQrCode.TabIndex = 0;
             this.StartScanQrCode.Text = "开 始 扫 码";
             this.StartScanQrCode.UseVisualStyleBackColor = true;
-            this.StartScanQrCode.MouseClick += new System.Windows.Forms.MouseEventHandler(this.StartScanQrCode_MouseClick);
+            this.StartScanQrCode.Click += new System.EventHandler(this.StartScanQrCode_Click);
             // 
             // SaveInvoInfoBtn
             // 
@@ -293,16 +300,6 @@ namespace EleInvoicePrint
             this.RdPdfInvoBtn.Text = "读取发票文件";
             this.RdPdfInvoBtn.UseVisualStyleBackColor = false;
             this.RdPdfInvoBtn.Click += new System.EventHandler(this.RdPdfInvoBtn_Click);
-            // 
-            // BcInvoRegionLab
-            // 
-            this.BcInvoRegionLab.AutoSize = true;
-            this.BcInvoRegionLab.Location = new System.Drawing.Point(1115, 186);
-            this.BcInvoRegionLab.Name = "BcInvoRegionLab";
-            this.BcInvoRegionLab.Size = new System.Drawing.Size(77, 20);
-            this.BcInvoRegionLab.TabIndex = 134;
-            this.BcInvoRegionLab.Text = "shenzhen";
-            this.BcInvoRegionLab.Visible = false;
             // 
             // InvoInputPersonBtm
             // 
@@ -390,7 +387,6 @@ namespace EleInvoicePrint
             this.InvoInputAreaGb.Controls.Add(this.InputInvoFileNameTb);
             this.InvoInputAreaGb.Controls.Add(this.InvoExpNoteTb);
             this.InvoInputAreaGb.Controls.Add(this.InputPzhTb);
-            this.InvoInputAreaGb.Controls.Add(this.InvoBuyerTaxNoTb);
             this.InvoInputAreaGb.Controls.Add(this.InputBxrghTb);
             this.InvoInputAreaGb.Controls.Add(this.label28);
             this.InvoInputAreaGb.Controls.Add(this.InputSeTb);
@@ -404,7 +400,6 @@ namespace EleInvoicePrint
             this.InvoInputAreaGb.Controls.Add(this.label59);
             this.InvoInputAreaGb.Controls.Add(this.label34);
             this.InvoInputAreaGb.Controls.Add(this.label30);
-            this.InvoInputAreaGb.Controls.Add(this.label55);
             this.InvoInputAreaGb.Controls.Add(this.label86);
             this.InvoInputAreaGb.Controls.Add(this.label5);
             this.InvoInputAreaGb.Controls.Add(this.label31);
@@ -477,9 +472,6 @@ namespace EleInvoicePrint
             this.InputSalerrNameTb.Name = "InputSalerrNameTb";
             this.InputSalerrNameTb.Size = new System.Drawing.Size(415, 27);
             this.InputSalerrNameTb.TabIndex = 9;
-            this.InputSalerrNameTb.TextChanged += new System.EventHandler(this.InputSalerrNameTb_TextChanged);
-            this.InputSalerrNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InputSalerrNameTb_KeyDown);
-            this.InputSalerrNameTb.Leave += new System.EventHandler(this.InputSalerrNameTb_Leave);
             // 
             // InputPjflCb
             // 
@@ -500,7 +492,6 @@ namespace EleInvoicePrint
             this.InputBuyerNameTb.Name = "InputBuyerNameTb";
             this.InputBuyerNameTb.Size = new System.Drawing.Size(415, 27);
             this.InputBuyerNameTb.TabIndex = 11;
-            this.InputBuyerNameTb.ReadOnlyChanged += new System.EventHandler(this.InputBuyerNameTb_ReadOnlyChanged);
             this.InputBuyerNameTb.TextChanged += new System.EventHandler(this.InputBuyerNameTb_TextChanged);
             this.InputBuyerNameTb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InputBuyerNameTb_KeyDown);
             this.InputBuyerNameTb.Leave += new System.EventHandler(this.InputBuyerNameTb_Leave);
@@ -514,9 +505,6 @@ namespace EleInvoicePrint
             this.InputBxbmCb.ReadOnly = true;
             this.InputBxbmCb.Size = new System.Drawing.Size(415, 27);
             this.InputBxbmCb.TabIndex = 11;
-            this.InputBxbmCb.TextChanged += new System.EventHandler(this.InputBxbmCb_TextChanged);
-            this.InputBxbmCb.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InputBxbmCb_KeyDown);
-            this.InputBxbmCb.Leave += new System.EventHandler(this.InputBxbmCb_Leave);
             // 
             // InputBxrmTb
             // 
@@ -582,7 +570,6 @@ namespace EleInvoicePrint
             this.InputInvoFileNameTb.ReadOnly = true;
             this.InputInvoFileNameTb.Size = new System.Drawing.Size(415, 27);
             this.InputInvoFileNameTb.TabIndex = 15;
-            this.InputInvoFileNameTb.TextChanged += new System.EventHandler(this.InputInvoFileNameTb_TextChanged);
             // 
             // InvoExpNoteTb
             // 
@@ -601,16 +588,6 @@ namespace EleInvoicePrint
             this.InputPzhTb.Name = "InputPzhTb";
             this.InputPzhTb.Size = new System.Drawing.Size(415, 27);
             this.InputPzhTb.TabIndex = 13;
-            // 
-            // InvoBuyerTaxNoTb
-            // 
-            this.InvoBuyerTaxNoTb.BackColor = System.Drawing.Color.White;
-            this.InvoBuyerTaxNoTb.Location = new System.Drawing.Point(748, 227);
-            this.InvoBuyerTaxNoTb.Margin = new System.Windows.Forms.Padding(2);
-            this.InvoBuyerTaxNoTb.Name = "InvoBuyerTaxNoTb";
-            this.InvoBuyerTaxNoTb.ReadOnly = true;
-            this.InvoBuyerTaxNoTb.Size = new System.Drawing.Size(415, 27);
-            this.InvoBuyerTaxNoTb.TabIndex = 12;
             // 
             // InputBxrghTb
             // 
@@ -661,7 +638,6 @@ namespace EleInvoicePrint
             this.InputInvoNoTb.Name = "InputInvoNoTb";
             this.InputInvoNoTb.Size = new System.Drawing.Size(415, 27);
             this.InputInvoNoTb.TabIndex = 4;
-            this.InputInvoNoTb.TextChanged += new System.EventHandler(this.InputInvoNoTb_TextChanged);
             this.InputInvoNoTb.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox13_KeyUp);
             // 
             // InvoDatInputDtp
@@ -753,17 +729,6 @@ namespace EleInvoicePrint
             this.label30.Size = new System.Drawing.Size(66, 20);
             this.label30.TabIndex = 10;
             this.label30.Text = "报 销 人:";
-            // 
-            // label55
-            // 
-            this.label55.AutoSize = true;
-            this.label55.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(157)))), ((int)(((byte)(82)))), ((int)(((byte)(36)))));
-            this.label55.Location = new System.Drawing.Point(668, 230);
-            this.label55.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label55.Name = "label55";
-            this.label55.Size = new System.Drawing.Size(73, 20);
-            this.label55.TabIndex = 10;
-            this.label55.Text = "购方税号:";
             // 
             // label86
             // 
@@ -1002,7 +967,6 @@ namespace EleInvoicePrint
             this.ManualInputPb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.ManualInputPb.TabIndex = 124;
             this.ManualInputPb.TabStop = false;
-            this.toolTip1.SetToolTip(this.ManualInputPb, "点击选择手工填写方式录入");
             this.ManualInputPb.Click += new System.EventHandler(this.ManualInputPb_Click);
             this.ManualInputPb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Obj_MouseClick);
             this.ManualInputPb.MouseEnter += new System.EventHandler(this.Obj_MouseEnter);
@@ -1028,7 +992,6 @@ namespace EleInvoicePrint
             this.CodeScannerInputPanel.Name = "CodeScannerInputPanel";
             this.CodeScannerInputPanel.Size = new System.Drawing.Size(81, 72);
             this.CodeScannerInputPanel.TabIndex = 125;
-            this.CodeScannerInputPanel.EnabledChanged += new System.EventHandler(this.CodeScannerInputPanel_EnabledChanged);
             // 
             // CodeScannerInputPb
             // 
@@ -1039,7 +1002,6 @@ namespace EleInvoicePrint
             this.CodeScannerInputPb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.CodeScannerInputPb.TabIndex = 124;
             this.CodeScannerInputPb.TabStop = false;
-            this.toolTip1.SetToolTip(this.CodeScannerInputPb, "点击选择扫码枪/扫码器扫码方式录入");
             this.CodeScannerInputPb.Click += new System.EventHandler(this.CodeScannerInputPb_Click);
             this.CodeScannerInputPb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Obj_MouseClick);
             this.CodeScannerInputPb.MouseEnter += new System.EventHandler(this.Obj_MouseEnter);
@@ -1076,7 +1038,6 @@ namespace EleInvoicePrint
             this.WxScanInputPb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.WxScanInputPb.TabIndex = 124;
             this.WxScanInputPb.TabStop = false;
-            this.toolTip1.SetToolTip(this.WxScanInputPb, "点击选择微信小程序扫码方式录入");
             this.WxScanInputPb.Click += new System.EventHandler(this.WxScanInputPb_Click);
             this.WxScanInputPb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Obj_MouseClick);
             this.WxScanInputPb.MouseEnter += new System.EventHandler(this.Obj_MouseEnter);
@@ -1113,7 +1074,6 @@ namespace EleInvoicePrint
             this.RdPdfInputPb.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.RdPdfInputPb.TabIndex = 124;
             this.RdPdfInputPb.TabStop = false;
-            this.toolTip1.SetToolTip(this.RdPdfInputPb, "点击选择读取PDF或OFD发票文件方式录入");
             this.RdPdfInputPb.Click += new System.EventHandler(this.RdPdfInputPb_Click);
             this.RdPdfInputPb.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Obj_MouseClick);
             this.RdPdfInputPb.MouseEnter += new System.EventHandler(this.Obj_MouseEnter);
@@ -1234,6 +1194,36 @@ namespace EleInvoicePrint
             this.groupBox22.Size = new System.Drawing.Size(1211, 257);
             this.groupBox22.TabIndex = 19;
             this.groupBox22.TabStop = false;
+            this.groupBox22.Text = "税额计算说明：";
+            this.label103.AutoSize = true;
+            this.label103.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label103.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label103.Location = new System.Drawing.Point(39, 212);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(428, 19);
+            this.label103.TabIndex = 0;
+            this.label103.Text = "公路、水路等其他旅客运输进项税额 = 票面金额÷(1+3%)×3%";
+            this.label101.AutoSize = true;
+            this.label101.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label101.ForeColor = System.Drawing.Color.RoyalBlue;
+            this.label101.Location = new System.Drawing.Point(39, 151);
+            this.label101.Name = "label101";
+            this.label101.Size = new System.Drawing.Size(338, 19);
+            this.label101.TabIndex = 0;
+            this.label101.Text = "铁路旅客运输进项税额 = 票面金额÷(1+9%)×9%";
+            this.label102.AutoSize = true;
+            this.label102.Location = new System.Drawing.Point(22, 185);
+            this.label102.Name = "label102";
+            this.label102.Size = new System.Drawing.Size(562, 20);
+            this.label102.TabIndex = 0;
+            this.label102.Text = "3.取得注明旅客身份信息的公路、水路等其他客票的，按照下列公式计算进项税额：";
+            this.label96.AutoSize = true;
+            this.label96.Location = new System.Drawing.Point(22, 125);
+            this.label96.Name = "label96";
+            this.label96.Size = new System.Drawing.Size(502, 20);
+            this.label96.TabIndex = 0;
+            this.label96.Text = "2.取得注明旅客身份信息的铁路车票的，为按照下列公式计算的进项税额：";
+            this.label95.AutoSize = true;
         }
 
     }
