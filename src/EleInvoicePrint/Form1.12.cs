@@ -10,6 +10,7 @@ using System.Data.OleDb;
 using System.Data.SQLite;
 using ElneTo.DatabaseHelp;
 using SQLiteUtil;
+using InvoCheckHelper;
 using SuperWebSocket;
 using System.Web;
 using System.Net.NetworkInformation;

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Data.SQLite;
 using Spire.Pdf;
 using System.Security.Cryptography;
+using InvoCheckHelper;
 using ICSharpCode.SharpZipLib.Zip;
 using MessageBoxExHelper;
 using ZXing;
