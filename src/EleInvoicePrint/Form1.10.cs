@@ -23,13 +23,6 @@ namespace EleInvoicePrint
     public partial class Form1 : FormEx
     {
 
-        enum InputInvoInfoWayEnum
-        {
-            RD_PDF_OFD_INPUT = 0,  //读取电子发票PDF-OFD文档方式
-            RD_QRCODE_INPUT ,      //通过二维码录入
-            LAST_TEST_VAL,
-        }
-
         /// <summary>
         /// 查询参数
         /// </summary>
@@ -281,9 +274,10 @@ namespace EleInvoicePrint
         private void DispExpPerson(object sender)
         {
             Control cb = (Control)sender;
-            if (FormQry.IsDisposed)
+            if (FormQry == null || FormQry.IsDisposed)
             {
-                new NomalEleInvoiceManage.FormQueryPerson();
+                FormQry = new NomalEleInvoiceManage.FormQueryPerson();
+                FormQry.FormClosing += new FormClosingEventHandler(ExpPersonQryFrmClosing);
             }
 
 

@@ -382,7 +382,7 @@ namespace EleInvoicePrint
                 }
 
 
-                if (DbType == dbTypeEnum.MS_SQL)
+                if (DbType == dbTypeEnum.MSSQL)
                 {
                     #region 关闭数据库
                     try

@@ -356,7 +356,7 @@ namespace EleInvoicePrint
             {
                 if (SelSQLiteRb.Checked)
                 {
-                    if (DbType == dbTypeEnum.MINI_SQL)
+                    if (DbType == dbTypeEnum.MSSQL)
                     {
                         MiniSqlOpHelper.CloseDb();        // 考虑改变运行数据库方式前要先关闭原来的嵌入数据库
                     }
@@ -689,7 +689,7 @@ namespace EleInvoicePrint
 
         private void SelMIniSqlRb_Click(object sender, EventArgs e)
         {            
-            if (DbType == dbTypeEnum.MINI_SQL)
+            if (DbType == dbTypeEnum.MSSQL)
             {
                 return;
             }
@@ -707,7 +707,7 @@ namespace EleInvoicePrint
 
             DbPortTb.Text = SqlServerHelp.GetXmlNodeVal(SqlServerHelp.SqlServCfgFileName, "db_port");
 
-            DbType = dbTypeEnum.MINI_SQL;
+            DbType = dbTypeEnum.MSSQL;
 
             if (SelNetVer.Checked)
             {

@@ -49,7 +49,7 @@ namespace EleInvoicePrint
             {
                 DbAutoBakIndicateTsddbtn.Enabled = true;
             }
-            if (DbType == dbTypeEnum.MINISQL)
+            if (DbType == dbTypeEnum.MSSQL)
             {
                 ExecuDbBakupPlanDt.AddSeconds(30);
             }
@@ -91,7 +91,7 @@ namespace EleInvoicePrint
             string CfgLoseExtName = "";
             int MaxFilesCntOfBakPath = 5;
 
-            if (DbType == dbTypeEnum.MINISQL)
+            if (DbType == dbTypeEnum.MSSQL)
             {
                 RecLoseExtName = ".recbak";
                 CfgLoseExtName = ".cfgbak";
@@ -144,7 +144,7 @@ namespace EleInvoicePrint
             Console.WriteLine("自动备份：" + SQLiteHelper.RecDbName);
             try
             {
-                if (DbType == dbTypeEnum.MINISQL)
+                if (DbType == dbTypeEnum.MSSQL)
                 {
                     NewBakDbName = Path.Combine(SqlAutoBakupPathTb.Text.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss") + "_RecDat" + RecLoseExtName);
                     SqlServerHelp.BackupDataBase(SqlServerHelp.RecDatSqlConnStr, SqlServerHelp.RecDbName, NewBakDbName);
@@ -188,7 +188,7 @@ namespace EleInvoicePrint
             Console.WriteLine("自动备份：" + SQLiteHelper.CfgDbName);
             try
             {
-                if (DbType == dbTypeEnum.MINISQL)
+                if (DbType == dbTypeEnum.MSSQL)
                 {
                     NewBakDbName = Path.Combine(SqlAutoBakupPathTb.Text.Trim(), DateTime.Now.ToString("yyyyMMddHHmmss") + "_SoftCfg" + CfgLoseExtName);
                     SqlServerHelp.BackupDataBase(SqlServerHelp.ConfigSqlConnStr, SqlServerHelp.CfgDbName, NewBakDbName);
@@ -207,7 +207,7 @@ namespace EleInvoicePrint
 
         private void EnInvoInputCb_MouseClick(object sender, MouseEventArgs e)
         {
-            if (InputInvoInfoWay != inputWayEnum.ORDINARY)
+            if (InputInvoInfoWay != InputInvoInfoWayEnum.MANUAL_INPUT)
             {
                 if (EnInvoInputCb.Checked)
                 {
@@ -236,12 +236,12 @@ namespace EleInvoicePrint
 
         private void CheckUpdate()
         {
-            EtcInvoiceManage.UpdateForm.AppUpdHelper = new Update.SoftUpdate(Application.ExecutablePath, Application.ProductName);
+            UpdateFrmHelper.UpdateForm.AppUpdHelper = new Update.SoftUpdate(Application.ExecutablePath, Application.ProductName);
             try
             {
-                if (EtcInvoiceManage.UpdateForm.AppUpdHelper.IsUpdate)
+                if (UpdateFrmHelper.UpdateForm.AppUpdHelper.IsUpdate)
                 {
-                    if (MessageBox.Show("检查到新版本！\r\n当前版本：" + this.GetType().Assembly.GetName().Version.ToString() + "\r\n新版本：" + EtcInvoiceManage.UpdateForm.AppUpdHelper.NewVerson + "\r\n是否更新？\r\n若点“是”软件将自动重启！", "版本检查", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (MessageBox.Show("检查到新版本！\r\n当前版本：" + this.GetType().Assembly.GetName().Version.ToString() + "\r\n新版本：" + UpdateFrmHelper.UpdateForm.AppUpdHelper.NewVerson + "\r\n是否更新？\r\n若点“是”软件将自动重启！", "版本检查", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
                         ModifyReg(RegPath, "ChkUpdDate", "", false);
                         Application.ExitThread();

@@ -1215,7 +1215,7 @@ namespace EleInvoicePrint
 
                     if (softWorkMode == softWorkModeEnum.NET_VAR_SERV)
                     {
-                        DbType = dbTypeEnum.MINI_SQL;
+                        DbType = dbTypeEnum.MSSQL;
                     }
                     else
                     {
@@ -1228,7 +1228,7 @@ namespace EleInvoicePrint
                             {
                                 if (strtmp2 == "0")
                                 {
-                                    DbType = dbTypeEnum.MINI_SQL;
+                                    DbType = dbTypeEnum.MSSQL;
                                     SelMIniSqlRb.Checked = true;
                                 }
                                 else

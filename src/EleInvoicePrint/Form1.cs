@@ -22,7 +22,7 @@ namespace EleInvoicePrint
         int UsbKeyOfflineCnt = 0;  //用于USB锁离线状态超过一定次数以上需重新获取软授权
 
         #region UI相关配置初始值
-        InputInvoInfoWayEnum InputInvoInfoWay = InputInvoInfoWayEnum.Manual_Rb;     //默认是手动输入
+        InputInvoInfoWayEnum InputInvoInfoWay = InputInvoInfoWayEnum.MANUAL_INPUT;     //默认是手动输入
         #endregion
 
         #region 基本信息常量宏
@@ -82,6 +82,11 @@ namespace EleInvoicePrint
         /// 切换颜色，用于标签页使用
         /// </summary>
         int TipsColorsIndex = 0;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
 
         #region 控件声明
         private System.ComponentModel.IContainer components = null;
@@ -678,6 +683,8 @@ namespace EleInvoicePrint
         private System.Windows.Forms.ToolStripStatusLabel NullTssl;
         private MyCtrls.ButtonAdvEx ImportOperInfoBtn;
         private MyCtrls.ButtonAdvEx ExportOperInfoBtn;
+        private System.Windows.Forms.ListView CopInfoDispLv = new System.Windows.Forms.ListView();      //购方名称输入时的候选列表，在Form1_Shown中配置
+        private System.Windows.Forms.LinkLabel CompanySite_lb = new System.Windows.Forms.LinkLabel();  //公司网址，在Form1_Load中配置
         #endregion
 
         #region 系统API

@@ -44,7 +44,7 @@ namespace EleInvoicePrint
                 MessageBox.Show("应用程序已经运行！", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
             }
-            if (Environment.OSVersion.Version.Major >= 6)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
             {
                 SetProcessDPIAware();
             }
@@ -79,7 +79,7 @@ namespace EleInvoicePrint
                     LoadingHelper.ShowLoading("正在加载系统组件...", new ParameterizedThreadStart((o) => {
                         LoadResoureDll.RegistDLL("*.dll");
                     }));
-                    Application.Run(new TmpFrm());
+                    Application.Run(new Form1());
                 }
             }
             catch (Exception ex)
@@ -195,7 +195,7 @@ namespace EleInvoicePrint
                     }
                 }
                 //优化为从客户端check更新时间，判断是否大于7天(默认周期)，大于则继续执行检查更新，否则不检查更新
-                string val = UtilityHeper.ReadReg(TmpFrm.RegPath, "ChkUpdDate");
+                string val = UtilityHeper.ReadReg(Form1.RegPath, "ChkUpdDate");
                 if (!string.IsNullOrEmpty(val))
                 {
                     if (DateTime.TryParse(val, out DateTime chkUpdDate))
@@ -208,12 +208,12 @@ namespace EleInvoicePrint
                     }
                     else
                     {
-                        UtilityHeper.ModifyReg(TmpFrm.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
+                        UtilityHeper.ModifyReg(Form1.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
                     }
                 }
                 else
                 {
-                    UtilityHeper.ModifyReg(TmpFrm.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
+                    UtilityHeper.ModifyReg(Form1.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
                 }
                 try
                 {
@@ -228,7 +228,7 @@ namespace EleInvoicePrint
 
                     if (UpdateFrmHelper.UpdateForm.AppUpdHelper.IsUpdate)
                     {
-                        string skipVal = UtilityHeper.ReadReg(TmpFrm.RegPath, "SkipVer");
+                        string skipVal = UtilityHeper.ReadReg(Form1.RegPath, "SkipVer");
                         if (string.IsNullOrEmpty(skipVal) || (!string.IsNullOrEmpty(skipVal) && skipVal != UpdateFrmHelper.UpdateForm.AppUpdHelper.NewVerson))
                         {
                             string strMsg = @"发现新版本！
@@ -246,7 +246,7 @@ namespace EleInvoicePrint
                             }
                             else if (res == System.Windows.Forms.DialogResult.No)
                             {
-                                UtilityHeper.ModifyReg(TmpFrm.RegPath, "SkipVer", UpdateFrmHelper.UpdateForm.AppUpdHelper.NewVerson, false);
+                                UtilityHeper.ModifyReg(Form1.RegPath, "SkipVer", UpdateFrmHelper.UpdateForm.AppUpdHelper.NewVerson, false);
                                 IsExistNewVer = false;
                             }
                             else
@@ -260,7 +260,7 @@ namespace EleInvoicePrint
                         }
                     }
                     //记录此次检查
-                    UtilityHeper.ModifyReg(TmpFrm.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
+                    UtilityHeper.ModifyReg(Form1.RegPath, "ChkUpdDate", DateTime.Now.ToString(), false);
                 }
                 catch (Exception ex)
                 {
