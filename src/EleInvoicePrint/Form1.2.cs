@@ -1216,7 +1216,7 @@ namespace EleInvoicePrint
 
                     if (softWorkMode == softWorkModeEnum.NET_VAR_SERV)
                     {
-                        DbType = dbTypeEnum.MINI_SQL;
+                        DbType = dbTypeEnum.MSSQL;
                     }
                     else
                     {
@@ -1229,7 +1229,7 @@ namespace EleInvoicePrint
                             {
                                 if (strtmp2 == "0")
                                 {
-                                    DbType = dbTypeEnum.MINI_SQL;
+                                    DbType = dbTypeEnum.MSSQL;
                                     SelMIniSqlRb.Checked = true;
                                 }
                                 else
