@@ -14,11 +14,51 @@ namespace EleInvoMgmtProfession
     public class BcInvoHelper
     {
         /// <summary>
+        /// 区块链电子发票的查询结果
+        /// </summary>
+        public class BcInvoVeriResClass
+        {
+            public string BcInvoRegion = "";        //所属地区
+            public string BcInvoDispName = "";      //发票类型名称
+            public string BcfpCode = "";            //发票代码
+            public string BcfpNo = "";              //发票号码
+            public string BcfpAmnt = "";            //金额
+            public string BcfpDate = "";            //开票日期
+            public string BcfpHashCode = "";        //校验码(交易哈希后5位)
+            public string BcfpTaxAndAmnt = "";      //价税合计
+            public string BcfpTaxAmnt = "";         //税额
+            public string BcfpSelerName = "";       //销方名称
+            public string BcfpSellerTaxNo = "";     //销方税号
+            public string BcfpBuyerName = "";       //购方名称
+            public string BcfpState = "";           //发票状态
+
+            public static implicit operator BcInvoVeriResClass(GlobalVars.ParseInvoInfoClass info)
+            {
+                return new BcInvoVeriResClass()
+                {
+                    BcInvoRegion = info.BcInvoRegion,
+                    BcInvoDispName = info.InvoType,
+                    BcfpCode = info.InvoCode,
+                    BcfpNo = info.InvoNo,
+                    BcfpAmnt = info.InvoNoTaxAmnt,
+                    BcfpDate = info.InvoDate,
+                    BcfpHashCode = info.InvoChksumCode,
+                    BcfpTaxAndAmnt = info.InvoIncTaxAmnt,
+                    BcfpTaxAmnt = info.InvoTaxAmnt,
+                    BcfpSelerName = info.InvoSellerName,
+                    BcfpSellerTaxNo = info.InvoSellerTaxNo,
+                    BcfpBuyerName = info.InvoBuyerName,
+                    BcfpState = info.InvoState
+                };
+            }
+        }
+
+        /// <summary>
         /// 通过解析电子发票二维码中的信息并请求对应税局服务器 返回发票信息
         /// </summary>
         /// <param name="qrUrl">二维码url</param>
         /// <returns></returns>
-        public static GlobalVars.ParseInvoInfoClass AnalyzeBcInvoData(string qrUrl)
+        public BcInvoVeriResClass AnalyzeBcInvoData(string qrUrl)
         {
             GlobalVars.ParseInvoInfoClass ret = new GlobalVars.ParseInvoInfoClass();
 
