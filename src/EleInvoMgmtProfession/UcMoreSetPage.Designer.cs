@@ -6,7 +6,7 @@ namespace EleInvoMgmtProfession
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum MoreSetPagePassDat;
+        private EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum MoreSetPagePassDat;
 
         /// <summary> 
         /// 清理所有正在使用的资源。

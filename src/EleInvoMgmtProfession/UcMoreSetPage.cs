@@ -36,7 +36,7 @@ namespace EleInvoMgmtProfession {
         }
 
         private void InvoTypeMgmntPb_Click(object sender, EventArgs e) {
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.EXP_INVO_TYPE_MGMNT;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.EXP_INVO_TYPE_MGMNT;
 
             System.Windows.Forms.Panel HeaderPanel = BaseFrm.HeaderPanel;
 
@@ -51,8 +51,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.FormClosed += BaseForm_FormClosed;
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -63,6 +63,7 @@ namespace EleInvoMgmtProfession {
         }
 
         void BaseForm_FormClosed(object sender, FormClosedEventArgs e) {
+            BaseFrm.FormClosed -= BaseForm_FormClosed;  //每次打开时重新订阅
             if (UcMoreSetEvent != null) {
                 UcMoreSetEvent(this.MoreSetPagePassDat, e);
             }
@@ -70,11 +71,11 @@ namespace EleInvoMgmtProfession {
 
         private void UcMoreSetPage_Load(object sender, EventArgs e) {
             BaseFrm = new MoreSetForm();
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.NULL;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.NULL;
         }
 
         private void ExpPartmMgmntPb_Click(object sender, EventArgs e) {
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.EXP_DPTMNT_MGMNT;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.EXP_DPTMNT_MGMNT;
 
             System.Windows.Forms.Panel HeaderPanel = BaseFrm.HeaderPanel;
 
@@ -89,8 +90,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.FormClosed += BaseForm_FormClosed;
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -101,7 +102,7 @@ namespace EleInvoMgmtProfession {
         }
 
         private void ComSetPb_Click(object sender, EventArgs e) {
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.COMM_SET;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.COMM_SET;
 
             System.Windows.Forms.Panel HeaderPanel = BaseFrm.HeaderPanel;
 
@@ -116,8 +117,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.FormClosed += BaseForm_FormClosed;
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -140,8 +141,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.Text = "发票查验设定";
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -152,7 +153,7 @@ namespace EleInvoMgmtProfession {
         }
 
         private void InvoFileSaveSetPb_Click(object sender, EventArgs e) {
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.BILL_FILE_SAVE_MGMNT;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.BILL_FILE_SAVE_MGMNT;
 
             System.Windows.Forms.Panel HeaderPanel = BaseFrm.HeaderPanel;
 
@@ -167,8 +168,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.FormClosed += BaseForm_FormClosed;
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -180,13 +181,13 @@ namespace EleInvoMgmtProfession {
 
         private void CopInfoSetPb_Click(object sender, EventArgs e) {
             if (UcMoreSetEvent != null) {
-                UcMoreSetEvent(EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.COP_INFO_SET, e);
+                UcMoreSetEvent(EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.COP_INFO_SET, e);
             }
         }
 
         private void UserInfoMgmntPb_Click(object sender, EventArgs e) {
             if (UcMoreSetEvent != null) {
-                UcMoreSetEvent(EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.USER_INFO_MGMNT, e);
+                UcMoreSetEvent(EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.USER_INFO_MGMNT, e);
             }
         }
 
@@ -195,7 +196,7 @@ namespace EleInvoMgmtProfession {
         }
 
         private void ScannerSetPb_Click(object sender, EventArgs e) {
-            MoreSetPagePassDat = EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.SCANNER_SET;
+            MoreSetPagePassDat = EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.SCANNER_SET;
 
             System.Windows.Forms.Panel HeaderPanel = BaseFrm.HeaderPanel;
 
@@ -209,8 +210,8 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.Text = "扫码设置";
                 try {
                     //Form1创建的窗口将在Form语句“父”窗口的中部出现。
-                    int FormLocX = EleInvoicePrint.TmpFrm.mainForm.Location.X + EleInvoicePrint.TmpFrm.mainForm.Width / 2 - BaseFrm.Width / 2;
-                    int FormLocY = EleInvoicePrint.TmpFrm.mainForm.Location.Y + EleInvoicePrint.TmpFrm.mainForm.Height / 2 - BaseFrm.Height / 2;
+                    int FormLocX = EleInvoicePrint.Form1.mainForm.Location.X + EleInvoicePrint.Form1.mainForm.Width / 2 - BaseFrm.Width / 2;
+                    int FormLocY = EleInvoicePrint.Form1.mainForm.Location.Y + EleInvoicePrint.Form1.mainForm.Height / 2 - BaseFrm.Height / 2;
                     BaseFrm.StartPosition = FormStartPosition.Manual;
                     BaseFrm.Location = new Point(FormLocX, FormLocY);
                 }
@@ -219,7 +220,7 @@ namespace EleInvoMgmtProfession {
                 BaseFrm.ShowDialog();
 
                 if (UcScannerSet.IsSubmit && UcMoreSetEvent != null) {
-                    UcMoreSetEvent(EleInvoicePrint.TmpFrm.UcMoreSetPagePassDatEnum.SCANNER_SET, e);
+                    UcMoreSetEvent(EleInvoicePrint.Form1.UcMoreSetPagePassDatEnum.SCANNER_SET, e);
                 }
             }
         }
