@@ -168,7 +168,7 @@ namespace EleInvoMgmtProfession
                         ChangedRowIndexList.Remove(QryInvoResDispDgv.SelectedRows[selectedRecCnt].Index);
                     }
 
-                    QryInvoResDispDgv.Rows.RemoveAt(QryInvoResDispDgv.SelectedRows[selectedRecCnt].Index);
+                    ((DataRowView)QryInvoResDispDgv.SelectedRows[selectedRecCnt].DataBoundItem).Row.Delete();   //删除绑定的数据行，表格随之更新
 
                     System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(5);

@@ -180,7 +180,6 @@ namespace EleInvoMgmtProfession {
             this.InvoExpTypeTb.Name = "InvoExpTypeTb";
             this.InvoExpTypeTb.Size = new System.Drawing.Size(415, 28);
             this.InvoExpTypeTb.TabIndex = 16;
-            this.InvoExpTypeTb.SelectionChangeCommitted += new System.EventHandler(this.InvoTaxRateTb_SelectionChangeCommitted);
             // 
             // InvoInputDateTb
             // 

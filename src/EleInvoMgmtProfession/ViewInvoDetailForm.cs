@@ -24,6 +24,7 @@ namespace EleInvoMgmtProfession
 
         private DateTime InvoDateBak;
         private string InvoTaxRateBak = "";
+        private string InvoChecksumDispBak = "";  //显示的校验码(区块链发票只显示后5位)
 
         private int QryOperInfoDelay;
         private FormQueryPerson FormQry;
@@ -118,7 +119,7 @@ namespace EleInvoMgmtProfession
 
                 this.InvoAmntWithoutTaxTb.Text = dt.Rows[0]["fpje"].ToString();
                 this.InvoDateTb.Text = dt.Rows[0]["kprq"].ToString();
-                this.InvoChecksumTb.Text = EchecksumHandledStr;
+                this.InvoChecksumTb.Text = InvoChecksumDispBak = EchecksumHandledStr;
 
                 this.InvoTaxRateTb.Text = InvoTaxRateBak = dt.Rows[0]["sl"].ToString();
                 this.InvoTotalAmntTb.Text = dt.Rows[0]["jshj"].ToString();
@@ -408,7 +409,7 @@ namespace EleInvoMgmtProfession
                     fUpdateRec = true;
                 }
 
-                if (dt.Rows[0]["jym"].ToString().Equals(this.InvoChecksumTb.Text.Trim()) == false)
+                if (InvoChecksumDispBak.Trim().Equals(this.InvoChecksumTb.Text.Trim()) == false)
                 {
                     msmiUpdate[3].name = "jym";
                     msmiUpdate[3].val = this.InvoChecksumTb.Text.Trim();
