@@ -1,0 +1,562 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Com.Vars;
+using ControlExs.ControlExs.DataGridView;
+using EleInvoMgmtProfession;
+using ElneTo.DatabaseHelp;
+using SQLiteUtil;
+using Xunit;
+
+namespace EleInvoicePrint.Tests
+{
+    /// <summary>
+    /// The record query window (QryRecForm) on the SQLite record database: query with conditions, paging,
+    /// editing in the grid and saving, deleting, exporting to Excel and importing from Excel. The window's
+    /// message boxes and file dialogs are answered by DialogAnswerer, which also keeps their texts.
+    /// </summary>
+    public class QryRecFormTests
+    {
+        static readonly string[] RecFields = { "lrrq", "fplx", "fpdm", "fphm", "fpje", "kprq", "jym", "sl", "se", "jshj", "xfmc", "pzh",
+            "bxrm", "bxrgh", "bxbm", "pjfl", "bz", "gfpp", "lrrm", "lrrgh", "lrfs", "sfcy", "ggjl", "gfmc", "gfsh", "fpbclj" };
+
+        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        #region database and form helpers
+
+        static void ResetRecords()
+        {
+            string dbPath = SQLiteHelper.RecDbFullName;
+            Directory.CreateDirectory(dbPath.Substring(0, dbPath.LastIndexOf('\\')).Replace('\\', Path.DirectorySeparatorChar));
+            SQLiteHelper.ExcuteNonSQL("DROP TABLE IF EXISTS record", SQLiteHelper.RecDbFullName);
+            Dictionary<string, string> flds = new Dictionary<string, string>();
+            foreach (string f in RecFields)
+            {
+                flds.Add(f, f == "lrrq" ? "datetime" : "varchar(200)");
+            }
+            SQLiteHelper.CreateDataTable(SQLiteHelper.RecDbFullName, "record", flds);
+            GlobalVars.DbType = GlobalVars.DbTypeEnum.SQLITE;
+            GlobalVars.fOldBillExpRecDb = false;
+            GlobalVars.ExtQryCondDic.Clear();
+            LogIn("001", "admin", true);
+        }
+
+        static void LogIn(string id, string name, bool admin)
+        {
+            GlobalVars.opUserMsg.id = id;
+            GlobalVars.opUserMsg.name = name;
+            GlobalVars.opUserMsg.fIsAdminPermCb = admin;
+            GlobalVars.opUserMsg.fRecDelPerm = admin;
+            GlobalVars.opUserMsg.fOnlyQryOwnInputDatPerm = false;
+        }
+
+        static void AddRec(string lrrq, string fpdm, string fphm, string bxrm = "张三", string kprq = "2024-01-05",
+                           string fplx = "增值税电子普通发票", string lrrm = "admin", string fpbclj = "")
+        {
+            Dictionary<string, string> vals = new Dictionary<string, string> {
+                { "lrrq", lrrq }, { "fplx", fplx }, { "fpdm", fpdm }, { "fphm", fphm }, { "fpje", "100.00" }, { "kprq", kprq },
+                { "jym", "12345678901234567890" }, { "sl", "3%" }, { "se", "3.00" }, { "jshj", "103.00" }, { "xfmc", "甲公司" },
+                { "bxrm", bxrm }, { "bxrgh", "1001" }, { "bxbm", "服务部" }, { "lrrm", lrrm }, { "lrrgh", "001" }, { "fpbclj", fpbclj } };
+            MsSlqMultItems[] items = RecFields.Select(f => new MsSlqMultItems() { name = f, val = vals.ContainsKey(f) ? vals[f] : "" }).ToArray();
+            Assert.True(SQLiteHelper.InsertNewVals(SQLiteHelper.RecDbFullName, "record", items));
+        }
+
+        static DataRow[] DbRows(string cond)
+        {
+            return SQLiteHelper.GetTabAllRecord(SQLiteHelper.RecDbFullName, "record").Select(cond);
+        }
+
+        /// <summary>
+        /// Runs a test body on its own STA thread, the way a window's thread runs.
+        /// </summary>
+        static void RunUi(Action body)
+        {
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { err = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (err != null)
+            {
+                ExceptionDispatchInfo.Capture(err is TargetInvocationException && err.InnerException != null ? err.InnerException : err).Throw();
+            }
+        }
+
+        static QryRecForm OpenForm()
+        {
+            QryRecForm f = new QryRecForm();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static void CloseForm(QryRecForm f)
+        {
+            using (new DialogAnswerer(DialogResult.No))
+            {
+                f.Close();
+                Application.DoEvents();
+            }
+        }
+
+        static T Ctl<T>(QryRecForm f, string name)
+        {
+            return (T)typeof(QryRecForm).GetField(name, Priv).GetValue(f);
+        }
+
+        static void Call(QryRecForm f, string handler, object args = null)
+        {
+            try
+            {
+                MethodInfo m = typeof(QryRecForm).GetMethod(handler, Priv);
+                if (args == null && m.GetParameters()[1].ParameterType == typeof(EventArgs))
+                {
+                    args = EventArgs.Empty;
+                }
+                m.Invoke(f, new object[] { null, args });
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+
+        static DataGridViewEx Grid(QryRecForm f)
+        {
+            return Ctl<DataGridViewEx>(f, "QryInvoResDispDgv");
+        }
+
+        static string[] GridCol(QryRecForm f, string col)
+        {
+            return Grid(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[col].Value.ToString()).ToArray();
+        }
+
+        static List<int> ChangedRows(QryRecForm f)
+        {
+            return Ctl<List<int>>(f, "ChangedRowIndexList");
+        }
+
+        /// <summary>
+        /// Types a new value into a grid cell the way a user does: begin edit, type, end edit.
+        /// </summary>
+        static void EditCell(QryRecForm f, int row, string col, string text)
+        {
+            DataGridViewEx g = Grid(f);
+            g.CurrentCell = g.Rows[row].Cells[col];
+            Assert.True(g.BeginEdit(true));
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        #endregion
+
+        [Fact]
+        public void QueryShowsTheRecordsMatchingAllConditionsNewestFirst()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", kprq: "2024-01-05");
+            AddRec("2024-01-12 09:00:00", "011002", "00000002", bxrm: "张四", kprq: "2024-01-31", fplx: "增值税专用发票");
+            AddRec("2024-01-11 09:00:00", "011003", "00000003", bxrm: "李四", kprq: "2024-01-20");
+            AddRec("2024-01-09 09:00:00", "011004", "00000004", bxrm: "张五", kprq: "2023-12-31");
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    //报销人名模糊匹配，按录入日期倒序
+                    Ctl<TextBox>(f, "QryCondExpPersonTb").Text = "张";
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(new[] { "00000002", "00000001", "00000004" }, GridCol(f, "fphm"));
+                    Assert.Equal("共计3条记录", Ctl<Label>(f, "TotalInvoRecCntLab").Text);
+                    Assert.Equal(GlobalVars.ExcelImportHeaderName[3], Grid(f).Columns["fphm"].HeaderText);
+                    Assert.True(Grid(f).Columns["fpdm"].ReadOnly);
+
+                    //加开票日期范围(含结束日)，按开票日期倒序
+                    Ctl<CheckBox>(f, "QryRecByInvoDateCb").Checked = true;
+                    Ctl<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
+                    Ctl<TextBox>(f, "qryEndDate_tb").Text = "2024-01-31";
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(new[] { "00000002", "00000001" }, GridCol(f, "fphm"));
+
+                    //再加票据类型(精确匹配)
+                    Ctl<ComboBox>(f, "qryRecInvoTypeCb").Text = "增值税专用发票";
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(new[] { "00000002" }, GridCol(f, "fphm"));
+
+                    //更多查询条件
+                    Ctl<ComboBox>(f, "qryRecInvoTypeCb").Text = "";
+                    GlobalVars.ExtQryCondDic["bxrm"] = "张三";
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(new[] { "00000001" }, GridCol(f, "fphm"));
+                    Assert.Empty(answers.Texts);
+
+                    //无匹配记录
+                    Ctl<TextBox>(f, "QryCondExpPersonTb").Text = "王";
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(0, Grid(f).RowCount);
+                    Assert.Contains(answers.Texts, t => t.Contains("未查询到符合条件的记录"));
+                    Assert.False(Ctl<FlowLayoutPanel>(f, "QryInvoResDispDgvOpPanel").Visible);
+                }
+                CloseForm(f);
+            });
+        }
+
+        [Fact]
+        public void QueryWithAnIncompleteOrInvertedDateRangeIsRefused()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001");
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ctl<CheckBox>(f, "QryRecByInputDateCb").Checked = true;
+                    Ctl<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
+                    Call(f, "QryRecBtn_Click");
+                    Ctl<TextBox>(f, "qryEndDate_tb").Text = "2023-12-31";
+                    Call(f, "QryRecBtn_Click");
+
+                    Assert.Equal(2, answers.Texts.Count);
+                    Assert.Contains("请选择查询的起始日期和结束日期", answers.Texts[0]);
+                    Assert.Contains("起始日期不能晚于结束日期", answers.Texts[1]);
+                    Assert.Equal(0, Grid(f).RowCount);
+                }
+                CloseForm(f);
+            });
+        }
+
+        [Fact]
+        public void PagingWalksThroughThePagesAndFollowsThePageSize()
+        {
+            ResetRecords();
+            DateTime t0 = new DateTime(2024, 3, 1, 8, 0, 0);
+            for (int i = 1; i <= 65; i++)
+            {
+                AddRec(t0.AddMinutes(i).ToString("yyyy-MM-dd HH:mm:ss"), "033001", i.ToString("D8"));
+            }
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    ComboBox pageSizeCb = Ctl<ComboBox>(f, "DispRecCntPerPageCb");
+                    pageSizeCb.SelectedIndex = pageSizeCb.Items.IndexOf("30");
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal("页，共3页", Ctl<Label>(f, "TotalInvoRecPagesLab").Text);
+                    Assert.Equal(3, Ctl<ComboBox>(f, "CurPageIndexCb").Items.Count);
+                    Assert.Equal(30, Grid(f).RowCount);
+                    Assert.Equal("00000065", GridCol(f, "fphm")[0]);
+                    Assert.False(Ctl<LinkLabel>(f, "PrevPageLk").Enabled);
+                    Assert.True(Ctl<LinkLabel>(f, "NextPageLk").Enabled);
+
+                    Call(f, "NextPageLk_LinkClicked", null);
+                    Assert.Equal("00000035", GridCol(f, "fphm")[0]);
+                    Call(f, "NextPageLk_LinkClicked", null);
+                    Assert.Equal(new[] { "00000005", "00000004", "00000003", "00000002", "00000001" }, GridCol(f, "fphm"));
+                    Assert.False(Ctl<LinkLabel>(f, "NextPageLk").Enabled);
+                    Assert.Equal(2, Ctl<ComboBox>(f, "CurPageIndexCb").SelectedIndex);
+
+                    Call(f, "HomePageLk_LinkClicked", null);
+                    Assert.Equal("00000065", GridCol(f, "fphm")[0]);
+
+                    pageSizeCb.SelectedIndex = pageSizeCb.Items.IndexOf("50");
+                    Call(f, "DispRecCntPerPageCb_SelectionChangeCommitted");
+                    Assert.Equal("页，共2页", Ctl<Label>(f, "TotalInvoRecPagesLab").Text);
+                    Assert.Equal(50, Grid(f).RowCount);
+                    Assert.Empty(answers.Texts);
+                }
+                CloseForm(f);
+            });
+        }
+
+        [Fact]
+        public void EditedCellsAreSavedWithAChangeNoteOnlyForTheRecorder()
+        {
+            ResetRecords();
+            GlobalVars.ExpMgmtList.Clear();
+            GlobalVars.ExpMgmtList.AddRange(new[] { "服务部", "财务部" });
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "admin");
+            AddRec("2024-01-09 09:00:00", "011001", "00000002", bxrm: "李四", lrrm: "录入员1");
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    LogIn("003", "admin", false);
+                    Call(f, "QryRecBtn_Click");
+                    Assert.Equal(new[] { "00000001", "00000002" }, GridCol(f, "fphm"));
+
+                    //文本单元格
+                    EditCell(f, 0, "bxrm", "王五");
+                    //下拉框单元格：开始编辑时显示下拉框，选择后离开单元格记录更改
+                    DataGridViewEx g = Grid(f);
+                    ComboBox cb = Ctl<ComboBox>(f, "QryInvoResDispDgvCb");
+                    g.CurrentCell = g.Rows[0].Cells["bxbm"];
+                    Assert.False(g.BeginEdit(true));
+                    Assert.True(cb.Visible);
+                    cb.SelectedItem = "财务部";
+                    Call(f, "QryInvoResDispDgvCb_SelectionChangeCommitted");
+                    g.CurrentCell = g.Rows[0].Cells["bz"];
+                    Application.DoEvents();
+                    //日期格式错误时恢复原值
+                    EditCell(f, 0, "kprq", "2024-13-45");
+                    Assert.Equal("2024-01-05", g.Rows[0].Cells["kprq"].Value.ToString());
+                    //不是录入者不能修改
+                    EditCell(f, 1, "bxrm", "赵六");
+                    Assert.Equal("李四", g.Rows[1].Cells["bxrm"].Value.ToString());
+                    Assert.Equal(new List<int> { 0 }, ChangedRows(f));
+
+                    Call(f, "SelAllRecBtn_Click");
+                    Assert.Equal(3, answers.Texts.Count);
+                    Assert.Contains("日期格式错误", answers.Texts[0]);
+                    Assert.Contains("您不是此张票据的录入者", answers.Texts[1]);
+                    Assert.Contains("保存成功", answers.Texts[2]);
+                    Assert.Empty(ChangedRows(f));
+                }
+                CloseForm(f);
+            });
+            DataRow saved = DbRows("fphm='00000001'").Single();
+            Assert.Equal("王五", saved["bxrm"]);
+            Assert.Equal("财务部", saved["bxbm"]);
+            Assert.Equal("2024-01-05", saved["kprq"]);
+            Assert.StartsWith("【admin】", saved["ggjl"].ToString());
+            DataRow other = DbRows("fphm='00000002'").Single();
+            Assert.Equal("李四", other["bxrm"]);
+            Assert.Equal("", other["ggjl"].ToString());
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedRecordWithItsFileAndKeepsTheRulesOnWhoMayDelete()
+        {
+            ResetRecords();
+            string invoFile = Path.Combine(TestUtil.NewDir(), "011001_00000001.pdf");
+            File.WriteAllText(invoFile, "pdf");
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", fpbclj: invoFile);
+            AddRec("2024-01-09 09:00:00", "011001", "00000002");
+            AddRec("2024-01-08 09:00:00", "011001", "00000003");
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Call(f, "QryRecBtn_Click");
+                    DataGridViewEx g = Grid(f);
+
+                    //无删除权限
+                    LogIn("003", "录入员1", false);
+                    g.ClearSelection();
+                    g.Rows[0].Selected = true;
+                    Call(f, "Del_btn_Click");
+                    //非001账号一次只能删除一条
+                    GlobalVars.opUserMsg.fRecDelPerm = true;
+                    g.Rows[1].Selected = true;
+                    Call(f, "Del_btn_Click");
+                    Assert.Equal(3, g.RowCount);
+
+                    //确认后删除
+                    g.ClearSelection();
+                    g.Rows[0].Selected = true;
+                    Call(f, "Del_btn_Click");
+
+                    Assert.Contains("没有删除记录的权限", answers.Texts[0]);
+                    Assert.Contains("每次只能删除一条记录", answers.Texts[1]);
+                    Assert.Contains("确定要删除选中行的数据吗", answers.Texts[2]);
+                    Assert.Contains("已成功删除1条记录", answers.Texts[3]);
+                    Assert.Equal(new[] { "00000002", "00000003" }, GridCol(f, "fphm"));
+                }
+                CloseForm(f);
+            });
+            Assert.Empty(DbRows("fphm='00000001'"));
+            Assert.Equal(2, DbRows("fpdm='011001'").Length);
+            Assert.False(File.Exists(invoFile));
+        }
+
+        [Fact]
+        public void ExportWritesTheShownPageToAnExcelFile()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
+            AddRec("2024-01-11 09:00:00", "011001", "00000002", bxrm: "李四");
+            string xls = Path.Combine(TestUtil.NewDir(), "export.xls");
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Call(f, "QryRstExportBtn_Click");
+                    Assert.Contains("请查询后再操作", answers.Texts.Single());
+
+                    Call(f, "QryRecBtn_Click");
+                    answers.FilePaths.Enqueue(xls);
+                    Call(f, "QryRstExportBtn_Click");
+                }
+                CloseForm(f);
+            });
+            DataTable dt = new ExcelHelper.ExcelHelp().ExcelToTable(xls);
+            Assert.Equal(GlobalVars.ExcelImportHeaderName[3], dt.Columns[3].ColumnName);
+            Assert.Equal(new[] { "00000002", "00000001" }, dt.Rows.Cast<DataRow>().Select(r => r[3].ToString()).ToArray());
+            Assert.Equal(new[] { "李四", "张三" }, dt.Rows.Cast<DataRow>().Select(r => r[12].ToString()).ToArray());
+        }
+
+        static string WriteImportFile(string[] header, params string[][] rows)
+        {
+            string xls = Path.Combine(TestUtil.NewDir(), "import.xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook wb = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sh = wb.CreateSheet("Sheet1");
+            NPOI.SS.UserModel.IRow hr = sh.CreateRow(0);
+            for (int i = 0; i < header.Length; i++)
+            {
+                hr.CreateCell(i).SetCellValue(header[i]);
+            }
+            for (int r = 0; r < rows.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sh.CreateRow(r + 1);
+                for (int i = 0; i < header.Length; i++)
+                {
+                    row.CreateCell(i).SetCellValue(i < rows[r].Length ? rows[r][i] : "");
+                }
+            }
+            using (FileStream fs = File.Create(xls))
+            {
+                wb.Write(fs);
+            }
+            return xls;
+        }
+
+        [Fact]
+        public void ImportAddsTheNewRowsAndReportsTheRepeatedOnes()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001");
+            string[] header = GlobalVars.ExcelImportHeaderName;
+            string xls = WriteImportFile(header,
+                new[] { "2024-02-01 10:00:00", "增值税电子普通发票", "011001", "00000001", "50.00" },
+                new[] { "2024-02-01 10:00:00", "增值税电子普通发票", "022002", "00000002", "60.00", "2024-01-20" },
+                new[] { "2024-02-01 10:00:00", "增值税电子普通发票", "022002", "00000002", "60.00" },
+                new[] { "", "增值税电子普通发票", "033003", "00000003", "70.00" });
+            string[] badHeader = (string[])header.Clone();
+            badHeader[3] = "号码";
+            string badXls = WriteImportFile(badHeader, new[] { "", "增值税电子普通发票", "044004", "00000004" });
+            RunUi(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    answers.FilePaths.Enqueue(badXls);
+                    Call(f, "QryRstImportBtn_Click");
+                    Assert.Contains("Excel数据格式不对", answers.Texts.Last());
+
+                    answers.Texts.Clear();
+                    answers.FilePaths.Enqueue(xls);
+                    Call(f, "QryRstImportBtn_Click");
+                    Assert.Equal(3, answers.Texts.Count);       //表头格式提示、文件选择、导入结果
+                    string result = answers.Texts[2];
+                    Assert.Contains("成功导入2条数据，存在2条重复数据，0条数据不符合要求的数据", result);
+                    Assert.Contains("第1行，发票代码：011001，发票号码：00000001", result);
+                    Assert.Contains("第3行，发票代码：022002，发票号码：00000002", result);
+                }
+                CloseForm(f);
+            });
+            Assert.Empty(DbRows("fphm='00000004'"));
+            DataRow added = DbRows("fpdm='022002' and fphm='00000002'").Single();
+            Assert.Equal("2024-01-20", added["kprq"]);
+            Assert.Equal("admin", added["lrrm"]);
+            Assert.Equal("Excel导入", added["lrfs"]);
+            Assert.Single(DbRows("fpdm='033003' and fphm='00000003'"));
+            Assert.Single(DbRows("fphm='00000001'"));
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a window opens while a handler runs: keeps each dialog's text, closes message
+    /// boxes with the next queued result (Yes/OK when none is queued) and fills file dialogs with the next
+    /// queued path (cancels them when none is queued).
+    /// </summary>
+    class DialogAnswerer : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        public readonly Queue<DialogResult> Results = new Queue<DialogResult>();
+        public readonly Queue<string> FilePaths = new Queue<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        public DialogAnswerer(params DialogResult[] results)
+        {
+            foreach (DialogResult r in results)
+            {
+                Results.Enqueue(r);
+            }
+            timer.Interval = 50;
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.IsDisposed || !f.Visible || !f.Modal)
+                {
+                    continue;
+                }
+                FieldInfo ownerFld = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileDialog fd = ownerFld == null ? null : ownerFld.GetValue(f) as FileDialog;
+                if (fd != null)
+                {
+                    Texts.Add("[file] " + f.Text);
+                    if (FilePaths.Count == 0)
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                    continue;
+                }
+                Texts.Add(TextOf(f));
+                f.DialogResult = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+            }
+        }
+
+        static string TextOf(Form f)
+        {
+            List<string> parts = new List<string> { f.Text };
+            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (!string.IsNullOrEmpty(c.Text))
+                {
+                    parts.Add(c.Text);
+                }
+                foreach (Control x in c.Controls)
+                {
+                    todo.Push(x);
+                }
+            }
+            //Mono's MessageBox draws its text instead of using a Label
+            foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)))
+            {
+                parts.Add((string)fi.GetValue(f));
+            }
+            return string.Join("\n", parts.Where(p => !string.IsNullOrEmpty(p)));
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
