@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Com.Vars;
 using Com.XmlOp;
 using Utility;
-using MainOpPara = EleInvoicePrint.Form1.MainFormOpParaClass;
 
 namespace EleInvoMgmtProfession
 {
@@ -49,16 +48,16 @@ namespace EleInvoMgmtProfession
         private void UcInvoFileSaveMgmnt_Load(object sender, EventArgs e)
         {
             ParentFrm = (Form)this.Parent;
-            AutoSaveInvoFileCb.Checked = MainOpPara.fAutoSavePdfFile;
-            RemoteSaveRb.Checked = MainOpPara.InvoFileSaveWay == EleInvoicePrint.Form1.InvoFileSaveWayEnum.REMOTE_SAVE.ToString();
+            AutoSaveInvoFileCb.Checked = GlobalVars.MfrmOpPara.fAutoSavePdfFile;
+            RemoteSaveRb.Checked = GlobalVars.MfrmOpPara.InvoFileSaveWay == EleInvoicePrint.Form1.InvoFileSaveWayEnum.REMOTE_SAVE.ToString();
             LocalSaveRb.Checked = !RemoteSaveRb.Checked;
             //网络版只能保存到共享文件夹
             LocalSaveRb.Enabled = EleInvoicePrint.Form1.softWorkMode == EleInvoicePrint.Form1.softWorkModeEnum.SINGLE_VAR;
-            InvoSavePathTb.Text = MainOpPara.InvoFileSavePath;
-            EbSavePathTb.Text = MainOpPara.EleBillFileSavePath;
-            ServUserNameTb.Text = MainOpPara.SharePathLoginUn;
-            ServPswTb.Text = MainOpPara.SharePathLoginPsw;
-            RenameInvoFileCb.Checked = MainOpPara.fRenameInvoFile;
+            InvoSavePathTb.Text = GlobalVars.MfrmOpPara.InvoFileSavePath;
+            EbSavePathTb.Text = GlobalVars.MfrmOpPara.EleBillFileSavePath;
+            ServUserNameTb.Text = GlobalVars.MfrmOpPara.SharePathLoginUn;
+            ServPswTb.Text = GlobalVars.MfrmOpPara.SharePathLoginPsw;
+            RenameInvoFileCb.Checked = GlobalVars.MfrmOpPara.fRenameInvoFile;
             List<string> selOpts = new List<string>((EleInvoicePrint.Form1.RenameInvoFileOptStr ?? string.Empty).Split('_'));
             foreach (CheckBox cb in RenameOptCbList)
             {
@@ -101,40 +100,40 @@ namespace EleInvoMgmtProfession
             }
             try
             {
-                if (AutoSaveInvoFileCb.Checked != MainOpPara.fAutoSavePdfFile)
+                if (AutoSaveInvoFileCb.Checked != GlobalVars.MfrmOpPara.fAutoSavePdfFile)
                 {
-                    MainOpPara.fAutoSavePdfFile = AutoSaveInvoFileCb.Checked;
+                    GlobalVars.MfrmOpPara.fAutoSavePdfFile = AutoSaveInvoFileCb.Checked;
                     SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "AutoSaveInvoFile", AutoSaveInvoFileCb.Checked.ToString());
                 }
                 string saveWay = (RemoteSaveRb.Checked ? EleInvoicePrint.Form1.InvoFileSaveWayEnum.REMOTE_SAVE : EleInvoicePrint.Form1.InvoFileSaveWayEnum.LOCAL_SAVE).ToString();
-                if (saveWay != MainOpPara.InvoFileSaveWay)
+                if (saveWay != GlobalVars.MfrmOpPara.InvoFileSaveWay)
                 {
-                    MainOpPara.InvoFileSaveWay = saveWay;
+                    GlobalVars.MfrmOpPara.InvoFileSaveWay = saveWay;
                     SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "SelSaveMode", RemoteSaveRb.Checked ? "1" : "0");
                 }
-                if (InvoSavePathTb.Text.Trim() != MainOpPara.InvoFileSavePath)
+                if (InvoSavePathTb.Text.Trim() != GlobalVars.MfrmOpPara.InvoFileSavePath)
                 {
-                    MainOpPara.InvoFileSavePath = InvoSavePathTb.Text.Trim();
-                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "InvoOrgFileSavePath", MainOpPara.InvoFileSavePath);
+                    GlobalVars.MfrmOpPara.InvoFileSavePath = InvoSavePathTb.Text.Trim();
+                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "InvoOrgFileSavePath", GlobalVars.MfrmOpPara.InvoFileSavePath);
                 }
-                if (EbSavePathTb.Text.Trim() != MainOpPara.EleBillFileSavePath)
+                if (EbSavePathTb.Text.Trim() != GlobalVars.MfrmOpPara.EleBillFileSavePath)
                 {
-                    MainOpPara.EleBillFileSavePath = EbSavePathTb.Text.Trim();
-                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "EbOrgFileSavePath", MainOpPara.EleBillFileSavePath);
+                    GlobalVars.MfrmOpPara.EleBillFileSavePath = EbSavePathTb.Text.Trim();
+                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "EbOrgFileSavePath", GlobalVars.MfrmOpPara.EleBillFileSavePath);
                 }
-                if (ServUserNameTb.Text.Trim() != MainOpPara.SharePathLoginUn)
+                if (ServUserNameTb.Text.Trim() != GlobalVars.MfrmOpPara.SharePathLoginUn)
                 {
-                    MainOpPara.SharePathLoginUn = ServUserNameTb.Text.Trim();
-                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "FileServUsername", MainOpPara.SharePathLoginUn);
+                    GlobalVars.MfrmOpPara.SharePathLoginUn = ServUserNameTb.Text.Trim();
+                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "FileServUsername", GlobalVars.MfrmOpPara.SharePathLoginUn);
                 }
-                if (ServPswTb.Text != MainOpPara.SharePathLoginPsw)
+                if (ServPswTb.Text != GlobalVars.MfrmOpPara.SharePathLoginPsw)
                 {
-                    MainOpPara.SharePathLoginPsw = ServPswTb.Text;
-                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "FileServPsw", MainOpPara.SharePathLoginPsw);
+                    GlobalVars.MfrmOpPara.SharePathLoginPsw = ServPswTb.Text;
+                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "FileServPsw", GlobalVars.MfrmOpPara.SharePathLoginPsw);
                 }
-                if (RenameInvoFileCb.Checked != MainOpPara.fRenameInvoFile)
+                if (RenameInvoFileCb.Checked != GlobalVars.MfrmOpPara.fRenameInvoFile)
                 {
-                    MainOpPara.fRenameInvoFile = RenameInvoFileCb.Checked;
+                    GlobalVars.MfrmOpPara.fRenameInvoFile = RenameInvoFileCb.Checked;
                     SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "RenameInvoFile", RenameInvoFileCb.Checked.ToString());
                 }
                 List<string> selOpts = new List<string>();
@@ -149,8 +148,8 @@ namespace EleInvoMgmtProfession
                 if (optStr != (EleInvoicePrint.Form1.RenameInvoFileOptStr ?? string.Empty))
                 {
                     EleInvoicePrint.Form1.RenameInvoFileOptStr = optStr;
-                    MainOpPara.RenameInvoFileOpt = optStr.Length > 0 ? new General.Utility.EncryptHelper().AESEncrypt(optStr) : string.Empty;
-                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "RenameInvoFileOpt", MainOpPara.RenameInvoFileOpt);
+                    GlobalVars.MfrmOpPara.RenameInvoFileOpt = optStr.Length > 0 ? new General.Utility.EncryptHelper().AESEncrypt(optStr) : string.Empty;
+                    SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "RenameInvoFileOpt", GlobalVars.MfrmOpPara.RenameInvoFileOpt);
                 }
                 ParentFrm.Close();
             }
