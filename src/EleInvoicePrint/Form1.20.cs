@@ -122,15 +122,10 @@ namespace EleInvoicePrint
                     }
                     try
                     {
+                        EleInvoMgmtProfession.BcInvoHelper BcInvo = new EleInvoMgmtProfession.BcInvoHelper();
                         EleInvoMgmtProfession.BcInvoHelper.BcInvoVeriResClass VeriRes = null;
                         LoadingHelper.ShowLoading("数据处理中，请稍后...", this, (object o) => {
-                            Com.Vars.GlobalVars.ParseInvoInfoClass info = EleInvoMgmtProfession.BcInvoHelper.AnalyzeBcInvoData(QrCodeData);
-                            VeriRes = new EleInvoMgmtProfession.BcInvoHelper.BcInvoVeriResClass
-                            {
-                                BcInvoRegion = info.BcInvoRegion, BcInvoDispName = info.InvoType, BcfpCode = info.InvoCode, BcfpNo = info.InvoNo,
-                                BcfpAmnt = info.InvoNoTaxAmnt, BcfpDate = info.InvoDate, BcfpHashCode = info.InvoChksumCode, BcfpTaxAndAmnt = info.InvoIncTaxAmnt,
-                                BcfpTaxAmnt = info.InvoTaxAmnt, BcfpSelerName = info.InvoSellerName, BcfpBuyerName = info.InvoBuyerName
-                            };
+                            VeriRes = BcInvo.AnalyzeBcInvoData(QrCodeData);
                         }, null);
                         if (VeriRes != null)
                         {

@@ -22,15 +22,6 @@ namespace EleInvoicePrint
     public partial class Form1 : FormExHelper.FormEx
     {
         #region 嵌套类型
-        /// <summary>
-        /// 授权方式：未授权、电脑硬件授权码、USB加密锁
-        /// </summary>
-        public enum KEY_TYPE
-        {
-            EMPTY,
-            PC_HW,
-            USB_KEY,
-        }
 
         /// <summary>
         /// 授权信息中的软件型号（授权码第三段）

@@ -1,9 +1,10 @@
 /*
  * Stand-in for Spire.Pdf (not served): PdfDocument and PdfPageBase with only the members the
- * program calls (LoadFromFile, Pages, Close, ExtractImages). The work is handed on to the served
- * PdfPig package; the program reads each page's images to find the invoice's QR code.
+ * program calls (LoadFromFile, Pages, Close, ExtractText, ExtractImages). The work is handed on to the served
+ * PdfPig package; the program reads the pages' text for the invoice fields and their images for its QR code.
  */
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using UglyToad.PdfPig.Content;
@@ -79,6 +80,21 @@ namespace Spire.Pdf
         internal PdfPageBase(Page page)
         {
             this.page = page;
+        }
+
+        /// <summary>
+        /// 提取页面文字：按行自上而下、行内自左而右，词间以空格、行间以"\r\n"分隔
+        /// </summary>
+        public string ExtractText()
+        {
+            List<string> lines = new List<string>();
+            foreach (var line in page.GetWords()
+                .GroupBy(w => System.Math.Round(w.BoundingBox.Bottom / 2.0))
+                .OrderByDescending(g => g.Key))
+            {
+                lines.Add(string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text)));
+            }
+            return string.Join("\r\n", lines);
         }
 
         /// <summary>
