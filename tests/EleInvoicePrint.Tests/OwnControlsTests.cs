@@ -4,7 +4,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
+using Loading;
+using MessageBoxExHelper;
 using MyCtrls;
 using Xunit;
 
@@ -12,6 +15,118 @@ namespace EleInvoicePrint.Tests
 {
     public class OwnControlsTests
     {
+        /// <summary>
+        /// Runs show() (which opens a modal message box on this thread) and, from a timer inside its
+        /// modal loop, hands the open box to act. If act leaves the box open, the last button is
+        /// clicked after a few seconds so that a test never blocks.
+        /// </summary>
+        private static T DriveMessageBox<T>(Func<T> show, Action<MessageBoxExForm> act)
+        {
+            int ticks = 0;
+            bool acted = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<MessageBoxExForm>().FirstOrDefault(f => f.Visible);
+                    if (box == null) return;
+                    if (!acted) { acted = true; act(box); }
+                    else if (++ticks > 60) { timer.Stop(); box.Buttons.Last().PerformClick(); }
+                };
+                timer.Start();
+                return show();
+            }
+        }
+
+        private static MyCtrls.ButtonAdvEx ButtonWithText(MessageBoxExForm box, string text)
+        {
+            return box.Buttons.Single(b => b.Text == text);
+        }
+
+        [Fact]
+        public void MessageBoxExCustomTextsReplaceButtonsInOrderAndReturnTheButtonsOwnResult()
+        {
+            string[] texts = null;
+            DialogResult res = DriveMessageBox(
+                () => MessageBoxEx.Show(null, "发现新版本！", "更新提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question,
+                    MessageBoxDefaultButton.Button1, new string[] { "立即更新", "跳过此版本" }),
+                box =>
+                {
+                    texts = box.Buttons.Select(b => b.Text).ToArray();
+                    ButtonWithText(box, "跳过此版本").PerformClick();
+                });
+
+            Assert.Equal(new[] { "立即更新", "跳过此版本", "取消" }, texts);
+            Assert.Equal(DialogResult.No, res);
+        }
+
+        [Fact]
+        public void MessageBoxExClosedWithoutAButtonGivesCancelOrOkAndYesNoMustBeAnswered()
+        {
+            DialogResult yesNoCancel = DriveMessageBox(
+                () => MessageBoxEx.Show("确定删除？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question),
+                box => box.Close());
+            Assert.Equal(DialogResult.Cancel, yesNoCancel);
+
+            DialogResult okOnly = DriveMessageBox(
+                () => MessageBoxEx.Show(null, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information),
+                box => box.Close());
+            Assert.Equal(DialogResult.OK, okOnly);
+
+            bool stillOpen = false;
+            DialogResult yesNo = DriveMessageBox(
+                () => MessageBoxEx.Show(null, "连接失败！", "连接检查", MessageBoxButtons.YesNo, MessageBoxIcon.Error,
+                    new string[] { "确定", "防火设置教程" }),
+                box =>
+                {
+                    box.Close();
+                    stillOpen = box.Visible && !box.IsDisposed;
+                    ButtonWithText(box, "防火设置教程").PerformClick();
+                });
+            Assert.True(stillOpen);
+            Assert.Equal(DialogResult.No, yesNo);
+        }
+
+        [Fact]
+        public void MsgBoxFybExReturnsThePressedButtonsResultInReturnVal()
+        {
+            MsgBoxFybEx.ReturnVal ret = DriveMessageBox(
+                () => MsgBoxFybEx.Show(null, "系统运行出错，请重试当前操作！", "系统出错", MessageBoxButtons.YesNoCancel,
+                    new string[] { "反馈错误", "继续操作", "退出软件" }, false, false, 900),
+                box => ButtonWithText(box, "退出软件").PerformClick());
+
+            Assert.Equal(DialogResult.Cancel, ret.DialogRes);
+        }
+
+        [Fact]
+        public void ShowLoadingReturnsOnlyAfterTheCallbackRanWithItsArgument()
+        {
+            object got = null;
+            bool ranOnOtherThread = false;
+            int callerThread = Thread.CurrentThread.ManagedThreadId;
+
+            LoadingHelper.ShowLoading("正在处理中...", o =>
+            {
+                Thread.Sleep(300);
+                ranOnOtherThread = Thread.CurrentThread.ManagedThreadId != callerThread;
+                got = o;
+            }, "arg");
+
+            Assert.Equal("arg", got);
+            Assert.True(ranOnOtherThread);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+        }
+
+        [Fact]
+        public void ShowLoadingRethrowsTheCallbacksExceptionToTheCaller()
+        {
+            var ex = Assert.Throws<InvalidOperationException>(() =>
+                LoadingHelper.ShowLoading("正在提交中...", null, o => { throw new InvalidOperationException("提交失败"); }));
+
+            Assert.Equal("提交失败", ex.Message);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+        }
+
         [Fact]
         public void ButtonAdvExFillsItsRoundShapeByStateAndLeavesTheCornersToTheBackground()
         {
