@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Loading;
 using MessageBoxExHelper;
 using MyCtrls;
+using WsServQrCodeHelper;
 using Xunit;
 
 namespace EleInvoicePrint.Tests
@@ -125,6 +126,42 @@ namespace EleInvoicePrint.Tests
 
             Assert.Equal("提交失败", ex.Message);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+        }
+
+        [Fact]
+        public void WsServQrCodeFormShowsOnScreenAQrCodeThatDecodesToTheServersAddress()
+        {
+            using (var frm = new WsServQrCodeForm())
+            {
+                frm.StartPosition = FormStartPosition.Manual;
+                frm.Location = new Point(0, 0);
+                frm.ShowConnQrCode("127.0.0.1", 18181);
+                frm.Show();
+
+                // Read the code from the screen, as a phone would.
+                Control pb = frm.Controls["QrCodePb"];
+                var reader = new ZXing.BarcodeReader();
+                ZXing.Result result = null;
+                for (int i = 0; i < 40 && result == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                    using (var shot = new Bitmap(pb.Width, pb.Height))
+                    {
+                        using (var g = Graphics.FromImage(shot))
+                            g.CopyFromScreen(pb.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+                        result = reader.Decode(shot);
+                    }
+                }
+                Assert.NotNull(result);
+                Assert.Equal("ws://127.0.0.1:18181", result.Text);
+                Assert.Equal(result.Text, frm.ConnUrl);
+
+                // No address: no code to scan.
+                frm.ShowConnQrCode("", 18181);
+                Assert.Null(frm.QrCodeImage);
+                frm.Close();
+            }
         }
 
         [Fact]
