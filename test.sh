@@ -8,8 +8,9 @@ dotnet build -nologo -v q tests/EleInvoicePrint.Tests/EleInvoicePrint.Tests.cspr
 out=tests/EleInvoicePrint.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-mono "$runner" "$out/EleInvoicePrint.Tests.dll" -noshadow -parallel none -xml "$out/results.xml" | tee "$out/results.txt"
-rc=${PIPESTATUS[0]}
+# From the output folder, as the program runs from its own folder (its databases are in db/ there).
+(cd "$out" && mono "$runner" EleInvoicePrint.Tests.dll -noshadow -parallel none -xml results.xml | tee results.txt; exit ${PIPESTATUS[0]})
+rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

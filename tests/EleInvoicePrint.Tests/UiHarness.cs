@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Com.Vars;
+using ControlExs.ControlExs.DataGridView;
+using EleInvoMgmtProfession;
+using ElneTo.DatabaseHelp;
+using SQLiteUtil;
+using Xunit;
+
+namespace EleInvoicePrint.Tests
+{
+    /// <summary>
+    /// Drives windows the way a user does: on an STA thread, through their own handlers and controls.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>
+        /// Runs a test body on its own STA thread, the way a window's thread runs.
+        /// </summary>
+        public static void Run(Action body)
+        {
+            Exception err = null;
+            Thread t = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { err = ex; }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (err != null)
+            {
+                ExceptionDispatchInfo.Capture(err is TargetInvocationException && err.InnerException != null ? err.InnerException : err).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Lets the window's queued events run for a while.
+        /// </summary>
+        public static void Pump(int ms = 200)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Priv).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls a window's event handler by name, as its control would.
+        /// </summary>
+        public static void Call(object owner, string handler, object args = null)
+        {
+            try
+            {
+                MethodInfo m = owner.GetType().GetMethod(handler, Priv);
+                if (args == null && m.GetParameters()[1].ParameterType == typeof(EventArgs))
+                {
+                    args = EventArgs.Empty;
+                }
+                m.Invoke(owner, new object[] { null, args });
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The main window started as Program.Main starts it, from the program's folder (the test output folder,
+    /// which holds what ships beside the exe).
+    /// </summary>
+    static class MainWindow
+    {
+        public static Form1 Start()
+        {
+            Form1 f = new Form1();
+            f.Show();
+            Ui.Pump(500);
+            return f;
+        }
+
+        /// <summary>
+        /// Types a job number and password on the login page and presses 登录.
+        /// </summary>
+        public static void LogIn(Form1 f, string jobNo, string psw)
+        {
+            Ui.Get<TextBox>(f, "UserJobNoTb").Text = jobNo;
+            Ui.Get<TextBox>(f, "UserPswTb").Text = psw;
+            Ui.Get<Button>(f, "LoginBtn").PerformClick();
+            Ui.Pump();
+        }
+
+        public static void Close(Form1 f)
+        {
+            using (new DialogAnswerer(DialogResult.Yes))
+            {
+                f.Close();
+                Ui.Pump();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs a window opens while a handler runs: keeps each dialog's text, closes message
+    /// boxes with the next queued result (Yes/OK when none is queued) and fills file dialogs with the next
+    /// queued path (cancels them when none is queued).
+    /// </summary>
+    class DialogAnswerer : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        public readonly Queue<DialogResult> Results = new Queue<DialogResult>();
+        public readonly Queue<string> FilePaths = new Queue<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        public DialogAnswerer(params DialogResult[] results)
+        {
+            foreach (DialogResult r in results)
+            {
+                Results.Enqueue(r);
+            }
+            timer.Interval = 50;
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.IsDisposed || !f.Visible || !f.Modal)
+                {
+                    continue;
+                }
+                FieldInfo ownerFld = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileDialog fd = ownerFld == null ? null : ownerFld.GetValue(f) as FileDialog;
+                if (fd != null)
+                {
+                    Texts.Add("[file] " + f.Text);
+                    if (FilePaths.Count == 0)
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                    continue;
+                }
+                Texts.Add(TextOf(f));
+                f.DialogResult = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+            }
+        }
+
+        static string TextOf(Form f)
+        {
+            List<string> parts = new List<string> { f.Text };
+            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (!string.IsNullOrEmpty(c.Text))
+                {
+                    parts.Add(c.Text);
+                }
+                foreach (Control x in c.Controls)
+                {
+                    todo.Push(x);
+                }
+            }
+            //Mono's MessageBox draws its text instead of using a Label
+            foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)))
+            {
+                parts.Add((string)fi.GetValue(f));
+            }
+            return string.Join("\n", parts.Where(p => !string.IsNullOrEmpty(p)));
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+}
