@@ -411,6 +411,10 @@ namespace EleInvoicePrint
         void Form1_Shown(object sender, EventArgs e)
         {
             ChkAuthInfo();                      //授权检测
+            if (DbType == dbTypeEnum.SQLITE)
+            {
+                SQLiteUtil.SQLiteHelper.ExcuteDbScript(SQLiteUtil.SQLiteHelper.CfgDbFullName);    //按随软件发布的建表脚本补建配置库中缺少的表
+            }
 
             if (softWorkMode != softWorkModeEnum.NET_VAR_SERV)
             {

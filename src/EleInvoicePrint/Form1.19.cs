@@ -68,7 +68,6 @@ namespace EleInvoicePrint
 
             if (softWorkMode == softWorkModeEnum.SINGLE_VAR && DbType == dbTypeEnum.SQLITE)
             {
-                SQLiteHelper.ExcuteDbScript(SQLiteHelper.CfgDbFullName);    //按随软件发布的建表脚本补建配置库中缺少的表
                 fRecDbExist = File.Exists(SQLiteHelper.RecDbFullName);
                 if (fRecDbExist)
                 {
