@@ -334,74 +334,18 @@ namespace EleInvoicePrint
         /// <summary>
         /// 读取HKEY_CURRENT_USER下regPath项的值，不存在时返回空串
         /// </summary>
-        public static string ReadReg(string regPath, string name)
-        {
-            try
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regPath))
-                {
-                    object val = key == null ? null : key.GetValue(name);
-                    if (val != null)
-                    {
-                        return val.ToString();
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("读取注册表失败：" + ex.Message);
-            }
-            return string.Empty;
-        }
+        public static string ReadReg(string regPath, string name) => Utility.UtilityHeper.ReadReg(regPath, name);
 
         /// <summary>
         /// 写入HKEY_CURRENT_USER下regPath项的值，项不存在时创建
         /// </summary>
         /// <param name="fShowErrMsg">写入失败时是否弹框提示</param>
-        public static bool ModifyReg(string regPath, string name, string value, bool fShowErrMsg = true)
-        {
-            try
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(regPath))
-                {
-                    key.SetValue(name, value);
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("写入注册表失败：" + ex.Message);
-                if (fShowErrMsg)
-                {
-                    MessageBox.Show("写入注册表失败！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                return false;
-            }
-        }
+        public static bool ModifyReg(string regPath, string name, string value, bool fShowErrMsg = true) => Utility.UtilityHeper.ModifyReg(regPath, name, value, fShowErrMsg);
 
         /// <summary>
         /// 删除HKEY_CURRENT_USER下regPath项的值
         /// </summary>
-        public static bool DelReg(string regPath, string name)
-        {
-            try
-            {
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regPath, true))
-                {
-                    if (key == null)
-                    {
-                        return false;
-                    }
-                    key.DeleteValue(name, false);
-                }
-                return true;
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("删除注册表值失败：" + ex.Message);
-                return false;
-            }
-        }
+        public static bool DelReg(string regPath, string name) => Utility.UtilityHeper.DelReg(regPath, name);
         #endregion
 
         #region 授权辅助
@@ -564,35 +508,12 @@ namespace EleInvoicePrint
         /// <summary>
         /// 选择文件夹，取消时返回空串
         /// </summary>
-        public static string SelectPath(string description)
-        {
-            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
-            {
-                dlg.Description = description;
-                if (dlg.ShowDialog() == DialogResult.OK)
-                {
-                    return dlg.SelectedPath;
-                }
-            }
-            return string.Empty;
-        }
+        public static string SelectPath(string description) => Utility.UtilityHeper.SelectPath(description);
 
         /// <summary>
         /// 选择文件，取消时返回空串
         /// </summary>
-        public static string SelectFile(string title, string filter)
-        {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Title = title;
-                dlg.Filter = filter;
-                if (dlg.ShowDialog() == DialogResult.OK)
-                {
-                    return dlg.FileName;
-                }
-            }
-            return string.Empty;
-        }
+        public static string SelectFile(string title, string filter) => Utility.UtilityHeper.SelectFile(title, filter);
 
         /// <summary>
         /// 识别图片中的二维码，识别不到时返回空串
