@@ -8,6 +8,7 @@ dotnet build -nologo -v q tests/EleInvoicePrint.Tests/EleInvoicePrint.Tests.cspr
 out=tests/EleInvoicePrint.Tests/bin/Debug/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
+rm -f "$out/results.xml"
 # From the output folder, as the program runs from its own folder (its databases are in db/ there).
 (cd "$out" && mono "$runner" EleInvoicePrint.Tests.dll -noshadow -parallel none -xml results.xml | tee results.txt; exit ${PIPESTATUS[0]})
 rc=$?
