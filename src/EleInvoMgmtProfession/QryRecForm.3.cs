@@ -156,6 +156,10 @@ namespace EleInvoMgmtProfession
                     DataColumn InvoDatCol = new DataColumn();
                     InvoDatCol.ColumnName = q;
                     invoInfoTable.Columns.Add(InvoDatCol);
+                    if (q == "lrrm")
+                    {
+                        invoInfoTable.Columns.Add("lrrgh");  //录入人工号列紧随录入人员，与Excel列顺序一致
+                    }
                 }
             }
 

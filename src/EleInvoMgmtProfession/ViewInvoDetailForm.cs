@@ -187,7 +187,7 @@ namespace EleInvoMgmtProfession
 
         private void ViewInvoDetailForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.Dispose();
+            //由打开本窗体者的FormClosed处理释放：在此先释放时，其后的处理弹出的提示框使ShowDialog(Mono)不再返回
         }
         #endregion
 
