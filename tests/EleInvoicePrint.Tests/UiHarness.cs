@@ -80,6 +80,52 @@ namespace EleInvoicePrint.Tests
                 ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
             }
         }
+
+        /// <summary>
+        /// Window types a test drives itself while they are open modally; DialogAnswerer leaves them open.
+        /// </summary>
+        public static readonly HashSet<Type> Driven = new HashSet<Type>();
+
+        /// <summary>
+        /// Runs open (which shows a window of type T with ShowDialog), drives the window with body once it is
+        /// shown, then closes it.
+        /// </summary>
+        public static void Modal<T>(Action open, Action<T> body) where T : Form
+        {
+            Exception err = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                Application.DoEvents();     //the window's Shown handlers
+                try { body(f); }
+                catch (Exception ex) { err = ex; }
+                if (!f.IsDisposed && f.Visible)
+                {
+                    f.Close();
+                }
+            };
+            Driven.Add(typeof(T));
+            try
+            {
+                timer.Start();
+                open();
+            }
+            finally
+            {
+                Driven.Remove(typeof(T));
+                timer.Dispose();
+            }
+            if (err != null)
+            {
+                ExceptionDispatchInfo.Capture(err is TargetInvocationException && err.InnerException != null ? err.InnerException : err).Throw();
+            }
+        }
     }
 
     /// <summary>
@@ -90,6 +136,8 @@ namespace EleInvoicePrint.Tests
     {
         public static Form1 Start()
         {
+            //the vendor's site is the stand-in's address on this machine: no test calls an outside address
+            GlobalVars.FyWebSite = "http://127.0.0.1:8090";
             Form1 f = new Form1();
             f.Show();
             Ui.Pump(500);
@@ -119,8 +167,8 @@ namespace EleInvoicePrint.Tests
 
     /// <summary>
     /// Answers the modal dialogs a window opens while a handler runs: keeps each dialog's text, closes message
-    /// boxes with the next queued result (Yes/OK when none is queued) and fills file dialogs with the next
-    /// queued path (cancels them when none is queued).
+    /// boxes with the next queued result (Yes/OK when none is queued) and fills file and folder dialogs with the
+    /// next queued path (cancels them when none is queued).
     /// </summary>
     class DialogAnswerer : IDisposable
     {
@@ -144,13 +192,14 @@ namespace EleInvoicePrint.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f.IsDisposed || !f.Visible || !f.Modal)
+                if (f.IsDisposed || !f.Visible || !f.Modal || Ui.Driven.Contains(f.GetType()))
                 {
                     continue;
                 }
                 FieldInfo ownerFld = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
                 FileDialog fd = ownerFld == null ? null : ownerFld.GetValue(f) as FileDialog;
-                if (fd != null)
+                FolderBrowserDialog fbd = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
+                if (fd != null || fbd != null)
                 {
                     Texts.Add("[file] " + f.Text);
                     if (FilePaths.Count == 0)
@@ -158,13 +207,67 @@ namespace EleInvoicePrint.Tests
                         f.DialogResult = DialogResult.Cancel;
                         continue;
                     }
+                    if (fbd != null)
+                    {
+                        fbd.SelectedPath = FilePaths.Dequeue();
+                        f.DialogResult = DialogResult.OK;
+                        continue;
+                    }
+                    //Mono's file dialog starts in the desktop folder and refuses to save where that is missing
+                    string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    if (desktop != "")
+                    {
+                        Directory.CreateDirectory(desktop);
+                    }
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                    //clicked after this tick, so that a message box the dialog opens on the click is answered too
+                    Button ok = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+                    f.BeginInvoke((Action)ok.PerformClick);
                     continue;
                 }
                 Texts.Add(TextOf(f));
-                f.DialogResult = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+                DialogResult r = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+                Button btn = ButtonFor(f, r);
+                if (btn != null)
+                {
+                    btn.PerformClick();
+                }
+                else
+                {
+                    f.DialogResult = r;
+                }
             }
+        }
+
+        /// <summary>
+        /// The program's own message box (MessageBoxEx) takes its answer only from a click on the button
+        /// labelled with it: the button of that label, when the dialog has one.
+        /// </summary>
+        static Button ButtonFor(Form f, DialogResult r)
+        {
+            string label;
+            switch (r)
+            {
+                case DialogResult.Yes: label = "是"; break;
+                case DialogResult.No: label = "否"; break;
+                case DialogResult.OK: label = "确定"; break;
+                case DialogResult.Cancel: label = "取消"; break;
+                default: return null;
+            }
+            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (c is Button && c.Text == label && c.Visible && c.Enabled)
+                {
+                    return (Button)c;
+                }
+                foreach (Control x in c.Controls)
+                {
+                    todo.Push(x);
+                }
+            }
+            return null;
         }
 
         static string TextOf(Form f)

@@ -17,16 +17,16 @@ using Xunit;
 namespace EleInvoicePrint.Tests
 {
     /// <summary>
-    /// The record query window (QryRecForm) on the SQLite record database: query with conditions, paging,
-    /// editing in the grid and saving, deleting, exporting to Excel and importing from Excel. The window's
-    /// message boxes and file dialogs are answered by DialogAnswerer, which also keeps their texts.
+    /// Jobs 10 and 11: the record query window (QryRecForm), opened from the main window, on the SQLite record
+    /// database: query with conditions and more conditions, paging and page totals, editing in the grid and
+    /// saving, deleting, a record's detail (ViewInvoDetailForm), export to Excel, import from Excel and the
+    /// import template. The windows' message boxes and file dialogs are answered by DialogAnswerer, which also
+    /// keeps their texts.
     /// </summary>
-    public class QryRecFormTests
+    public class JobsQryTests
     {
         static readonly string[] RecFields = { "lrrq", "fplx", "fpdm", "fphm", "fpje", "kprq", "jym", "sl", "se", "jshj", "xfmc", "pzh",
             "bxrm", "bxrgh", "bxbm", "pjfl", "bz", "gfpp", "lrrm", "lrrgh", "lrfs", "sfcy", "ggjl", "gfmc", "gfsh", "fpbclj" };
-
-        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
 
         #region database and form helpers
 
@@ -57,11 +57,12 @@ namespace EleInvoicePrint.Tests
         }
 
         static void AddRec(string lrrq, string fpdm, string fphm, string bxrm = "张三", string kprq = "2024-01-05",
-                           string fplx = "增值税电子普通发票", string lrrm = "admin", string fpbclj = "")
+                           string fplx = "增值税电子普通发票", string lrrm = "admin", string fpbclj = "", string xfmc = "甲公司",
+                           string jym = "12345678901234567890")
         {
             Dictionary<string, string> vals = new Dictionary<string, string> {
                 { "lrrq", lrrq }, { "fplx", fplx }, { "fpdm", fpdm }, { "fphm", fphm }, { "fpje", "100.00" }, { "kprq", kprq },
-                { "jym", "12345678901234567890" }, { "sl", "3%" }, { "se", "3.00" }, { "jshj", "103.00" }, { "xfmc", "甲公司" },
+                { "jym", jym }, { "sl", "3%" }, { "se", "3.00" }, { "jshj", "103.00" }, { "xfmc", xfmc },
                 { "bxrm", bxrm }, { "bxrgh", "1001" }, { "bxbm", "服务部" }, { "lrrm", lrrm }, { "lrrgh", "001" }, { "fpbclj", fpbclj } };
             MsSlqMultItems[] items = RecFields.Select(f => new MsSlqMultItems() { name = f, val = vals.ContainsKey(f) ? vals[f] : "" }).ToArray();
             Assert.True(SQLiteHelper.InsertNewVals(SQLiteHelper.RecDbFullName, "record", items));
@@ -70,26 +71,6 @@ namespace EleInvoicePrint.Tests
         static DataRow[] DbRows(string cond)
         {
             return SQLiteHelper.GetTabAllRecord(SQLiteHelper.RecDbFullName, "record").Select(cond);
-        }
-
-        /// <summary>
-        /// Runs a test body on its own STA thread, the way a window's thread runs.
-        /// </summary>
-        static void RunUi(Action body)
-        {
-            Exception err = null;
-            Thread t = new Thread(() =>
-            {
-                try { body(); }
-                catch (Exception ex) { err = ex; }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (err != null)
-            {
-                ExceptionDispatchInfo.Capture(err is TargetInvocationException && err.InnerException != null ? err.InnerException : err).Throw();
-            }
         }
 
         static QryRecForm OpenForm()
@@ -109,31 +90,9 @@ namespace EleInvoicePrint.Tests
             }
         }
 
-        static T Ctl<T>(QryRecForm f, string name)
-        {
-            return (T)typeof(QryRecForm).GetField(name, Priv).GetValue(f);
-        }
-
-        static void Call(QryRecForm f, string handler, object args = null)
-        {
-            try
-            {
-                MethodInfo m = typeof(QryRecForm).GetMethod(handler, Priv);
-                if (args == null && m.GetParameters()[1].ParameterType == typeof(EventArgs))
-                {
-                    args = EventArgs.Empty;
-                }
-                m.Invoke(f, new object[] { null, args });
-            }
-            catch (TargetInvocationException ex)
-            {
-                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
-
         static DataGridViewEx Grid(QryRecForm f)
         {
-            return Ctl<DataGridViewEx>(f, "QryInvoResDispDgv");
+            return Ui.Get<DataGridViewEx>(f, "QryInvoResDispDgv");
         }
 
         static string[] GridCol(QryRecForm f, string col)
@@ -143,7 +102,7 @@ namespace EleInvoicePrint.Tests
 
         static List<int> ChangedRows(QryRecForm f)
         {
-            return Ctl<List<int>>(f, "ChangedRowIndexList");
+            return Ui.Get<List<int>>(f, "ChangedRowIndexList");
         }
 
         /// <summary>
@@ -162,6 +121,44 @@ namespace EleInvoicePrint.Tests
         #endregion
 
         [Fact]
+        public void TheMainWindowOpensTheQueryFormWhichFindsTheRecordsByItsConditionsAndMoreConditions()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
+            AddRec("2024-01-11 09:00:00", "011002", "00000002", bxrm: "张四", xfmc: "乙公司");
+            AddRec("2024-01-12 09:00:00", "011003", "00000003", bxrm: "李四", xfmc: "乙公司");
+            Ui.Run(() =>
+            {
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    MainWindow.LogIn(f, "001", "123456");
+                }
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Modal<QryRecForm>(() => Ui.Call(f, "QryRecPagePb_Click"), q =>
+                    {
+                        Ui.Get<TextBox>(q, "QryCondExpPersonTb").Text = "张";
+                        Ui.Modal<MoreCondQryInvoRecForm>(() => Ui.Call(q, "MoreQryCondLinklab_LinkClicked"), m =>
+                        {
+                            Ui.Get<Dictionary<string, ComboBox>>(m, "CondCbDic")["xfmc"].Text = "乙公司";
+                            Ui.Get<Button>(m, "OkBtn").PerformClick();
+                        });
+                        Assert.True(Ui.Get<PictureBox>(q, "SelectedMoreQryCodDispPb").Visible);
+                        Ui.Get<Button>(q, "QryRecBtn").PerformClick();
+                        Assert.Equal(new[] { "00000002" }, GridCol(q, "fphm"));
+                    });
+                    Assert.Empty(answers.Texts);
+                }
+                MainWindow.Close(f);
+            });
+        }
+
+        [Fact]
         public void QueryShowsTheRecordsMatchingAllConditionsNewestFirst()
         {
             ResetRecords();
@@ -169,44 +166,39 @@ namespace EleInvoicePrint.Tests
             AddRec("2024-01-12 09:00:00", "011002", "00000002", bxrm: "张四", kprq: "2024-01-31", fplx: "增值税专用发票");
             AddRec("2024-01-11 09:00:00", "011003", "00000003", bxrm: "李四", kprq: "2024-01-20");
             AddRec("2024-01-09 09:00:00", "011004", "00000004", bxrm: "张五", kprq: "2023-12-31");
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     //报销人名模糊匹配，按录入日期倒序
-                    Ctl<TextBox>(f, "QryCondExpPersonTb").Text = "张";
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Get<TextBox>(f, "QryCondExpPersonTb").Text = "张";
+                    Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000002", "00000001", "00000004" }, GridCol(f, "fphm"));
-                    Assert.Equal("共计3条记录", Ctl<Label>(f, "TotalInvoRecCntLab").Text);
+                    Assert.Equal("共计3条记录", Ui.Get<Label>(f, "TotalInvoRecCntLab").Text);
                     Assert.Equal(GlobalVars.ExcelImportHeaderName[3], Grid(f).Columns["fphm"].HeaderText);
                     Assert.True(Grid(f).Columns["fpdm"].ReadOnly);
 
                     //加开票日期范围(含结束日)，按开票日期倒序
-                    Ctl<CheckBox>(f, "QryRecByInvoDateCb").Checked = true;
-                    Ctl<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
-                    Ctl<TextBox>(f, "qryEndDate_tb").Text = "2024-01-31";
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Get<CheckBox>(f, "QryRecByInvoDateCb").Checked = true;
+                    Ui.Get<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
+                    Ui.Get<TextBox>(f, "qryEndDate_tb").Text = "2024-01-31";
+                    Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000002", "00000001" }, GridCol(f, "fphm"));
 
                     //再加票据类型(精确匹配)
-                    Ctl<ComboBox>(f, "qryRecInvoTypeCb").Text = "增值税专用发票";
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Get<ComboBox>(f, "qryRecInvoTypeCb").Text = "增值税专用发票";
+                    Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000002" }, GridCol(f, "fphm"));
 
-                    //更多查询条件
-                    Ctl<ComboBox>(f, "qryRecInvoTypeCb").Text = "";
-                    GlobalVars.ExtQryCondDic["bxrm"] = "张三";
-                    Call(f, "QryRecBtn_Click");
-                    Assert.Equal(new[] { "00000001" }, GridCol(f, "fphm"));
                     Assert.Empty(answers.Texts);
 
                     //无匹配记录
-                    Ctl<TextBox>(f, "QryCondExpPersonTb").Text = "王";
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Get<TextBox>(f, "QryCondExpPersonTb").Text = "王";
+                    Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(0, Grid(f).RowCount);
                     Assert.Contains(answers.Texts, t => t.Contains("未查询到符合条件的记录"));
-                    Assert.False(Ctl<FlowLayoutPanel>(f, "QryInvoResDispDgvOpPanel").Visible);
+                    Assert.False(Ui.Get<FlowLayoutPanel>(f, "QryInvoResDispDgvOpPanel").Visible);
                 }
                 CloseForm(f);
             });
@@ -217,16 +209,16 @@ namespace EleInvoicePrint.Tests
         {
             ResetRecords();
             AddRec("2024-01-10 09:00:00", "011001", "00000001");
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    Ctl<CheckBox>(f, "QryRecByInputDateCb").Checked = true;
-                    Ctl<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
-                    Call(f, "QryRecBtn_Click");
-                    Ctl<TextBox>(f, "qryEndDate_tb").Text = "2023-12-31";
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Get<CheckBox>(f, "QryRecByInputDateCb").Checked = true;
+                    Ui.Get<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Ui.Get<TextBox>(f, "qryEndDate_tb").Text = "2023-12-31";
+                    Ui.Call(f, "QryRecBtn_Click");
 
                     Assert.Equal(2, answers.Texts.Count);
                     Assert.Contains("请选择查询的起始日期和结束日期", answers.Texts[0]);
@@ -246,35 +238,42 @@ namespace EleInvoicePrint.Tests
             {
                 AddRec(t0.AddMinutes(i).ToString("yyyy-MM-dd HH:mm:ss"), "033001", i.ToString("D8"));
             }
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    ComboBox pageSizeCb = Ctl<ComboBox>(f, "DispRecCntPerPageCb");
+                    ComboBox pageSizeCb = Ui.Get<ComboBox>(f, "DispRecCntPerPageCb");
                     pageSizeCb.SelectedIndex = pageSizeCb.Items.IndexOf("30");
-                    Call(f, "QryRecBtn_Click");
-                    Assert.Equal("页，共3页", Ctl<Label>(f, "TotalInvoRecPagesLab").Text);
-                    Assert.Equal(3, Ctl<ComboBox>(f, "CurPageIndexCb").Items.Count);
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Assert.Equal("页，共3页", Ui.Get<Label>(f, "TotalInvoRecPagesLab").Text);
+                    Assert.Equal(3, Ui.Get<ComboBox>(f, "CurPageIndexCb").Items.Count);
                     Assert.Equal(30, Grid(f).RowCount);
                     Assert.Equal("00000065", GridCol(f, "fphm")[0]);
-                    Assert.False(Ctl<LinkLabel>(f, "PrevPageLk").Enabled);
-                    Assert.True(Ctl<LinkLabel>(f, "NextPageLk").Enabled);
+                    Assert.False(Ui.Get<LinkLabel>(f, "PrevPageLk").Enabled);
+                    Assert.True(Ui.Get<LinkLabel>(f, "NextPageLk").Enabled);
 
-                    Call(f, "NextPageLk_LinkClicked", null);
+                    Ui.Call(f, "NextPageLk_LinkClicked", null);
                     Assert.Equal("00000035", GridCol(f, "fphm")[0]);
-                    Call(f, "NextPageLk_LinkClicked", null);
+                    Ui.Call(f, "NextPageLk_LinkClicked", null);
                     Assert.Equal(new[] { "00000005", "00000004", "00000003", "00000002", "00000001" }, GridCol(f, "fphm"));
-                    Assert.False(Ctl<LinkLabel>(f, "NextPageLk").Enabled);
-                    Assert.Equal(2, Ctl<ComboBox>(f, "CurPageIndexCb").SelectedIndex);
+                    Assert.False(Ui.Get<LinkLabel>(f, "NextPageLk").Enabled);
+                    Assert.Equal(2, Ui.Get<ComboBox>(f, "CurPageIndexCb").SelectedIndex);
 
-                    Call(f, "HomePageLk_LinkClicked", null);
+                    Ui.Call(f, "HomePageLk_LinkClicked", null);
                     Assert.Equal("00000065", GridCol(f, "fphm")[0]);
 
                     pageSizeCb.SelectedIndex = pageSizeCb.Items.IndexOf("50");
-                    Call(f, "DispRecCntPerPageCb_SelectionChangeCommitted");
-                    Assert.Equal("页，共2页", Ctl<Label>(f, "TotalInvoRecPagesLab").Text);
+                    Ui.Call(f, "DispRecCntPerPageCb_SelectionChangeCommitted");
+                    Assert.Equal("页，共2页", Ui.Get<Label>(f, "TotalInvoRecPagesLab").Text);
                     Assert.Equal(50, Grid(f).RowCount);
+
+                    //当前页合计，翻页后随页更新
+                    Ui.Get<CheckBox>(f, "ViewTotalAmntCb").Checked = true;
+                    Ui.Call(f, "ViewTotalAmntCb_Click");
+                    Assert.Equal("含税:5150.00  未税:5000.00  税额:150.00", Ui.Get<Label>(f, "labelTotalAmnt").Text);
+                    Ui.Call(f, "NextPageLk_LinkClicked", null);
+                    Assert.Equal("含税:1545.00  未税:1500.00  税额:45.00", Ui.Get<Label>(f, "labelTotalAmnt").Text);
                     Assert.Empty(answers.Texts);
                 }
                 CloseForm(f);
@@ -289,25 +288,25 @@ namespace EleInvoicePrint.Tests
             GlobalVars.ExpMgmtList.AddRange(new[] { "服务部", "财务部" });
             AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "admin");
             AddRec("2024-01-09 09:00:00", "011001", "00000002", bxrm: "李四", lrrm: "录入员1");
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     LogIn("003", "admin", false);
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000001", "00000002" }, GridCol(f, "fphm"));
 
                     //文本单元格
                     EditCell(f, 0, "bxrm", "王五");
                     //下拉框单元格：开始编辑时显示下拉框，选择后离开单元格记录更改
                     DataGridViewEx g = Grid(f);
-                    ComboBox cb = Ctl<ComboBox>(f, "QryInvoResDispDgvCb");
+                    ComboBox cb = Ui.Get<ComboBox>(f, "QryInvoResDispDgvCb");
                     g.CurrentCell = g.Rows[0].Cells["bxbm"];
                     Assert.False(g.BeginEdit(true));
                     Assert.True(cb.Visible);
                     cb.SelectedItem = "财务部";
-                    Call(f, "QryInvoResDispDgvCb_SelectionChangeCommitted");
+                    Ui.Call(f, "QryInvoResDispDgvCb_SelectionChangeCommitted");
                     g.CurrentCell = g.Rows[0].Cells["bz"];
                     Application.DoEvents();
                     //日期格式错误时恢复原值
@@ -318,7 +317,7 @@ namespace EleInvoicePrint.Tests
                     Assert.Equal("李四", g.Rows[1].Cells["bxrm"].Value.ToString());
                     Assert.Equal(new List<int> { 0 }, ChangedRows(f));
 
-                    Call(f, "SelAllRecBtn_Click");
+                    Ui.Call(f, "SelAllRecBtn_Click");
                     Assert.Equal(3, answers.Texts.Count);
                     Assert.Contains("日期格式错误", answers.Texts[0]);
                     Assert.Contains("您不是此张票据的录入者", answers.Texts[1]);
@@ -346,29 +345,29 @@ namespace EleInvoicePrint.Tests
             AddRec("2024-01-10 09:00:00", "011001", "00000001", fpbclj: invoFile);
             AddRec("2024-01-09 09:00:00", "011001", "00000002");
             AddRec("2024-01-08 09:00:00", "011001", "00000003");
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Call(f, "QryRecBtn_Click");
                     DataGridViewEx g = Grid(f);
 
                     //无删除权限
                     LogIn("003", "录入员1", false);
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
-                    Call(f, "Del_btn_Click");
+                    Ui.Call(f, "Del_btn_Click");
                     //非001账号一次只能删除一条
                     GlobalVars.opUserMsg.fRecDelPerm = true;
                     g.Rows[1].Selected = true;
-                    Call(f, "Del_btn_Click");
+                    Ui.Call(f, "Del_btn_Click");
                     Assert.Equal(3, g.RowCount);
 
                     //确认后删除
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
-                    Call(f, "Del_btn_Click");
+                    Ui.Call(f, "Del_btn_Click");
 
                     Assert.Contains("没有删除记录的权限", answers.Texts[0]);
                     Assert.Contains("每次只能删除一条记录", answers.Texts[1]);
@@ -390,17 +389,17 @@ namespace EleInvoicePrint.Tests
             AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
             AddRec("2024-01-11 09:00:00", "011001", "00000002", bxrm: "李四");
             string xls = Path.Combine(TestUtil.NewDir(), "export.xls");
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    Call(f, "QryRstExportBtn_Click");
+                    Ui.Call(f, "QryRstExportBtn_Click");
                     Assert.Contains("请查询后再操作", answers.Texts.Single());
 
-                    Call(f, "QryRecBtn_Click");
+                    Ui.Call(f, "QryRecBtn_Click");
                     answers.FilePaths.Enqueue(xls);
-                    Call(f, "QryRstExportBtn_Click");
+                    Ui.Call(f, "QryRstExportBtn_Click");
                 }
                 CloseForm(f);
             });
@@ -449,18 +448,20 @@ namespace EleInvoicePrint.Tests
             string[] badHeader = (string[])header.Clone();
             badHeader[3] = "号码";
             string badXls = WriteImportFile(badHeader, new[] { "", "增值税电子普通发票", "044004", "00000004" });
-            RunUi(() =>
+            Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
+                    answers.Results.Enqueue(DialogResult.OK);     //表头格式提示
                     answers.FilePaths.Enqueue(badXls);
-                    Call(f, "QryRstImportBtn_Click");
+                    Ui.Call(f, "QryRstImportBtn_Click");
                     Assert.Contains("Excel数据格式不对", answers.Texts.Last());
 
                     answers.Texts.Clear();
+                    answers.Results.Enqueue(DialogResult.OK);
                     answers.FilePaths.Enqueue(xls);
-                    Call(f, "QryRstImportBtn_Click");
+                    Ui.Call(f, "QryRstImportBtn_Click");
                     Assert.Equal(3, answers.Texts.Count);       //表头格式提示、文件选择、导入结果
                     string result = answers.Texts[2];
                     Assert.Contains("成功导入2条数据，存在2条重复数据，0条数据不符合要求的数据", result);
@@ -473,9 +474,71 @@ namespace EleInvoicePrint.Tests
             DataRow added = DbRows("fpdm='022002' and fphm='00000002'").Single();
             Assert.Equal("2024-01-20", added["kprq"]);
             Assert.Equal("admin", added["lrrm"]);
+            Assert.Equal("001", added["lrrgh"]);
             Assert.Equal("Excel导入", added["lrfs"]);
             Assert.Single(DbRows("fpdm='033003' and fphm='00000003'"));
             Assert.Single(DbRows("fphm='00000001'"));
+        }
+
+        [Fact]
+        public void TheDownloadedTemplateImportsItsSampleRecords()
+        {
+            ResetRecords();
+            string dir = TestUtil.NewDir();
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    answers.FilePaths.Enqueue(dir);
+                    Ui.Call(f, "DownloadImpModelLb_LinkClicked", null);
+                    Assert.Contains("发票数据导入模板下载成功", answers.Texts.Last());
+
+                    answers.Results.Enqueue(DialogResult.OK);     //表头格式提示
+                    answers.FilePaths.Enqueue(Path.Combine(dir, "发票数据导入模板.xls"));
+                    Ui.Call(f, "QryRstImportBtn_Click");
+                    Assert.Contains("成功导入2条数据", answers.Texts.Last());
+                }
+                CloseForm(f);
+            });
+            DataRow first = DbRows("fphm='10623419'").Single();
+            Assert.Equal("001", first["lrrgh"]);
+            Assert.Equal("扫码录入", first["lrfs"]);
+            Assert.Equal("91260T019999XXXXXX", first["gfsh"]);
+            DataRow second = DbRows("fphm='10963406'").Single();
+            Assert.Equal("录入员1", second["lrrm"]);
+            Assert.Equal("003", second["lrrgh"]);
+        }
+
+        [Fact]
+        public void TheDetailOpensFromTheQueryFormAndSavesTheChangedFieldsKeepingTheFullChecksum()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", fplx: "区块链电子发票", jym: "1234567890abcde,7f3e");
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Grid(f).Rows[0].Selected = true;
+                    Ui.Modal<ViewInvoDetailForm>(() => Ui.Call(f, "InvoDatQryResOpTsmiViewDetal_Click"), d =>
+                    {
+                        //区块链电子发票只显示校验码的后5位
+                        Assert.Equal("abcde", Ui.Get<TextBox>(d, "InvoChecksumTb").Text);
+                        Ui.Get<TextBox>(d, "NoteTb").Text = "差旅";
+                        Ui.Get<Button>(d, "UpdateInvoInfoBtn").PerformClick();
+                        Ui.Get<Button>(d, "ClosePageBtn").PerformClick();
+                    });
+                    Assert.Contains("修改成功", answers.Texts[0]);
+                    Assert.Contains("票据数据已修改，请重新查询更新结果", answers.Texts[1]);
+                }
+                CloseForm(f);
+            });
+            DataRow saved = DbRows("fphm='00000001'").Single();
+            Assert.Equal("差旅", saved["bz"]);
+            Assert.Equal("1234567890abcde,7f3e", saved["jym"]);
+            Assert.StartsWith("【admin】", saved["ggjl"].ToString());
         }
     }
 }
