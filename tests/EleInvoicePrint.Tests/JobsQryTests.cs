@@ -540,5 +540,34 @@ namespace EleInvoicePrint.Tests
             Assert.Equal("1234567890abcde,7f3e", saved["jym"]);
             Assert.StartsWith("【admin】", saved["ggjl"].ToString());
         }
+
+        [Fact]
+        public void TheDetailOfAFiscalEBillOpensInItsOwnFormAndSavesTheChangedFields()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "31060124", "0000123456", fplx: "财政电子票据");
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Grid(f).Rows[0].Selected = true;
+                    Ui.Modal<ViewEleBillDetailForm>(() => Ui.Call(f, "InvoDatQryResOpTsmiViewDetal_Click"), d =>
+                    {
+                        Assert.Equal("31060124", Ui.Get<TextBox>(d, "InvoCodeTb").Text);
+                        Ui.Get<TextBox>(d, "NoteTb").Text = "门诊";
+                        Ui.Get<Button>(d, "UpdateInvoInfoBtn").PerformClick();
+                        Ui.Get<Button>(d, "ClosePageBtn").PerformClick();
+                    });
+                    Assert.Contains("修改成功", answers.Texts[0]);
+                    Assert.Contains("财政电子票据数据已修改，请重新查询更新结果", answers.Texts[1]);
+                }
+                CloseForm(f);
+            });
+            DataRow saved = DbRows("fphm='0000123456'").Single();
+            Assert.Equal("门诊", saved["bz"]);
+            Assert.StartsWith("【admin】", saved["ggjl"].ToString());
+        }
     }
 }
