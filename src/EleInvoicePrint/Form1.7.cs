@@ -467,8 +467,11 @@ namespace EleInvoicePrint
                 upItems[0].name = "userPsw";
                 upItems[0].val = ModifyRepNewPswTb.Text.Trim();
             }
-            upItems[1].name = "userEmail";
-            upItems[1].val = EmailTb.Text.Trim();
+            if (!EmailTb.Text.Trim().Equals(String.Empty))
+            {
+                upItems[1].name = "userEmail";
+                upItems[1].val = EmailTb.Text.Trim();
+            }
 
             try
             {
