@@ -340,7 +340,7 @@ namespace EleInvoicePrint
                 {
                     opUserMsg.fRecDelPerm = false;
                 }
-                opUserMsg.id = UserJobNoTb.Text.Trim();
+                opUserMsg.id = QryDt.Rows[0]["userNo"].ToString().Trim();
                 if (QryDt.Columns.Count >= 12)
                 {
                     opUserMsg.fRdPdfWayInputPerm = QryDt.Rows[0]["RdPdfWayInput"].ToString().Trim().Equals("Y") ? true : false;
