@@ -119,7 +119,7 @@ namespace EleInvoicePrint.Tests
 
     /// <summary>
     /// Answers the modal dialogs a window opens while a handler runs: keeps each dialog's text, closes message
-    /// boxes with the next queued result (Yes/OK when none is queued) and fills file dialogs with the next
+    /// boxes with the next queued result (Yes/OK when none is queued) and fills file and folder dialogs with the next
     /// queued path (cancels them when none is queued).
     /// </summary>
     class DialogAnswerer : IDisposable
@@ -159,7 +159,22 @@ namespace EleInvoicePrint.Tests
                         continue;
                     }
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                    //clicked after this tick, so that a message box the dialog opens is answered too
+                    Button openSave = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+                    f.BeginInvoke((Action)openSave.PerformClick);
+                    continue;
+                }
+                FolderBrowserDialog fb = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
+                if (fb != null)
+                {
+                    Texts.Add("[folder] " + fb.Description);
+                    if (FilePaths.Count > 0)
+                    {
+                        fb.SelectedPath = FilePaths.Dequeue();
+                        f.DialogResult = DialogResult.OK;
+                        continue;
+                    }
+                    f.DialogResult = DialogResult.Cancel;
                     continue;
                 }
                 Texts.Add(TextOf(f));
