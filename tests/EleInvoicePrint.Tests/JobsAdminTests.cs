@@ -116,6 +116,14 @@ namespace EleInvoicePrint.Tests
             Ui.Call(f, "LogoutPb_Click");
         }
 
+        /// <summary>
+        /// A click on a control that has no PerformClick (a text box).
+        /// </summary>
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
         static void Press(Form1 f, string button)
         {
             Ui.Get<Button>(f, button).PerformClick();
@@ -157,6 +165,27 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("张小明", dt.Rows[0]["bxrm"]);
                 Assert.Equal("T9财务部", dt.Rows[0]["bxrbm"]);
                 Assert.Equal(1, Rows("SELECT * FROM bxbmMsg WHERE bxbm = 'T9财务部'").Rows.Count);
+
+                // 录入页点报销人：选择窗口按姓名筛选，回车选中
+                Ui.Call(f, "InvoInputPagePb_Click");
+                System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 50 };
+                pick.Tick += (s, e) =>
+                {
+                    Form q = Application.OpenForms.OfType<NomalEleInvoiceManage.FormQueryPerson>().FirstOrDefault(x => x.Visible);
+                    if (q != null)
+                    {
+                        pick.Stop();
+                        Ui.Get<TextBox>(q, "FilterTb").Text = "ZXM";
+                        Ui.Call(q, "FilterTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                    }
+                };
+                pick.Start();
+                Click(Ui.Get<TextBox>(f, "InputBxrmTb"));
+                pick.Dispose();
+                Assert.Equal("张小明", Ui.Get<Control>(f, "InputBxrmTb").Text);
+                Assert.Equal("T9001", Ui.Get<Control>(f, "InputBxrghTb").Text);
+                Assert.Equal("T9财务部", Ui.Get<Control>(f, "InputBxbmCb").Text);
+                Ui.Call(f, "ExpPersonMgmtPagePb_Click");
 
                 // 按姓名查询，表格里改职位
                 Ui.Get<TextBox>(f, "textBox20").Text = "张小明";
@@ -259,6 +288,16 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("N", dt.Rows[0]["scanInputPermission"]);
                 Assert.Equal("Y", dt.Rows[0]["bxrManagePermission"]);
                 Assert.Equal("N", dt.Rows[0]["AllowModifySetCfg"]);
+
+                // 表格里改权限：扫码录入改为 Y（Mono 下下拉框选的值不进编辑框，见报告；此处在单元格里输入）
+                DataGridView dgv = Ui.Get<DataGridView>(f, "UserMgmtDgv");
+                SelectRow(dgv, "userNo", "T9101");
+                dgv.CurrentCell = dgv.CurrentRow.Cells["scanInputPermission"];
+                Assert.True(dgv.BeginEdit(false));
+                dgv.EditingControl.Text = "Y";
+                dgv.EndEdit();
+                Ui.Get<ComboBox>(f, "UserInfoDgvCb").DroppedDown = false;
+                Assert.Equal("Y", Rows("SELECT scanInputPermission FROM userMsg WHERE userNo = 'T9101'").Rows[0][0]);
                 LogOut(f);
 
                 using (new DialogAnswerer(DialogResult.OK))
@@ -270,7 +309,7 @@ namespace EleInvoicePrint.Tests
                 Assert.False(Ui.Get<Panel>(f, "DbMgmtPanel").Enabled);
                 Assert.True(Ui.Get<Panel>(f, "ExpPersonMgmtPanel").Enabled);
                 Assert.True(Ui.Get<Panel>(f, "ManualInputPanel").Enabled);
-                Assert.False(Ui.Get<Panel>(f, "CodeScannerInputPanel").Enabled);
+                Assert.True(Ui.Get<Panel>(f, "CodeScannerInputPanel").Enabled);
                 MainWindow.Close(f);
             });
         }
@@ -376,13 +415,14 @@ namespace EleInvoicePrint.Tests
                 }
                 Assert.Equal(0, Rows("SELECT * FROM CompanyMsg WHERE gssh LIKE 'T9%'").Rows.Count);
 
-                // 非管理员不能增加
+                // 非管理员：不能增加公司，无报销人管理权限时报销人页关闭
                 AddUser("T9104", "周九", "pw", false);
                 LogOut(f);
                 using (new DialogAnswerer(DialogResult.OK))
                 {
                     MainWindow.LogIn(f, "T9104", "pw");
                 }
+                Assert.False(Ui.Get<Panel>(f, "ExpPersonMgmtPanel").Enabled);
                 Ui.Get<TextBox>(f, "CurGfmc_tb").Text = "T9另一公司";
                 Ui.Get<TextBox>(f, "CurGfsh_tb").Text = "T9110101MA0000002X";
                 using (var dlg = new DialogAnswerer(DialogResult.OK))
