@@ -52,47 +52,6 @@ namespace EleInvoicePrint.Tests
                 + no + "', '" + name + "', '" + psw + "', 'Y', 'N', '" + (bxrManage ? "Y" : "N") + "', 'N')", SQLiteHelper.CfgDbFullName);
         }
 
-        [Fact]
-        public void Job02_RemembersThePasswordLogsOutAndForgetsItWhenUnticked()
-        {
-            Ui.Run(() =>
-            {
-                Form1 f = StartAs(null, null);
-                TabControl tabs = Ui.Get<TabControl>(f, "MainTabControl");
-                Ui.Get<CheckBox>(f, "checkBox2").Checked = true;
-                using (new DialogAnswerer(DialogResult.OK))
-                {
-                    MainWindow.LogIn(f, "001", "123456");
-                }
-                string saved = SystemConfigHelper.GetConfigData(GlobalVars.sysCfgFileName, "loginUserPsw", "");
-                Assert.NotEqual("", saved);
-                Assert.NotEqual("123456", saved);
-                Assert.Equal("001", GlobalVars.opUserMsg.id);
-
-                LogOut(f);
-                Assert.Equal("LoginPage", tabs.SelectedTab.Name);
-                Assert.NotEqual("001", GlobalVars.opUserMsg.id);
-                Assert.True(Ui.Get<Button>(f, "LoginBtn").Enabled);
-                MainWindow.Close(f);
-
-                // 再次启动：工号和密码已填好
-                using (new DialogAnswerer())
-                {
-                    f = MainWindow.Start();
-                }
-                Assert.Equal("001", Ui.Get<TextBox>(f, "UserJobNoTb").Text);
-                Assert.Equal("123456", Ui.Get<TextBox>(f, "UserPswTb").Text);
-                Ui.Get<CheckBox>(f, "checkBox2").Checked = false;
-                using (new DialogAnswerer(DialogResult.OK))
-                {
-                    Ui.Get<Button>(f, "LoginBtn").PerformClick();
-                    Ui.Pump();
-                }
-                Assert.Equal("001", GlobalVars.opUserMsg.id);
-                Assert.Equal("", SystemConfigHelper.GetConfigData(GlobalVars.sysCfgFileName, "loginUserPsw", ""));
-                MainWindow.Close(f);
-            });
-        }
         /// <summary>
         /// Presses one of the more-settings page's entries. Its event is static: the windows earlier tests closed
         /// are still subscribed (the program has one main window), so only this window's handler is kept.
@@ -141,6 +100,48 @@ namespace EleInvoicePrint.Tests
                     r.Selected = true;
                 }
             }
+        }
+
+        [Fact]
+        public void Job02_RemembersThePasswordLogsOutAndForgetsItWhenUnticked()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAs(null, null);
+                TabControl tabs = Ui.Get<TabControl>(f, "MainTabControl");
+                Ui.Get<CheckBox>(f, "checkBox2").Checked = true;
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    MainWindow.LogIn(f, "001", "123456");
+                }
+                string saved = SystemConfigHelper.GetConfigData(GlobalVars.sysCfgFileName, "loginUserPsw", "");
+                Assert.NotEqual("", saved);
+                Assert.NotEqual("123456", saved);
+                Assert.Equal("001", GlobalVars.opUserMsg.id);
+
+                LogOut(f);
+                Assert.Equal("LoginPage", tabs.SelectedTab.Name);
+                Assert.NotEqual("001", GlobalVars.opUserMsg.id);
+                Assert.True(Ui.Get<Button>(f, "LoginBtn").Enabled);
+                MainWindow.Close(f);
+
+                // 再次启动：工号和密码已填好
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                Assert.Equal("001", Ui.Get<TextBox>(f, "UserJobNoTb").Text);
+                Assert.Equal("123456", Ui.Get<TextBox>(f, "UserPswTb").Text);
+                Ui.Get<CheckBox>(f, "checkBox2").Checked = false;
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    Ui.Get<Button>(f, "LoginBtn").PerformClick();
+                    Ui.Pump();
+                }
+                Assert.Equal("001", GlobalVars.opUserMsg.id);
+                Assert.Equal("", SystemConfigHelper.GetConfigData(GlobalVars.sysCfgFileName, "loginUserPsw", ""));
+                MainWindow.Close(f);
+            });
         }
 
         [Fact]
