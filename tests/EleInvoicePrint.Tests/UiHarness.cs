@@ -175,6 +175,7 @@ namespace EleInvoicePrint.Tests
         public readonly List<string> Texts = new List<string>();
         public readonly Queue<DialogResult> Results = new Queue<DialogResult>();
         public readonly Queue<string> FilePaths = new Queue<string>();
+        readonly HashSet<Form> Answered = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
         public DialogAnswerer(params DialogResult[] results)
@@ -201,6 +202,10 @@ namespace EleInvoicePrint.Tests
                 FolderBrowserDialog fbd = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
                 if (fd != null || fbd != null)
                 {
+                    if (!Answered.Add(f))
+                    {
+                        continue;   //its open/save button is already being pressed
+                    }
                     Texts.Add("[file] " + f.Text);
                     if (FilePaths.Count == 0)
                     {
