@@ -163,8 +163,48 @@ namespace EleInvoicePrint.Tests
                     continue;
                 }
                 Texts.Add(TextOf(f));
-                f.DialogResult = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+                DialogResult r = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+                Button btn = ButtonFor(f, r);
+                if (btn != null)
+                {
+                    btn.PerformClick();
+                }
+                else
+                {
+                    f.DialogResult = r;
+                }
             }
+        }
+
+        /// <summary>
+        /// The program's own message box (MessageBoxEx) takes its answer only from a click on the button
+        /// labelled with it: the button of that label, when the dialog has one.
+        /// </summary>
+        static Button ButtonFor(Form f, DialogResult r)
+        {
+            string label;
+            switch (r)
+            {
+                case DialogResult.Yes: label = "是"; break;
+                case DialogResult.No: label = "否"; break;
+                case DialogResult.OK: label = "确定"; break;
+                case DialogResult.Cancel: label = "取消"; break;
+                default: return null;
+            }
+            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (c is Button && c.Text == label && c.Visible && c.Enabled)
+                {
+                    return (Button)c;
+                }
+                foreach (Control x in c.Controls)
+                {
+                    todo.Push(x);
+                }
+            }
+            return null;
         }
 
         static string TextOf(Form f)

@@ -1,0 +1,442 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Vars;
+using EleInvoMgmtProfession;
+using Newtonsoft.Json.Linq;
+using Com.XmlOp;
+using SQLiteUtil;
+using Xunit;
+
+namespace EleInvoicePrint.Tests
+{
+    /// <summary>
+    /// Jobs that talk to the outside: invoice verification (the renderer stand-in shows nothing, so the
+    /// result page the tax office's site would give is handed to the window), blockchain invoices, the
+    /// server/client work mode, phone scanning over WebSocket, updates and feedback against the site stand-in.
+    /// </summary>
+    public class JobsNetTests
+    {
+        static Form1 StartAndLogIn()
+        {
+            Form1 f;
+            using (new DialogAnswerer())
+            {
+                f = MainWindow.Start();
+            }
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                MainWindow.LogIn(f, "001", "123456");
+            }
+            Assert.Equal("001", GlobalVars.opUserMsg.id);
+            return f;
+        }
+
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static void PumpUntil(Func<bool> done, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Ui.Pump(20);
+            }
+        }
+
+        #region 发票查验（查验窗口）
+
+        const string VeriCode = "044001900111";
+
+        /// <summary>
+        /// The result page of the tax office's site for an ordinary VAT invoice, as the verification window reads it.
+        /// </summary>
+        static string VeriResultPage(string invoNo, string cyjg = null)
+        {
+            return "<html><body><div id='cms_r'>"
+                + "<span id='cysj'>查验时间：2024-01-10 10:20:30</span><span id='cycs'>查验次数：1</span>"
+                + (cyjg == null ? "" : "<strong id='cyjg'>" + cyjg + "</strong>")
+                + "<div id='tabPage-zzsptfp'>"
+                + "<span id='fpdm_pp'>" + VeriCode + "</span><span id='fphm_pp'>" + invoNo + "</span>"
+                + "<span id='kprq_pp'>2024年01月05日</span><span id='jym_pp'>12345678901234567890</span>"
+                + "<span id='gfmc_pp'>查验购买方有限公司</span><span id='gfsbh_pp'>91440000000000000X</span>"
+                + "<span id='xfmc_pp'>查验销售方有限公司</span><span id='xfsbh_pp'>91440000000000001X</span>"
+                + "<span id='je_pp'>￥100.00</span><span id='se_pp'>￥13.00</span><span id='jshjxx_pp'>￥113.00</span>"
+                + "<table class='fppy_table_box'><tbody>"
+                + "<tr id='tab_head_pp'><td>货物或应税劳务名称</td><td>数量</td><td>金额</td><td>税率</td><td>税额</td></tr>"
+                + "<tr><td>办公用品</td><td>1</td><td>100.00</td><td>13%</td><td>13.00</td></tr>"
+                + "<tr><td>合计</td><td></td><td>￥100.00</td><td></td><td>￥13.00</td></tr>"
+                + "</tbody></table><table><tr><td id='zongji1'>￥113.00</td></tr></table>"
+                + "</div></div></body></html>";
+        }
+
+        /// <summary>
+        /// Manual entry of an ordinary VAT invoice on the entry page, then 查验: the verification window opens.
+        /// </summary>
+        static InvoVeriForm EnterAndVerify(Form1 f, string invoNo)
+        {
+            Ui.Call(f, "ManualInputPb_Click");
+            Ui.Pump(800);
+            ComboBox type = Ui.Get<ComboBox>(f, "InvoTypeCb");
+            type.Text = "增值税普通发票";
+            Ui.Get<TextBox>(f, "InputInvoCodeTb").Text = VeriCode;
+            Ui.Get<TextBox>(f, "InputInvoNoTb").Text = invoNo;
+            Ui.Get<TextBox>(f, "InputInvoDateTb").Text = DateTime.Now.ToString("yyyy-MM-dd");
+            Ui.Get<TextBox>(f, "InputInvoJymTb").Text = "12345678901234567890";
+            Ui.Get<TextBox>(f, "InputInvoNoTaxAmntTb").Text = "100.00";
+            Ui.Get<TextBox>(f, "InputBxrmTb").Text = "张三";
+            using (new DialogAnswerer())
+            {
+                Ui.Call(f, "InvoChkBtn_Click");
+                Ui.Pump();
+            }
+            InvoVeriForm vf = Form1.WbCheckInvoForm;
+            Assert.NotNull(vf);
+            Assert.True(vf.Visible);
+            return vf;
+        }
+
+        static void SiteAnswers(InvoVeriForm vf, string html)
+        {
+            typeof(InvoVeriForm).GetField("WebHtmlStr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(vf, html);
+        }
+
+        [Fact]
+        public void VerifiesAnInvoiceFromTheEntryPageSavesTheResultWithTheRecordAndExportsItToExcel()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                string invoNo = new Random().Next(10000000, 99999999).ToString();
+                InvoVeriForm vf = EnterAndVerify(f, invoNo);
+                Assert.Equal(VeriCode, GlobalVars.QueryParas.fpdm);
+                Assert.Equal(GlobalVars.OrgFrmEnum.MAIN_FRM, GlobalVars.QueryParas.OrgFrmName);
+
+                SiteAnswers(vf, VeriResultPage(invoNo));
+                string dir = TestUtil.NewDir();
+                GlobalVars.QueryParas.ExcelExportDefPath = dir;
+                using (var dlg = new DialogAnswerer(DialogResult.No, DialogResult.OK))
+                {
+                    Ui.Call(vf, "ExportExcelBtn_Click");
+                    Ui.Pump();
+                    Assert.Contains(dlg.Texts, t => t.Contains("发票数据导出成功"));
+                }
+                string xls = Directory.GetFiles(dir).Single();
+                Assert.Contains("查验销售方有限公司_" + VeriCode + "_" + invoNo + "_20240110102030", Path.GetFileName(xls));
+
+                using (new DialogAnswerer())
+                {
+                    Ui.Call(vf, "SaveAndRetBtn_Click");
+                    Ui.Pump();
+                }
+                Assert.False(vf.Visible);
+                Assert.True(GlobalVars.InvoVeriRes.VerifyOk);
+                Assert.Equal("查验销售方有限公司", Ui.Get<TextBox>(f, "InputSalerrNameTb").Text);
+                Assert.Equal("查验购买方有限公司", Ui.Get<TextBox>(f, "InputBuyerNameTb").Text);
+                Assert.Equal("113.00", Ui.Get<TextBox>(f, "InputInvoIncTaxAmnttb").Text);
+                Assert.Equal("13.00", Ui.Get<TextBox>(f, "InputSeTb").Text);
+
+                using (new DialogAnswerer())
+                {
+                    Ui.Call(f, "SaveInvoInfoBtn_Click");
+                    Ui.Pump();
+                }
+                DataRow rec = SQLiteHelper.GetDataTable("SELECT * FROM record", SQLiteHelper.RecDbFullName).Rows.Cast<DataRow>()
+                    .Single(r => r["fphm"].ToString() == invoNo);
+                Assert.Equal("已查验", rec["sfcy"].ToString());
+                Assert.Equal("查验销售方有限公司", rec["xfmc"].ToString());
+                Assert.Equal("113.00", rec["jshj"].ToString());
+                MainWindow.Close(f);
+            });
+        }
+
+        [Fact]
+        public void VerificationWindowRefusesToSaveOrExportBeforeTheSiteAnswersAndKeepsAMismatchAsTheResult()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                string invoNo = new Random().Next(10000000, 99999999).ToString();
+                InvoVeriForm vf = EnterAndVerify(f, invoNo);
+
+                //nothing came back from the site yet
+                SiteAnswers(vf, "");
+                GlobalVars.QueryParas.ExcelExportDefPath = TestUtil.NewDir();
+                using (var dlg = new DialogAnswerer(DialogResult.No, DialogResult.OK))
+                {
+                    Ui.Call(vf, "ExportExcelBtn_Click");
+                    Ui.Pump();
+                    Assert.Contains(dlg.Texts, t => t.Contains("请先查验后再执行导出和保存"));
+                }
+                Assert.Empty(Directory.GetFiles(GlobalVars.QueryParas.ExcelExportDefPath));
+                using (var dlg = new DialogAnswerer(DialogResult.OK))
+                {
+                    Ui.Call(vf, "SaveAndRetBtn_Click");
+                    Ui.Pump();
+                    Assert.Contains(dlg.Texts, t => t.Contains("请查验后再保存"));
+                }
+                Assert.True(vf.Visible);
+                Assert.False(GlobalVars.InvoVeriRes.VerifyOk);
+
+                //the site found a mismatch: the window closes, the result is kept and the save asks first
+                SiteAnswers(vf, VeriResultPage(invoNo, "不一致"));
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    Ui.Call(vf, "SaveAndRetBtn_Click");
+                    Ui.Pump();
+                }
+                Assert.False(vf.Visible);
+                Assert.False(GlobalVars.InvoVeriRes.VerifyOk);
+                Assert.Equal("不一致", GlobalVars.InvoVeriRes.VeriResDisp);
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputSalerrNameTb").Text);
+                using (var dlg = new DialogAnswerer(DialogResult.Cancel))
+                {
+                    Ui.Call(f, "SaveInvoInfoBtn_Click");
+                    Ui.Pump();
+                    Assert.Contains(dlg.Texts, t => t.Contains("该张发票查验结果为：不一致"));
+                }
+                Assert.DoesNotContain(SQLiteHelper.GetDataTable("SELECT fphm FROM record", SQLiteHelper.RecDbFullName).Rows.Cast<DataRow>(),
+                    r => r["fphm"].ToString() == invoNo);
+                MainWindow.Close(f);
+            });
+        }
+
+        #endregion
+        #region 区块链电子发票（二维码网址）
+
+        /// <summary>
+        /// Types a QR code's text into the scanner box of the entry page and presses Enter, as a code scanner does.
+        /// </summary>
+        static void ScanQrText(Form1 f, string text)
+        {
+            TextBox tb = Ui.Get<TextBox>(f, "InvoQrCodeRdRsltTb");
+            tb.Text = text;
+            Ui.Call(f, "InvoQrCodeRdRsltTb_KeyDown", new KeyEventArgs(Keys.Enter));
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void BlockchainInvoiceQrUrlIsSentOnlyToTheTaxOfficesBcfpHostsAndOtherwiseRefused()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                Ui.Call(f, "CodeScannerInputPb_Click");
+                Ui.Pump(800);
+
+                //a bcfp host that is not the tax office's: refused before any request
+                using (var dlg = new DialogAnswerer())
+                {
+                    ScanQrText(f, "https://bcfp.shenzhen.example.com/verify/scan?hash=0a1b2c3d4e5f&bill_num=12345678&total_amount=11300");
+                    Assert.Contains(dlg.Texts, t => t.Contains("未成功识别该票据类型：bcfp"));
+                }
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                Assert.Null(Ui.Get<BcInvoHelper.BcInvoVeriResClass>(f, "BcInvoVeriResBak"));
+
+                //an https address that only mentions bcfp: not a blockchain invoice
+                using (var dlg = new DialogAnswerer())
+                {
+                    ScanQrText(f, "https://www.example.com/bcfp/scan?bill_num=12345678");
+                    Assert.Contains(dlg.Texts, t => t.Contains("获取二维码信息失败"));
+                }
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                MainWindow.Close(f);
+            });
+        }
+
+        #endregion
+
+        #region 网络版：服务端与客户端
+
+        /// <summary>
+        /// The server part of Form1's start in server mode: the main window's client list, history and count,
+        /// the authorisation state and the number of clients allowed on trial, then listening.
+        /// </summary>
+        static int StartServerAsForm1Does(Form1 f)
+        {
+            Ui.Get<TabPage>(f, "ClientConnStatePage").Parent = Ui.Get<TabControl>(f, "tabControl2");
+            SocketHeper.fServAuthValid = Form1.AuthInfo.fKeyValid || Form1.AuthInfo.fOnTrial;
+            SocketHeper.ClientOnlineDispLb = Ui.Get<ListBox>(f, "OnlineClientListLb");
+            SocketHeper.ClientConnHistoryTb = Ui.Get<TextBox>(f, "ClientConnHistoryMsgTb");
+            SocketHeper.ClientOnlineCntLabel = Ui.Get<Label>(f, "ClientOnlineCntLab");
+            SocketHeper.MaxAllowedClientCnt = Form1.ExpDbResvItemsLen;
+            int port = FreePort();
+            SocketHeper.StartSocketServ("127.0.0.1", port.ToString());
+            return port;
+        }
+
+        [Fact]
+        public void ServerOnThisMachineGreetsAClientListsItAndKicksIt()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                Assert.True(Form1.AuthInfo.fOnTrial);
+                int port = StartServerAsForm1Does(f);
+                ListBox clients = Ui.Get<ListBox>(f, "OnlineClientListLb");
+
+                SocketHeper.ClientConnServ("127.0.0.1", port.ToString());
+                Assert.True(SocketHeper.fClientConnServOk);
+                Assert.Equal("10,1,Y", SocketHeper.ClientRecvMsg);
+                PumpUntil(() => clients.Items.Count == 1);
+                Assert.Equal(1, clients.Items.Count);
+                Assert.Equal("1", Ui.Get<Label>(f, "ClientOnlineCntLab").Text);
+                SocketHeper.ClientSendMsg("fyb");
+                Assert.Equal("10,1,Y", SocketHeper.ClientRecvMsg);
+
+                clients.SelectedIndex = 0;
+                Ui.Call(f, "踢出选中的客户端ToolStripMenuItem_Click");
+                PumpUntil(() => clients.Items.Count == 0);
+                Assert.Empty(clients.Items);
+                Assert.Equal("0", Ui.Get<Label>(f, "ClientOnlineCntLab").Text);
+                Assert.Contains("被踢出", Ui.Get<TextBox>(f, "ClientConnHistoryMsgTb").Text);
+                Assert.ThrowsAny<Exception>(() => SocketHeper.ClientSendMsg("fyb"));
+                Assert.False(SocketHeper.fClientConnServOk);
+                MainWindow.Close(f);
+            });
+        }
+
+        [Fact]
+        public void ClientLogInIsRefusedWhenTheServerIsNotAuthorisedOrHasNoRoomLeft()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                int port = StartServerAsForm1Does(f);
+                string oldPort = SystemConfigHelper.GetConfigData(Form1.sysCfgFileName, "ServPort", string.Empty);
+                string oldIp = ElneTo.DatabaseHelp.SqlServerHelp.ServIp;
+                SystemConfigHelper.WriteConfigData(Form1.sysCfgFileName, "ServPort", port.ToString());
+                ElneTo.DatabaseHelp.SqlServerHelp.ServIp = "127.0.0.1";
+                Form1.softWorkMode = Form1.softWorkModeEnum.NET_VAR_CLIENT;
+                try
+                {
+                    SocketHeper.fServAuthValid = false;
+                    using (var dlg = new DialogAnswerer())
+                    {
+                        MainWindow.LogIn(f, "001", "123456");
+                        Assert.Contains(dlg.Texts, t => t.Contains("服务器电脑授权已过期"));
+                    }
+                    Assert.Equal("", GlobalVars.opUserMsg.id);
+                    Assert.False(SocketHeper.fClientConnServOk);
+
+                    SocketHeper.fServAuthValid = true;
+                    SocketHeper.MaxAllowedClientCnt = 0;
+                    using (var dlg = new DialogAnswerer())
+                    {
+                        MainWindow.LogIn(f, "001", "123456");
+                        Assert.Contains(dlg.Texts, t => t.Contains("超过允许连接的台数"));
+                    }
+                    Assert.Equal("", GlobalVars.opUserMsg.id);
+                    Assert.False(SocketHeper.fClientConnServOk);
+                }
+                finally
+                {
+                    Form1.softWorkMode = Form1.softWorkModeEnum.SINGLE_VAR;
+                    ElneTo.DatabaseHelp.SqlServerHelp.ServIp = oldIp;
+                    SystemConfigHelper.WriteConfigData(Form1.sysCfgFileName, "ServPort", oldPort);
+                }
+                MainWindow.Close(f);
+            });
+        }
+
+        #endregion
+        #region 手机扫码录入（WebSocket）
+
+        static string PhoneSends(ClientWebSocket ws, string text)
+        {
+            ws.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(text)), WebSocketMessageType.Text, true, CancellationToken.None).Wait();
+            byte[] buf = new byte[8192];
+            using (MemoryStream ms = new MemoryStream())
+            {
+                WebSocketReceiveResult r;
+                do
+                {
+                    Task<WebSocketReceiveResult> t = ws.ReceiveAsync(new ArraySegment<byte>(buf), CancellationToken.None);
+                    Assert.True(t.Wait(10000), "no reply from the PC");
+                    r = t.Result;
+                    ms.Write(buf, 0, r.Count);
+                } while (!r.EndOfMessage);
+                return Encoding.UTF8.GetString(ms.ToArray());
+            }
+        }
+
+        [Fact]
+        public void PhoneConnectsThroughTheQrCodeAddressAndTheInvoiceQrTextItSendsFillsTheEntryPage()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                Form1.ConnWxWsIp = "127.0.0.1";
+                Form1.ConnWxWsPort = FreePort();
+                Ui.Call(f, "WxScanInputPb_Click");
+                Ui.Pump(800);
+
+                string invoNo = new Random().Next(10000000, 99999999).ToString();
+                string url = null;
+                JObject notice = null, reply = null;
+                Exception phoneErr = null;
+                Thread phone = new Thread(() =>
+                {
+                    WsServQrCodeHelper.WsServQrCodeForm qr = null;
+                    try
+                    {
+                        for (int i = 0; i < 200 && (qr == null || string.IsNullOrEmpty(qr.ConnUrl)); i++)
+                        {
+                            Thread.Sleep(50);
+                            qr = Ui.Get<WsServQrCodeHelper.WsServQrCodeForm>(f, "wsServQrCodeForm");
+                        }
+                        url = qr.ConnUrl;
+                        using (ClientWebSocket ws = new ClientWebSocket())
+                        {
+                            Assert.True(ws.ConnectAsync(new Uri(url), CancellationToken.None).Wait(10000));
+                            notice = JObject.Parse(PhoneSends(ws, "QRY_NOTICE"));
+                            reply = JObject.Parse(PhoneSends(ws, "01,04," + VeriCode + "," + invoNo + ",100.00,20240105,12345678901234567890,ABCD,"));
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        phoneErr = ex;
+                        if (qr != null && !qr.IsDisposed)
+                        {
+                            qr.BeginInvoke(new Action(qr.Close));
+                        }
+                    }
+                });
+                phone.Start();
+                Ui.Call(f, "StartScanQrCode_Click");
+                PumpUntil(() => !phone.IsAlive, 20000);
+                Assert.Null(phoneErr);
+
+                Assert.Equal("ws://127.0.0.1:" + Form1.ConnWxWsPort, url);
+                Assert.Equal(100, (int)notice["RetCode"]);
+                Assert.Equal("1≡1", (string)notice["ConnCnt"]);
+                Assert.Equal(0, (int)reply["RetCode"]);
+                Assert.Equal("增值税普通发票", Ui.Get<ComboBox>(f, "InvoTypeCb").Text);
+                Assert.Equal(VeriCode, Ui.Get<TextBox>(f, "InputInvoCodeTb").Text);
+                Assert.Equal(invoNo, Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                Assert.Equal("100.00", Ui.Get<TextBox>(f, "InputInvoNoTaxAmntTb").Text);
+                MainWindow.Close(f);
+            });
+        }
+
+        #endregion
+    }
+}
