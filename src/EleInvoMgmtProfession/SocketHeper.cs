@@ -42,7 +42,6 @@ namespace EleInvoMgmtProfession
         private static TcpListener ServListener;
         private static Dictionary<string, TcpClient> ServClientDic = new Dictionary<string, TcpClient>();
         private static readonly object ServLock = new object();
-        private static SynchronizationContext ServUiContext;      //开始监听时的界面线程
 
         /// <summary>
         /// 在指定的IP和端口上开始监听客户端连接
@@ -58,7 +57,12 @@ namespace EleInvoMgmtProfession
             {
                 ipAddr = IPAddress.Any;
             }
-            ServUiContext = SynchronizationContext.Current;
+            //显示控件所在的页面未打开过时控件尚无句柄，在界面线程上先创建，连接状态才能刷新到界面
+            Control dispCtrl = (Control)ClientOnlineDispLb ?? (Control)ClientConnHistoryTb ?? ClientOnlineCntLabel;
+            if (dispCtrl != null && !dispCtrl.IsDisposed && !dispCtrl.IsHandleCreated)
+            {
+                IntPtr hWnd = dispCtrl.Handle;
+            }
             ServListener = new TcpListener(ipAddr, int.Parse(ServPort));
             ServListener.Start();
             TcpListener listener = ServListener;
@@ -147,13 +151,12 @@ namespace EleInvoMgmtProfession
         /// </summary>
         private static void UpdServDisp(string clientKey, string opStr)
         {
-            //显示控件所在的页面未打开过时控件尚无句柄，经由界面线程刷新
             Control dispCtrl = (Control)ClientOnlineDispLb ?? (Control)ClientConnHistoryTb ?? ClientOnlineCntLabel;
-            if (dispCtrl == null || dispCtrl.IsDisposed || ServUiContext == null)
+            if (dispCtrl == null || dispCtrl.IsDisposed || !dispCtrl.IsHandleCreated)
             {
                 return;
             }
-            ServUiContext.Post(o =>
+            dispCtrl.BeginInvoke(new MethodInvoker(() =>
             {
                 string[] keys;
                 lock (ServLock)
@@ -174,7 +177,7 @@ namespace EleInvoMgmtProfession
                 {
                     ClientConnHistoryTb.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  客户端" + clientKey + opStr + Environment.NewLine);
                 }
-            }, null);
+            }));
         }
 
         /// <summary>
