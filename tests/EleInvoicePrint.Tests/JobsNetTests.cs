@@ -404,6 +404,12 @@ namespace EleInvoicePrint.Tests
                             qr = Ui.Get<WsServQrCodeHelper.WsServQrCodeForm>(f, "wsServQrCodeForm");
                         }
                         url = qr.ConnUrl;
+                        //the user scans the code shown on the screen
+                        for (int i = 0; i < 100 && !qr.Visible; i++)
+                        {
+                            Thread.Sleep(50);
+                        }
+                        Thread.Sleep(500);
                         using (ClientWebSocket ws = new ClientWebSocket())
                         {
                             Assert.True(ws.ConnectAsync(new Uri(url), CancellationToken.None).Wait(10000));
@@ -436,6 +442,108 @@ namespace EleInvoicePrint.Tests
                 MainWindow.Close(f);
             });
         }
+
+        #endregion
+        #region 检查更新与错误反馈（网站替身）
+
+        /// <summary>
+        /// The vendor's site stand-in on a free port of this machine, serving copies of its shipped files from a
+        /// fresh folder; GlobalVars.FyWebSite (the FyWebSite setting) points at it while the body runs.
+        /// </summary>
+        static void WithSite(Action<FySite.SiteServer, string> body)
+        {
+            string folder = TestUtil.NewDir();
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site")))
+            {
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
+            string oldSite = GlobalVars.FyWebSite;
+            using (FySite.SiteServer site = new FySite.SiteServer(FreePort(), folder))
+            {
+                site.Start();
+                GlobalVars.FyWebSite = site.Prefix.TrimEnd('/');
+                try
+                {
+                    body(site, folder);
+                }
+                finally
+                {
+                    GlobalVars.FyWebSite = oldSite;
+                }
+            }
+        }
+
+        [Fact]
+        public void UpdateIsFoundOnlyWhenTheSiteHasANewerVersionAndTheUpdateWindowFetchesAndChecksItsPackage()
+        {
+            WithSite((site, folder) =>
+            {
+                //the program as installed: its exe in its own folder (the package is downloaded into update/ there)
+                string appDir = TestUtil.NewDir();
+                string exe = Path.Combine(appDir, "EleInvoicePrint.exe");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EleInvoicePrint.exe"), exe);
+
+                Update.SoftUpdate upd = new Update.SoftUpdate(exe, "EleInvoicePrint");
+                Assert.False(upd.IsUpdate);
+
+                byte[] pkg = Encoding.UTF8.GetBytes("EleInvoicePrint 1.0.1 update package");
+                File.WriteAllBytes(Path.Combine(folder, "EleInvoAcct_1.0.1.zip"), pkg);
+                string md5;
+                using (var h = System.Security.Cryptography.MD5.Create())
+                {
+                    md5 = BitConverter.ToString(h.ComputeHash(pkg)).Replace("-", "");
+                }
+                string pkgUrl = GlobalVars.FyWebSite + "/update/EleInvoAcct/EleInvoAcct_1.0.1.zip";
+                File.WriteAllText(Path.Combine(folder, "UpdateInfo.xml"),
+                    "<Update><Soft Name=\"EleInvoicePrint\"><Verson>1.0.1</Verson><Size>" + pkg.Length + "</Size><MD5>" + md5 + "</MD5>"
+                    + "<DownLoad>" + GlobalVars.FyWebSite + "/update/EleInvoAcct/missing.zip</DownLoad><DownLoad>" + pkgUrl + "</DownLoad></Soft></Update>");
+                upd = new Update.SoftUpdate(exe, "EleInvoicePrint");
+                Assert.True(upd.IsUpdate);
+                Assert.Equal("1.0.1", upd.NewVerson);
+                Assert.Equal(new[] { pkgUrl }, upd.DownloadUrlDic.Values.ToArray());
+
+                //Program runs the update window with fNeedContinueUpd set: it downloads at once and checks the package
+                Ui.Run(() =>
+                {
+                    UpdateFrmHelper.UpdateForm.AppUpdHelper = upd;
+                    UpdateFrmHelper.UpdateForm.fNeedContinueUpd = true;
+                    using (UpdateFrmHelper.UpdateForm uf = new UpdateFrmHelper.UpdateForm())
+                    {
+                        uf.Show();
+                        Label stat = Ui.Get<Label>(uf, "StatLab");
+                        PumpUntil(() => stat.Text.Contains("更新程序启动失败") || stat.Text.Contains("下载失败"), 15000);
+                        Assert.Contains("发现新版本：1.0.1", Ui.Get<Label>(uf, "VerInfoLab").Text);
+                        Assert.Equal(pkg, File.ReadAllBytes(Path.Combine(appDir, "update", "EleInvoAcct_1.0.1.zip")));
+                        //the package checks out; the installer (AutoUpdate.exe) is not shipped here
+                        Assert.Contains("更新程序启动失败", stat.Text);
+                        uf.Close();
+                    }
+                });
+            });
+        }
+
+        [Fact]
+        public void ErrorFeedbackIsStoredByTheSiteAndTheAuthorisationCheckIsRefused()
+        {
+            WithSite((site, folder) =>
+            {
+                MethodInfoCall feedback = msg => (bool)typeof(Program).GetMethod("ImpportantErrFeedback", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .Invoke(null, new object[] { msg });
+                Assert.True(feedback("查询窗口出错：对象引用未设置到对象的实例"));
+                Assert.Contains("查询窗口出错：对象引用未设置到对象的实例", File.ReadAllText(site.FeedbackFile));
+
+                bool fHasDel;
+                Assert.False(Utility.CommWithServ.ChkAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1", out fHasDel));
+                Assert.False(fHasDel);
+                Assert.False(Utility.CommWithServ.UpdateServAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1"));
+
+                //the site cannot be reached: the feedback is reported as not sent
+                GlobalVars.FyWebSite = "http://127.0.0.1:" + FreePort();
+                Assert.False(feedback("查询窗口出错"));
+            });
+        }
+
+        delegate bool MethodInfoCall(string msg);
 
         #endregion
     }
