@@ -216,6 +216,7 @@ namespace EleInvoicePrint.Tests
         }
 
         #endregion
+
         #region 区块链电子发票（二维码网址）
 
         /// <summary>
@@ -357,7 +358,40 @@ namespace EleInvoicePrint.Tests
             });
         }
 
+        [Fact]
+        public void WorkModeSettingsRefuseABadDatabasePortOrServerAddressAndKeepTheOldSettings()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = StartAndLogIn();
+                string oldPort = SystemConfigHelper.GetConfigData(Form1.sysCfgFileName, "ServPort", string.Empty);
+                Ui.Get<RadioButton>(f, "SelNetVer").Checked = true;
+                Ui.Get<RadioButton>(f, "selClient_rb").Checked = true;
+                Ui.Get<TextBox>(f, "ServPortTb").Text = "6688";
+                foreach (string dbPort in new[] { "", "0", "1433", "12a" })
+                {
+                    Ui.Get<TextBox>(f, "DbPortTb").Text = dbPort;
+                    using (var dlg = new DialogAnswerer(DialogResult.OK))
+                    {
+                        Ui.Call(f, "SoftModeSetBtn_Click");
+                        Assert.Contains(dlg.Texts, t => t.Contains("数据库端口号设置不合法"));
+                    }
+                }
+                Ui.Get<TextBox>(f, "DbPortTb").Text = "11433";
+                Ui.Get<TextBox>(f, "ServIpTb").Text = "localhost";
+                using (var dlg = new DialogAnswerer(DialogResult.OK))
+                {
+                    Ui.Call(f, "SoftModeSetBtn_Click");
+                    Assert.Contains(dlg.Texts, t => t.Contains("服务器IP地址不合法"));
+                }
+                Assert.Equal(oldPort, SystemConfigHelper.GetConfigData(Form1.sysCfgFileName, "ServPort", string.Empty));
+                Assert.Equal(Form1.softWorkModeEnum.SINGLE_VAR, Form1.softWorkMode);
+                MainWindow.Close(f);
+            });
+        }
+
         #endregion
+
         #region 手机扫码录入（WebSocket）
 
         static string PhoneSends(ClientWebSocket ws, string text)
@@ -444,6 +478,7 @@ namespace EleInvoicePrint.Tests
         }
 
         #endregion
+
         #region 检查更新与错误反馈（网站替身）
 
         /// <summary>
@@ -509,15 +544,17 @@ namespace EleInvoicePrint.Tests
                     UpdateFrmHelper.UpdateForm.fNeedContinueUpd = true;
                     using (UpdateFrmHelper.UpdateForm uf = new UpdateFrmHelper.UpdateForm())
                     {
+                        SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
                         uf.Show();
                         Label stat = Ui.Get<Label>(uf, "StatLab");
                         PumpUntil(() => stat.Text.Contains("更新程序启动失败") || stat.Text.Contains("下载失败"), 15000);
                         Assert.Contains("发现新版本：1.0.1", Ui.Get<Label>(uf, "VerInfoLab").Text);
-                        Assert.Equal(pkg, File.ReadAllBytes(Path.Combine(appDir, "update", "EleInvoAcct_1.0.1.zip")));
                         //the package checks out; the installer (AutoUpdate.exe) is not shipped here
                         Assert.Contains("更新程序启动失败", stat.Text);
                         uf.Close();
                     }
+                    Ui.Pump();
+                    Assert.Equal(pkg, File.ReadAllBytes(Path.Combine(appDir, "update", "EleInvoAcct_1.0.1.zip")));
                 });
             });
         }
@@ -544,6 +581,30 @@ namespace EleInvoicePrint.Tests
         }
 
         delegate bool MethodInfoCall(string msg);
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts to the first thread that made a window; the program has
+        /// one UI thread, the tests one per test: the download's events are posted to this test's thread instead.
+        /// </summary>
+        class ThisThreadContext : SynchronizationContext
+        {
+            readonly Control ctl = new Control();
+
+            public ThisThreadContext()
+            {
+                IntPtr h = ctl.Handle;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                ctl.BeginInvoke(d, state);
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                ctl.Invoke(d, state);
+            }
+        }
 
         #endregion
     }
