@@ -57,6 +57,12 @@ namespace EleInvoMgmtProfession
             {
                 ipAddr = IPAddress.Any;
             }
+            //显示控件所在的页面未打开过时控件尚无句柄，在界面线程上先创建，连接状态才能刷新到界面
+            Control dispCtrl = (Control)ClientOnlineDispLb ?? (Control)ClientConnHistoryTb ?? ClientOnlineCntLabel;
+            if (dispCtrl != null && !dispCtrl.IsDisposed && !dispCtrl.IsHandleCreated)
+            {
+                IntPtr hWnd = dispCtrl.Handle;
+            }
             ServListener = new TcpListener(ipAddr, int.Parse(ServPort));
             ServListener.Start();
             TcpListener listener = ServListener;
