@@ -148,6 +148,10 @@ namespace EleInvoicePrint.Tests
                 {
                     continue;
                 }
+                if (Drive != null && Drive(f))
+                {
+                    continue;
+                }
                 FieldInfo ownerFld = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
                 FileDialog fd = ownerFld == null ? null : ownerFld.GetValue(f) as FileDialog;
                 if (fd != null)
@@ -196,5 +200,10 @@ namespace EleInvoicePrint.Tests
             timer.Stop();
             timer.Dispose();
         }
+
+        /// <summary>
+        /// Works a modal window instead of answering it: returns true for a window it has taken over.
+        /// </summary>
+        public Func<Form, bool> Drive;
     }
 }
