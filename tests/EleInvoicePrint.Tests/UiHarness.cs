@@ -197,6 +197,10 @@ namespace EleInvoicePrint.Tests
                 {
                     continue;
                 }
+                if (Drive != null && Drive(f))
+                {
+                    continue;
+                }
                 FieldInfo ownerFld = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
                 FileDialog fd = ownerFld == null ? null : ownerFld.GetValue(f) as FileDialog;
                 FolderBrowserDialog fbd = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
@@ -304,5 +308,10 @@ namespace EleInvoicePrint.Tests
             timer.Stop();
             timer.Dispose();
         }
+
+        /// <summary>
+        /// Works a modal window instead of answering it: returns true for a window it has taken over.
+        /// </summary>
+        public Func<Form, bool> Drive;
     }
 }
