@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Com.Vars;
+using SQLiteUtil;
+using Xunit;
+
+namespace EleInvoicePrint.Tests
+{
+    /// <summary>
+    /// Entering bills on the main window after login: a VAT invoice by hand and from its QR text, invoice
+    /// PDF/OFD files, a transport-service ticket and a fiscal e-bill, each saved to the `record` table.
+    /// </summary>
+    public class JobsEntryTests
+    {
+        #region helpers
+
+        /// <summary>
+        /// Starts the main window, logs the administrator in, empties the record table and runs the body.
+        /// The "no tip after save" setting is on while it runs: the tip after a saved invoice is a user32
+        /// timed message box, which Mono lacks.
+        /// </summary>
+        static void OnMainWindow(Action<Form1> body)
+        {
+            Ui.Run(() =>
+            {
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    MainWindow.LogIn(f, "001", "123456");
+                }
+                SQLiteHelper.DelTabAllRec(SQLiteHelper.RecDbFullName, "record");
+                bool noTip = GlobalVars.MfrmOpPara.fSaveInvoNoTip;
+                GlobalVars.MfrmOpPara.fSaveInvoNoTip = true;
+                try
+                {
+                    body(f);
+                }
+                finally
+                {
+                    GlobalVars.MfrmOpPara.fSaveInvoNoTip = noTip;
+                    MainWindow.Close(f);
+                }
+            });
+        }
+
+        static DataRow[] Records()
+        {
+            return SQLiteHelper.GetTabAllRecord(SQLiteHelper.RecDbFullName, "record").Rows.Cast<DataRow>().ToArray();
+        }
+
+        static void Set(Form1 f, string ctrl, string text)
+        {
+            Ui.Get<Control>(f, ctrl).Text = text;
+        }
+
+        /// <summary>
+        /// Presses a button's handler with the dialogs answered; returns the texts of the dialogs shown.
+        /// </summary>
+        static List<string> Press(Form1 f, string handler, params DialogResult[] answers)
+        {
+            using (DialogAnswerer d = new DialogAnswerer(answers))
+            {
+                Ui.Call(f, handler);
+                Ui.Pump(100);
+                return d.Texts;
+            }
+        }
+
+        /// <summary>
+        /// Picks an input way on the invoice entry page as its picture button does (the page is laid out by a timer).
+        /// </summary>
+        static void OpenInvoPage(Form1 f, string wayHandler)
+        {
+            Ui.Call(f, "InvoInputPagePb_Click");
+            Ui.Call(f, wayHandler);
+            Ui.Pump(700);
+            Assert.Equal("InvoDatInputPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
+        }
+
+        static void FillVatInvoice(Form1 f, string code, string no)
+        {
+            Set(f, "InvoTypeCb", "增值税普通发票");
+            Set(f, "InputInvoCodeTb", code);
+            Set(f, "InputInvoNoTb", no);
+            Set(f, "InputInvoDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+            Set(f, "InputInvoJymTb", "12345678901234567890");
+            Set(f, "InputInvoNoTaxAmntTb", "100.00");
+            Set(f, "InputBxrmTb", "张三");
+        }
+
+        #endregion
+
+        [Fact]
+        public void AVatInvoiceEnteredByHandIsSavedAndARepeatIsNotSavedAgain()
+        {
+            OnMainWindow(f =>
+            {
+                OpenInvoPage(f, "ManualInputPb_Click");
+                FillVatInvoice(f, "032001900111", "12345678");
+                Press(f, "SaveInvoInfoBtn_Click");
+
+                DataRow r = Assert.Single(Records());
+                Assert.Equal("增值税普通发票", r["fplx"]);
+                Assert.Equal("032001900111", r["fpdm"]);
+                Assert.Equal("12345678", r["fphm"]);
+                Assert.Equal("100.00", r["fpje"]);
+                Assert.Equal("张三", r["bxrm"]);
+                Assert.Equal("admin", r["lrrm"]);
+                Assert.Equal("手工录入", r["lrfs"]);
+                Assert.Equal("未查验", r["sfcy"]);
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+
+                //the repeat is found before saving; its notice is user32's timed message box, which stops
+                //the repeat path under Mono before the record's read-only detail opens
+                FillVatInvoice(f, "032001900111", "12345678");
+                Exception ex = Record.Exception(() => Press(f, "SaveInvoInfoBtn_Click"));
+                Assert.True(ex == null || ex is EntryPointNotFoundException, "" + ex);
+                Assert.Single(Records());
+            });
+        }
+
+        [Fact]
+        public void AnInvoiceWithAMissingOrWrongFieldGivesItsMessageAndSavesNothing()
+        {
+            OnMainWindow(f =>
+            {
+                OpenInvoPage(f, "ManualInputPb_Click");
+                var cases = new (string ctrl, string val, string msg)[] {
+                    ("InvoTypeCb", "", "“发票类型”不能为空！"),
+                    ("InputInvoCodeTb", "9999", "请正确填写发票代码！"),
+                    ("InputInvoNoTb", "123", "请正确填写发票号码！"),
+                    ("InputInvoDateTb", "", "“开票日期”不能为空！"),
+                    ("InputBxrmTb", "", "“报销人名”不能为空！"),
+                };
+                foreach (var c in cases)
+                {
+                    FillVatInvoice(f, "032001900111", "12345678");
+                    Set(f, c.ctrl, c.val);
+                    List<string> texts = Press(f, "SaveInvoInfoBtn_Click");
+                    Assert.Contains(texts, t => t.Contains(c.msg));
+                }
+                //an empty check code is asked about: "Yes" (fill it in) goes back to the field
+                FillVatInvoice(f, "032001900111", "12345678");
+                Set(f, "InputInvoJymTb", "");
+                Assert.Contains(Press(f, "SaveInvoInfoBtn_Click", DialogResult.Yes), t => t.Contains("发票校验码未填写"));
+                Assert.Empty(Records());
+            });
+        }
+
+        [Fact]
+        public void AnInvoiceQrTextTypedIntoTheScannerBoxFillsTheFieldsAndIsSaved()
+        {
+            OnMainWindow(f =>
+            {
+                OpenInvoPage(f, "CodeScannerInputPb_Click");
+                string date = DateTime.Now.ToString("yyyyMMdd");
+                TextBox qr = Ui.Get<TextBox>(f, "InvoQrCodeRdRsltTb");
+                qr.Text = "01,04,032001900111,87654321,200.00," + date + ",11112222333344445555,A1B2,";
+                using (new DialogAnswerer())
+                {
+                    Ui.Call(f, "InvoQrCodeRdRsltTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                }
+                Assert.Equal("87654321", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                Assert.Equal("11112222333344445555", Ui.Get<TextBox>(f, "InputInvoJymTb").Text);
+                Set(f, "InputBxrmTb", "李四");
+                Press(f, "SaveInvoInfoBtn_Click");
+
+                DataRow r = Assert.Single(Records());
+                Assert.Equal("增值税普通发票", r["fplx"]);
+                Assert.Equal("032001900111", r["fpdm"]);
+                Assert.Equal("200.00", r["fpje"]);
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), r["kprq"]);
+                Assert.Equal("扫码录入", r["lrfs"]);
+
+                //text that is no bill's QR code gives its message and fills nothing
+                qr.Text = "abc";
+                using (DialogAnswerer d = new DialogAnswerer())
+                {
+                    Ui.Call(f, "InvoQrCodeRdRsltTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                    Assert.Contains(d.Texts, t => t.Contains("二维码数据错误"));
+                }
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+            });
+        }
+
+        [Fact]
+        public void ATransportTicketIsSavedAndAMissingFieldOrARepeatIsRefused()
+        {
+            OnMainWindow(f =>
+            {
+                Ui.Call(f, "TicketInputPagePb_Click");
+                Ui.Pump(100);
+                Assert.Equal("TicketTaxCollectPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
+                Action fill = () =>
+                {
+                    Ui.Get<ComboBox>(f, "TicketTypeCb").SelectedItem = "火车票";
+                    Set(f, "TicketNoTb", "E123456789");
+                    Set(f, "TicketAmountTb", "109.00");
+                    Set(f, "TicketTaxAmountTb", "9.00");
+                    Set(f, "TicketDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+                    Set(f, "TicketExpPersonTb", "王五");
+                };
+                fill();
+                Set(f, "TicketNoTb", "");
+                Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("“票据号码”不能为空！"));
+                fill();
+                Set(f, "TicketExpPersonTb", "");
+                Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("报销人姓名"));
+                Assert.Empty(Records());
+
+                fill();
+                Press(f, "TicketSaveBtn_Click");
+                DataRow r = Assert.Single(Records());
+                Assert.Equal("火车票", r["fplx"]);
+                Assert.Equal("E123456789", r["fphm"]);
+                Assert.Equal("9%", r["sl"]);
+                Assert.Equal("9.00", r["se"]);
+                Assert.Equal("109.00", r["jshj"]);
+                Assert.Equal("王五", r["bxrm"]);
+
+                Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("本张票据已报销过"));
+                Assert.Single(Records());
+            });
+        }
+
+        [Fact]
+        public void AFiscalEBillIsSavedByHandAndFromItsQrText()
+        {
+            OnMainWindow(f =>
+            {
+                Ui.Call(f, "EleBillIputPagePb_Click");
+                Ui.Call(f, "EleBillManulInputPb_Click");
+                Ui.Pump(700);
+                Assert.Equal("EleBillDatInputPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
+                Set(f, "EleBillCodeTb", "32060121");
+                Set(f, "EleBillNoTb", "0012345678");
+                Set(f, "EleBillDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+                Set(f, "EleBillAmountTb", "");
+                Set(f, "EleBillExpPersonTb", "赵六");
+                Assert.Contains(Press(f, "EleBillDatSaveBtn_Click"), t => t.Contains("“票据金额”不能为空！"));
+                Assert.Empty(Records());
+                Set(f, "EleBillAmountTb", "50.00");
+                Press(f, "EleBillDatSaveBtn_Click");
+                DataRow r = Assert.Single(Records());
+                Assert.Equal("财政电子票据", r["fplx"]);
+                Assert.Equal("32060121", r["fpdm"]);
+                Assert.Equal("0012345678", r["fphm"]);
+                Assert.Equal("50.00", r["fpje"]);
+                Assert.Equal("赵六", r["bxrm"]);
+
+                Ui.Call(f, "EleBillCodeScannerInputPb_Click");
+                Ui.Pump(700);
+                string date = DateTime.Now.ToString("yyyyMMdd");
+                Set(f, "EleBillQrCodeOrgDatTb", "01,CZ-EI-32,32060121,0087654321,a1b2c3," + date + ",88.50");
+                using (new DialogAnswerer())
+                {
+                    Ui.Call(f, "EleBillQrCodeOrgDatTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                }
+                Assert.Equal("0087654321", Ui.Get<TextBox>(f, "EleBillNoTb").Text);
+                Set(f, "EleBillExpPersonTb", "赵六");
+                Press(f, "EleBillDatSaveBtn_Click");
+                r = Records().Single(x => (string)x["fphm"] == "0087654321");
+                Assert.Equal("88.50", r["fpje"]);
+                Assert.Equal("a1b2c3", r["jym"]);
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), r["kprq"]);
+            });
+        }
+    }
+}
