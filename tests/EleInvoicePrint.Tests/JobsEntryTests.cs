@@ -1,11 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Com.Vars;
+using ICSharpCode.SharpZipLib.Zip;
 using SQLiteUtil;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Writer;
 using Xunit;
+using ZXing;
+using ZXing.Common;
 
 namespace EleInvoicePrint.Tests
 {
@@ -187,6 +197,105 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains(d.Texts, t => t.Contains("二维码数据错误"));
                 }
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+            });
+        }
+
+        /// <summary>
+        /// An OFD invoice: a zip holding the invoice's data XML.
+        /// </summary>
+        static string MakeOfd(string dir, string no)
+        {
+            string date = DateTime.Now.ToString("yyyy年MM月dd日");
+            string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><fp:InvoiceInfo xmlns:fp=\"urn:test:fp\">"
+                + "<fp:GraphCode>01,10,032001900111," + no + ",300.00," + DateTime.Now.ToString("yyyyMMdd") + ",98765432109876543210,AB</fp:GraphCode>"
+                + "<fp:InvoiceCode>032001900111</fp:InvoiceCode><fp:InvoiceNo>" + no + "</fp:InvoiceNo><fp:IssueDate>" + date + "</fp:IssueDate>"
+                + "<fp:InvoiceCheckCode>98765432109876543210</fp:InvoiceCheckCode><fp:TaxExclusiveTotalAmount>300.00</fp:TaxExclusiveTotalAmount>"
+                + "<fp:TaxInclusiveTotalAmount>339.00</fp:TaxInclusiveTotalAmount><fp:TaxScheme>13%</fp:TaxScheme><fp:TaxTotalAmount>39.00</fp:TaxTotalAmount>"
+                + "<fp:SellerName>甲公司</fp:SellerName><fp:BuyerName>乙公司</fp:BuyerName><fp:BuyerTaxID>91320000000000000X</fp:BuyerTaxID></fp:InvoiceInfo>";
+            string path = Path.Combine(dir, no + ".ofd");
+            using (ZipOutputStream zip = new ZipOutputStream(File.Create(path)))
+            {
+                zip.PutNextEntry(new ZipEntry("Doc_0/Attachs/invoice.xml"));
+                byte[] data = Encoding.UTF8.GetBytes(xml);
+                zip.Write(data, 0, data.Length);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// A PDF invoice: one page holding the invoice's QR code as an image.
+        /// </summary>
+        static string MakePdf(string dir, string qrText, string name)
+        {
+            BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = 240, Height = 240, Margin = 2 } };
+            byte[] png;
+            using (Bitmap bmp = writer.Write(qrText))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                png = ms.ToArray();
+            }
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            PdfPageBuilder page = builder.AddPage(PageSize.A4);
+            page.AddPng(png, new PdfRectangle(40, 640, 200, 800));
+            string path = Path.Combine(dir, name);
+            File.WriteAllBytes(path, builder.Build());
+            return path;
+        }
+
+        /// <summary>
+        /// Presses the page's "read PDF/OFD" button, answers "read one" and picks the file.
+        /// </summary>
+        static List<string> ReadOneFile(Form1 f, string path)
+        {
+            using (DialogAnswerer d = new DialogAnswerer())
+            {
+                d.Buttons.Enqueue("读取单张");
+                d.FilePaths.Enqueue(path);
+                Ui.Call(f, "RdPdfInvoBtn_Click");
+                Ui.Pump(100);
+                return d.Texts;
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceOfdFileAndAPdfFileAreReadIntoTheFieldsAndSaved()
+        {
+            OnMainWindow(f =>
+            {
+                string dir = TestUtil.NewDir();
+                OpenInvoPage(f, "RdPdfInputPb_Click");
+                ReadOneFile(f, MakeOfd(dir, "11223344"));
+                Assert.Equal("增值税电子普通发票", Ui.Get<ComboBox>(f, "InvoTypeCb").Text);
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), Ui.Get<TextBox>(f, "InputInvoDateTb").Text);
+                Set(f, "InputBxrmTb", "张三");
+                Press(f, "SaveInvoInfoBtn_Click");
+                DataRow r = Assert.Single(Records());
+                Assert.Equal("11223344", r["fphm"]);
+                Assert.Equal("300.00", r["fpje"]);
+                Assert.Equal("39.00", r["se"]);
+                Assert.Equal("339.00", r["jshj"]);
+                Assert.Equal("13%", r["sl"]);
+                Assert.Equal("甲公司", r["xfmc"]);
+                Assert.Equal("乙公司", r["gfmc"]);
+                Assert.Equal("91320000000000000X", r["gfsh"]);
+                Assert.Equal("读取PDF发票", r["lrfs"]);
+
+                string qrText = "01,04,032001900111,55667788,120.00," + DateTime.Now.ToString("yyyyMMdd") + ",12121212121212121212,XY";
+                ReadOneFile(f, MakePdf(dir, qrText, "55667788.pdf"));
+                Assert.Equal("增值税普通发票", Ui.Get<ComboBox>(f, "InvoTypeCb").Text);
+                Set(f, "InputBxrmTb", "张三");
+                Press(f, "SaveInvoInfoBtn_Click");
+                r = Records().Single(x => (string)x["fphm"] == "55667788");
+                Assert.Equal("120.00", r["fpje"]);
+                Assert.Equal("12121212121212121212", r["jym"]);
+
+                //a file that is no OFD invoice gives its message and fills nothing
+                string bad = Path.Combine(dir, "bad.ofd");
+                File.WriteAllText(bad, "not a zip");
+                Assert.Contains(ReadOneFile(f, bad), t => t.Contains("OFD电子发票解析出错"));
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                Assert.Equal(2, Records().Length);
             });
         }
 

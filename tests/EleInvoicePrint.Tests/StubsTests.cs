@@ -20,14 +20,11 @@ namespace EleInvoicePrint.Tests
     {
         #region SQLite (System.Data.SQLite stand-in over Mono.Data.Sqlite + SQLCipher)
 
-        // SQLiteHelper fixes its folder from the current directory when first used: point it at a
-        // fresh folder when it is this class that uses it first, and give each test its own file.
+        // SQLiteHelper fixes its folder from the current directory when first used, for the whole run: leave
+        // it at the program's folder (the main window's tests need its db\ there) and give each test its own file.
         private static string NewDbFile(string name)
         {
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = TestUtil.NewDir();
             string dbDir = Path.GetDirectoryName(SQLiteHelper.RecDbFullName.Replace('\\', Path.DirectorySeparatorChar));
-            Environment.CurrentDirectory = cwd;
             Directory.CreateDirectory(dbDir);
             string file = Path.Combine(dbDir, name + "_" + Guid.NewGuid().ToString("N") + ".db");
             return file;

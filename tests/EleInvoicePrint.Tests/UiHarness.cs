@@ -163,6 +163,10 @@ namespace EleInvoicePrint.Tests
                     continue;
                 }
                 Texts.Add(TextOf(f));
+                if (PressButton(f))
+                {
+                    continue;
+                }
                 f.DialogResult = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
             }
         }
@@ -195,6 +199,37 @@ namespace EleInvoicePrint.Tests
         {
             timer.Stop();
             timer.Dispose();
+        }
+
+        /// <summary>
+        /// Labels of buttons to press, in turn, on dialogs that give their result only through their own buttons
+        /// (MessageBoxEx with button texts of its own).
+        /// </summary>
+        public readonly Queue<string> Buttons = new Queue<string>();
+
+        bool PressButton(Form f)
+        {
+            if (Buttons.Count == 0)
+            {
+                return false;
+            }
+            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
+            while (todo.Count > 0)
+            {
+                Control c = todo.Pop();
+                if (c is Button && c.Text == Buttons.Peek())
+                {
+                    Buttons.Dequeue();
+                    //its click, as PerformClick gives it once the button can take focus
+                    typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                    return true;
+                }
+                foreach (Control x in c.Controls)
+                {
+                    todo.Push(x);
+                }
+            }
+            return false;
         }
     }
 }
