@@ -300,6 +300,38 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
+        public void SeveralInvoiceFilesInAFolderAreReadAndSavedAtOnce()
+        {
+            OnMainWindow(f =>
+            {
+                string dir = TestUtil.NewDir();
+                string date = DateTime.Now.ToString("yyyyMMdd");
+                MakePdf(dir, "01,04,032001900111,10000001,10.00," + date + ",11111111111111111111,A", "a.pdf");
+                MakePdf(dir, "01,04,032001900111,10000002,20.00," + date + ",22222222222222222222,B", "b.pdf");
+                OpenInvoPage(f, "RdPdfInputPb_Click");
+                using (DialogAnswerer d = new DialogAnswerer())
+                {
+                    d.Buttons.Enqueue("读取多张");
+                    Ui.Call(f, "RdPdfInvoBtn_Click");
+                    Assert.Contains(d.Texts, t => t.Contains("请先选择报销人"));
+                }
+                Assert.Empty(Records());
+
+                Set(f, "InputBxrmTb", "张三");
+                using (DialogAnswerer d = new DialogAnswerer())
+                {
+                    d.Buttons.Enqueue("读取多张");
+                    d.FilePaths.Enqueue(dir);
+                    Ui.Call(f, "RdPdfInvoBtn_Click");
+                    Ui.Pump(100);
+                }
+                DataRow[] rows = Records();
+                Assert.Equal(new[] { "10000001", "10000002" }, rows.Select(x => (string)x["fphm"]).OrderBy(x => x));
+                Assert.All(rows, x => Assert.Equal("张三", x["bxrm"]));
+            });
+        }
+
+        [Fact]
         public void ATransportTicketIsSavedAndAMissingFieldOrARepeatIsRefused()
         {
             OnMainWindow(f =>

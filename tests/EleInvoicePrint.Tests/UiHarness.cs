@@ -120,7 +120,7 @@ namespace EleInvoicePrint.Tests
     /// <summary>
     /// Answers the modal dialogs a window opens while a handler runs: keeps each dialog's text, closes message
     /// boxes with the next queued result (Yes/OK when none is queued) and fills file dialogs with the next
-    /// queued path (cancels them when none is queued).
+    /// queued path (cancels them when none is queued); a folder dialog takes the next queued path too.
     /// </summary>
     class DialogAnswerer : IDisposable
     {
@@ -160,6 +160,14 @@ namespace EleInvoicePrint.Tests
                     }
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
                     ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+                    continue;
+                }
+                FolderBrowserDialog fbd = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
+                if (fbd != null && FilePaths.Count > 0)
+                {
+                    Texts.Add("[folder] " + f.Text);
+                    fbd.SelectedPath = FilePaths.Dequeue();
+                    f.DialogResult = DialogResult.OK;
                     continue;
                 }
                 Texts.Add(TextOf(f));
