@@ -372,7 +372,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void AFiscalEBillIsSavedByHandAndFromItsQrText()
+        public void AFiscalEBillIsSavedByHandFromItsQrTextAndFromItsPdf()
         {
             OnMainWindow(f =>
             {
@@ -411,6 +411,22 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("88.50", r["fpje"]);
                 Assert.Equal("a1b2c3", r["jym"]);
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), r["kprq"]);
+
+                //from its PDF: the QR code image on its page
+                Ui.Call(f, "EleBillRdPdfInputPb_Click");
+                Ui.Pump(700);
+                string pdf = MakePdf(TestUtil.NewDir(), "01,CZ-EI-32,32060121,0011112222,d4e5f6," + date + ",66.00", "bill.pdf");
+                using (DialogAnswerer d = new DialogAnswerer())
+                {
+                    d.Buttons.Enqueue("确定");
+                    d.FilePaths.Enqueue(pdf);
+                    Ui.Call(f, "EleBillStartRdPdfBtn_Click");
+                }
+                Set(f, "EleBillExpPersonTb", "赵六");
+                Press(f, "EleBillDatSaveBtn_Click");
+                r = Records().Single(x => (string)x["fphm"] == "0011112222");
+                Assert.Equal("66.00", r["fpje"]);
+                Assert.Equal("d4e5f6", r["jym"]);
             });
         }
     }
