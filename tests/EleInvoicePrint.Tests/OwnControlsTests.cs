@@ -47,123 +47,141 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void MessageBoxExCustomTextsReplaceButtonsInOrderAndReturnTheButtonsOwnResult()
         {
-            string[] texts = null;
-            DialogResult res = DriveMessageBox(
-                () => MessageBoxEx.Show(null, "发现新版本！", "更新提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question,
-                    MessageBoxDefaultButton.Button1, new string[] { "立即更新", "跳过此版本" }),
-                box =>
-                {
-                    texts = box.Buttons.Select(b => b.Text).ToArray();
-                    ButtonWithText(box, "跳过此版本").PerformClick();
-                });
+            Ui.Run(() =>
+            {
+                string[] texts = null;
+                DialogResult res = DriveMessageBox(
+                    () => MessageBoxEx.Show(null, "发现新版本！", "更新提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question,
+                        MessageBoxDefaultButton.Button1, new string[] { "立即更新", "跳过此版本" }),
+                    box =>
+                    {
+                        texts = box.Buttons.Select(b => b.Text).ToArray();
+                        ButtonWithText(box, "跳过此版本").PerformClick();
+                    });
 
-            Assert.Equal(new[] { "立即更新", "跳过此版本", "取消" }, texts);
-            Assert.Equal(DialogResult.No, res);
+                Assert.Equal(new[] { "立即更新", "跳过此版本", "取消" }, texts);
+                Assert.Equal(DialogResult.No, res);
+            });
         }
 
         [Fact]
         public void MessageBoxExClosedWithoutAButtonGivesCancelOrOkAndYesNoMustBeAnswered()
         {
-            DialogResult yesNoCancel = DriveMessageBox(
-                () => MessageBoxEx.Show("确定删除？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question),
-                box => box.Close());
-            Assert.Equal(DialogResult.Cancel, yesNoCancel);
+            Ui.Run(() =>
+            {
+                DialogResult yesNoCancel = DriveMessageBox(
+                    () => MessageBoxEx.Show("确定删除？", "提示", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question),
+                    box => box.Close());
+                Assert.Equal(DialogResult.Cancel, yesNoCancel);
 
-            DialogResult okOnly = DriveMessageBox(
-                () => MessageBoxEx.Show(null, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information),
-                box => box.Close());
-            Assert.Equal(DialogResult.OK, okOnly);
+                DialogResult okOnly = DriveMessageBox(
+                    () => MessageBoxEx.Show(null, "保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information),
+                    box => box.Close());
+                Assert.Equal(DialogResult.OK, okOnly);
 
-            bool stillOpen = false;
-            DialogResult yesNo = DriveMessageBox(
-                () => MessageBoxEx.Show(null, "连接失败！", "连接检查", MessageBoxButtons.YesNo, MessageBoxIcon.Error,
-                    new string[] { "确定", "防火设置教程" }),
-                box =>
-                {
-                    box.Close();
-                    stillOpen = box.Visible && !box.IsDisposed;
-                    ButtonWithText(box, "防火设置教程").PerformClick();
-                });
-            Assert.True(stillOpen);
-            Assert.Equal(DialogResult.No, yesNo);
+                bool stillOpen = false;
+                DialogResult yesNo = DriveMessageBox(
+                    () => MessageBoxEx.Show(null, "连接失败！", "连接检查", MessageBoxButtons.YesNo, MessageBoxIcon.Error,
+                        new string[] { "确定", "防火设置教程" }),
+                    box =>
+                    {
+                        box.Close();
+                        stillOpen = box.Visible && !box.IsDisposed;
+                        ButtonWithText(box, "防火设置教程").PerformClick();
+                    });
+                Assert.True(stillOpen);
+                Assert.Equal(DialogResult.No, yesNo);
+            });
         }
 
         [Fact]
         public void MsgBoxFybExReturnsThePressedButtonsResultInReturnVal()
         {
-            MsgBoxFybEx.ReturnVal ret = DriveMessageBox(
-                () => MsgBoxFybEx.Show(null, "系统运行出错，请重试当前操作！", "系统出错", MessageBoxButtons.YesNoCancel,
-                    new string[] { "反馈错误", "继续操作", "退出软件" }, false, false, 900),
-                box => ButtonWithText(box, "退出软件").PerformClick());
+            Ui.Run(() =>
+            {
+                MsgBoxFybEx.ReturnVal ret = DriveMessageBox(
+                    () => MsgBoxFybEx.Show(null, "系统运行出错，请重试当前操作！", "系统出错", MessageBoxButtons.YesNoCancel,
+                        new string[] { "反馈错误", "继续操作", "退出软件" }, false, false, 900),
+                    box => ButtonWithText(box, "退出软件").PerformClick());
 
-            Assert.Equal(DialogResult.Cancel, ret.DialogRes);
+                Assert.Equal(DialogResult.Cancel, ret.DialogRes);
+            });
         }
 
         [Fact]
         public void ShowLoadingReturnsOnlyAfterTheCallbackRanWithItsArgument()
         {
-            object got = null;
-            bool ranOnOtherThread = false;
-            int callerThread = Thread.CurrentThread.ManagedThreadId;
-
-            LoadingHelper.ShowLoading("正在处理中...", o =>
+            Ui.Run(() =>
             {
-                Thread.Sleep(300);
-                ranOnOtherThread = Thread.CurrentThread.ManagedThreadId != callerThread;
-                got = o;
-            }, "arg");
+                object got = null;
+                bool ranOnOtherThread = false;
+                int callerThread = Thread.CurrentThread.ManagedThreadId;
 
-            Assert.Equal("arg", got);
-            Assert.True(ranOnOtherThread);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+                LoadingHelper.ShowLoading("正在处理中...", o =>
+                {
+                    Thread.Sleep(300);
+                    ranOnOtherThread = Thread.CurrentThread.ManagedThreadId != callerThread;
+                    got = o;
+                }, "arg");
+
+                Assert.Equal("arg", got);
+                Assert.True(ranOnOtherThread);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+            });
         }
 
         [Fact]
         public void ShowLoadingRethrowsTheCallbacksExceptionToTheCaller()
         {
-            var ex = Assert.Throws<InvalidOperationException>(() =>
-                LoadingHelper.ShowLoading("正在提交中...", null, o => { throw new InvalidOperationException("提交失败"); }));
+            Ui.Run(() =>
+            {
+                var ex = Assert.Throws<InvalidOperationException>(() =>
+                    LoadingHelper.ShowLoading("正在提交中...", null, o => { throw new InvalidOperationException("提交失败"); }));
 
-            Assert.Equal("提交失败", ex.Message);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+                Assert.Equal("提交失败", ex.Message);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LoadingForm);
+            });
         }
 
         [Fact]
         public void WsServQrCodeFormShowsOnScreenAQrCodeThatDecodesToTheServersAddress()
         {
-            // The form takes the address the main window's WebSocket server listens on.
-            EleInvoicePrint.Form1.ConnWxWsIp = "127.0.0.1";
-            EleInvoicePrint.Form1.ConnWxWsPort = 18181;
-            using (var frm = new WsServQrCodeForm())
+            Ui.Run(() =>
             {
-                frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = new Point(0, 0);
-                frm.Show();
-
-                // Read the code from the screen, as a phone would.
-                Control pb = frm.Controls["QrCodePb"];
-                var reader = new ZXing.BarcodeReader();
-                ZXing.Result result = null;
-                for (int i = 0; i < 40 && result == null; i++)
+                // The form takes the address the main window's WebSocket server listens on.
+                EleInvoicePrint.Form1.ConnWxWsIp = "127.0.0.1";
+                EleInvoicePrint.Form1.ConnWxWsPort = 18181;
+                using (var frm = new WsServQrCodeForm())
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                    using (var shot = new Bitmap(pb.Width, pb.Height))
-                    {
-                        using (var g = Graphics.FromImage(shot))
-                            g.CopyFromScreen(pb.PointToScreen(Point.Empty), Point.Empty, shot.Size);
-                        result = reader.Decode(shot);
-                    }
-                }
-                Assert.NotNull(result);
-                Assert.Equal("ws://127.0.0.1:18181", result.Text);
-                Assert.Equal(result.Text, frm.ConnUrl);
+                    frm.StartPosition = FormStartPosition.Manual;
+                    frm.Location = new Point(0, 0);
+                    frm.Show();
 
-                // No address: no code to scan.
-                frm.ShowConnQrCode("", 18181);
-                Assert.Null(frm.QrCodeImage);
-                frm.Close();
-            }
+                    // Read the code from the screen, as a phone would.
+                    Control pb = frm.Controls["QrCodePb"];
+                    var reader = new ZXing.BarcodeReader();
+                    ZXing.Result result = null;
+                    for (int i = 0; i < 40 && result == null; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                        using (var shot = new Bitmap(pb.Width, pb.Height))
+                        {
+                            using (var g = Graphics.FromImage(shot))
+                                g.CopyFromScreen(pb.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+                            result = reader.Decode(shot);
+                        }
+                    }
+                    Assert.NotNull(result);
+                    Assert.Equal("ws://127.0.0.1:18181", result.Text);
+                    Assert.Equal(result.Text, frm.ConnUrl);
+
+                    // No address: no code to scan.
+                    frm.ShowConnQrCode("", 18181);
+                    Assert.Null(frm.QrCodeImage);
+                    frm.Close();
+                }
+            });
         }
 
         [Fact]

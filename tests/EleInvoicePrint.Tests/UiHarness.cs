@@ -193,7 +193,7 @@ namespace EleInvoicePrint.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f.IsDisposed || !f.Visible || !f.Modal || Ui.Driven.Contains(f.GetType()))
+                if (f.IsDisposed || !f.Visible || !f.Modal || Ui.Driven.Contains(f.GetType()) || f.GetType().Name == "LoadingForm")
                 {
                     continue;
                 }
