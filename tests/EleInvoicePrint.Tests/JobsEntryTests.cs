@@ -90,7 +90,11 @@ namespace EleInvoicePrint.Tests
         {
             Ui.Call(f, "InvoInputPagePb_Click");
             Ui.Call(f, wayHandler);
-            Ui.Pump(700);
+            System.Windows.Forms.Timer layout = Ui.Get<System.Windows.Forms.Timer>(f, "timer1");
+            for (int i = 0; i < 50 && layout.Enabled; i++)
+            {
+                Ui.Pump(100);
+            }
             Assert.Equal("InvoDatInputPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
         }
 

@@ -29,18 +29,40 @@ namespace EleInvoicePrint.Tests
         public static void Run(Action body)
         {
             Exception err = null;
-            Thread t = new Thread(() =>
+            using (ManualResetEvent done = new ManualResetEvent(false))
             {
-                try { body(); }
-                catch (Exception ex) { err = ex; }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                UiQueue.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { err = ex; }
+                    finally { done.Set(); }
+                });
+                done.WaitOne();
+            }
             if (err != null)
             {
                 ExceptionDispatchInfo.Capture(err is TargetInvocationException && err.InnerException != null ? err.InnerException : err).Throw();
             }
+        }
+
+        //Mono's Windows Forms serves one UI thread well (its timers and posts go to the first one): every body runs
+        //on this one thread, as every window of the program runs on its one main thread
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> UiQueue = StartUiThread();
+
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+            Thread t = new Thread(() =>
+            {
+                foreach (Action a in queue.GetConsumingEnumerable())
+                {
+                    a();
+                }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return queue;
         }
 
         /// <summary>
