@@ -237,7 +237,7 @@ namespace EleInvoicePrint
         #endregion
 
         #region 文件与路径
-        public static string ErrLogFile = "ErrLog.txt";
+        public static string ErrLogFile = Utility.UtilityHeper.ErrLogFile;   //与UtilityHeper.WrErrLog写同一个日志文件
         public static string RepeatFiles = "重复的发票文件.txt";
         public static string CanNotRecognizeFile = "无法识别的发票文件.txt";
         public static string UnqualifiedFileReportFile = "不合格的发票文件.txt";
