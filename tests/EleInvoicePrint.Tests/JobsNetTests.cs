@@ -112,7 +112,11 @@ namespace EleInvoicePrint.Tests
 
         static void SiteAnswers(InvoVeriForm vf, string html)
         {
-            typeof(InvoVeriForm).GetField("WebHtmlStr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(vf, html);
+            var page = typeof(InvoVeriForm).GetField("WebHtmlStr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            //the window reads each loaded page's source: the result page comes after the first page has loaded
+            PumpUntil(() => (string)page.GetValue(vf) != "");
+            Ui.Pump(100);
+            page.SetValue(vf, html);
         }
 
         [Fact]

@@ -59,6 +59,8 @@ namespace EleInvoicePrint.Tests
 
             public void Dispose()
             {
+                //a start after the registry is back is a new run of the program, which begins with the trial not over
+                Form1.fGameOver = false;
                 Clear();
                 foreach (KeyValuePair<string, Dictionary<string, object>> k in saved.Where(x => x.Value != null))
                 {
