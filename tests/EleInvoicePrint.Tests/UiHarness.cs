@@ -197,7 +197,7 @@ namespace EleInvoicePrint.Tests
         public readonly List<string> Texts = new List<string>();
         public readonly Queue<DialogResult> Results = new Queue<DialogResult>();
         public readonly Queue<string> FilePaths = new Queue<string>();
-        readonly HashSet<Form> Answered = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> Answered = new Dictionary<Form, DateTime>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
         public DialogAnswerer(params DialogResult[] results)
@@ -228,10 +228,20 @@ namespace EleInvoicePrint.Tests
                 FolderBrowserDialog fbd = ownerFld == null ? null : ownerFld.GetValue(f) as FolderBrowserDialog;
                 if (fd != null || fbd != null)
                 {
-                    if (!Answered.Add(f))
+                    Button ok = fd == null ? null : (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+                    DateTime pressed;
+                    if (Answered.TryGetValue(f, out pressed))
                     {
-                        continue;   //its open/save button is already being pressed
+                        //its open/save button is being pressed; Mono may drop a click that comes while the dialog fills
+                        //itself: pressed again after a while, unless a box that the click opened is up
+                        if (DateTime.Now - pressed > TimeSpan.FromSeconds(1) && Application.OpenForms.Cast<Form>().Last(x => x.Visible) == f)
+                        {
+                            Answered[f] = DateTime.Now;
+                            f.BeginInvoke((Action)ok.PerformClick);
+                        }
+                        continue;
                     }
+                    Answered[f] = DateTime.MaxValue;
                     Texts.Add("[file] " + f.Text);
                     if (FilePaths.Count == 0)
                     {
@@ -252,7 +262,7 @@ namespace EleInvoicePrint.Tests
                     }
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = FilePaths.Dequeue();
                     //clicked after this tick, so that a message box the dialog opens on the click is answered too
-                    Button ok = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd);
+                    Answered[f] = DateTime.Now;
                     f.BeginInvoke((Action)ok.PerformClick);
                     continue;
                 }
