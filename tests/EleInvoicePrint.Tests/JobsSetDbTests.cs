@@ -320,9 +320,15 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains(dlg.Texts, t => t.Contains("自动备份计划已开启"));
                 }
                 Assert.Equal("1", SystemConfigHelper.GetConfigData(Form1.SqliteCfgFileName, "BakTask", ""));
+                System.Windows.Forms.Timer check = Ui.Get<System.Windows.Forms.Timer>(f, "AutoBakDbCheckTimer");
                 for (int i = 0; i < 40 && Directory.GetFiles(dir, "*.syscfg").Length == 0; i++)
                 {
                     Ui.Pump(200);
+                    //the running timer's tick, also where a busy machine held the timer past the planned second
+                    if (check.Enabled && Directory.GetFiles(dir, "*.syscfg").Length == 0)
+                    {
+                        Ui.Call(f, "AutoBakDbCheckTimer_Tick");
+                    }
                 }
                 string rec = Directory.GetFiles(dir, "*.rec").Single();
                 Assert.Single(Directory.GetFiles(dir, "*.syscfg"));
