@@ -27,7 +27,6 @@ namespace EleInvoicePrint.Tests
         static Form1 StartAs(string jobNo, string psw)
         {
             Form1 f;
-            GlobalVars.FyWebSite = "http://127.0.0.1:8090";     //登录后取通知：指向本机
             using (new DialogAnswerer())
             {
                 f = MainWindow.Start();
@@ -53,15 +52,11 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
-        /// Presses one of the more-settings page's entries. Its event is static: the windows earlier tests closed
-        /// are still subscribed (the program has one main window), so only this window's handler is kept.
+        /// Presses one of the more-settings page's entries.
         /// </summary>
         static void PressMoreSet(Form1 f, string handler)
         {
             Ui.Call(f, "OptSettingPagePb_Click");
-            FieldInfo ev = typeof(EleInvoMgmtProfession.UcMoreSetPage).GetField("UcMoreSetEvent", BindingFlags.NonPublic | BindingFlags.Static);
-            EventHandler h = (EventHandler)ev.GetValue(null);
-            ev.SetValue(null, Delegate.Combine(h.GetInvocationList().Where(d => d.Target == f).ToArray()));
             Ui.Call(Ui.Get<Control>(f, "MoreSetPageUc"), handler);
         }
 

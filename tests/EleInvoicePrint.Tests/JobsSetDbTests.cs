@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Com.Vars;
 using Com.XmlOp;
@@ -76,14 +75,10 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
-        /// Starts the main window as Program does, after dropping the settings-page subscriptions of the main windows
-        /// earlier tests closed (the program has one main window; the tests start many in one process), with the
-        /// vendor site pointed at this machine.
+        /// Starts the main window as Program does, with its dialogs answered by dlg.
         /// </summary>
         static Form1 Start(DialogAnswerer dlg = null)
         {
-            typeof(UcMoreSetPage).GetField("UcMoreSetEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            GlobalVars.FyWebSite = "http://127.0.0.1:8090";
             using (dlg ?? new DialogAnswerer())
             {
                 return MainWindow.Start();
