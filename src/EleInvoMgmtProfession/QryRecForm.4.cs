@@ -83,6 +83,7 @@ namespace EleInvoMgmtProfession
         public QryRecForm()
         {
             InitializeComponent();
+            UtilityHeper.RaiseEventsMonoOmits(this);
             this.MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
             ChangedRowIndexList = new List<int>();
             ProcTipsDisp = new ProcTipsFrm(this);

@@ -37,6 +37,7 @@ namespace EleInvoMgmtProfession
         public ViewEleBillDetailForm()
         {
             InitializeComponent();
+            UtilityHeper.RaiseEventsMonoOmits(this);
         }
 
         private void ViewEleBillDetailForm_Load(object sender, EventArgs e)

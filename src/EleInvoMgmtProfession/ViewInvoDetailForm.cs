@@ -32,6 +32,7 @@ namespace EleInvoMgmtProfession
         public ViewInvoDetailForm()
         {
             InitializeComponent();
+            UtilityHeper.RaiseEventsMonoOmits(this);
         }
 
         private bool fCanDispCopInfoLv;

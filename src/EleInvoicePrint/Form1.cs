@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -86,6 +86,7 @@ namespace EleInvoicePrint
         public Form1()
         {
             InitializeComponent();
+            Utility.UtilityHeper.RaiseEventsMonoOmits(this);
         }
 
         #region 控件声明
@@ -695,7 +696,19 @@ namespace EleInvoicePrint
         private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
         [DllImport("user32.dll", EntryPoint = "MessageBoxTimeoutA")]
-        public static extern int MessageBoxTimeout(IntPtr hWnd, string text, string caption, uint type, int languageId, int timeOut);
+        private static extern int MessageBoxTimeoutA(IntPtr hWnd, string text, string caption, uint type, int languageId, int timeOut);
+
+        /// <summary>
+        /// 定时关闭的消息框；没有 user32 时（Mono）以普通消息框显示同样的文字
+        /// </summary>
+        public static int MessageBoxTimeout(IntPtr hWnd, string text, string caption, uint type, int languageId, int timeOut)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                return MessageBoxTimeoutA(hWnd, text, caption, type, languageId, timeOut);
+            }
+            return (int)MessageBox.Show(text, caption);
+        }
         #endregion
     }
 }

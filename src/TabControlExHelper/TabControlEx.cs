@@ -321,6 +321,8 @@ namespace TabControlExHelper
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			// The base selects the clicked tab under Mono (on Windows the native control already has).
+			base.OnMouseDown(e);
 			if (showclose_button)
 			{
 				Point point = PointToClient(MousePosition);

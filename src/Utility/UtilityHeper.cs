@@ -210,6 +210,70 @@ namespace Utility
         }
         #endregion
 
+        #region Mono 不引发的控件事件
+        /// <summary>
+        /// Mono 的 Windows Forms 从不引发 DateTimePicker.CloseUp、DataGridView.CellContextMenuStripNeeded 和
+        /// RowHeaderMouseDoubleClick：不在 Windows 上时，parent 中的这些控件在下拉日历关闭、右击单元格、双击行标题时
+        /// 引发它们，窗体原有的处理程序照常运行；在 Windows 上什么也不做
+        /// </summary>
+        public static void RaiseEventsMonoOmits(Control parent)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                return;
+            }
+            foreach (Control c in parent.Controls)
+            {
+                DateTimePicker dtp = c as DateTimePicker;
+                DataGridView dgv = c as DataGridView;
+                if (dtp != null)
+                {
+                    Control calendar = (Control)typeof(DateTimePicker).GetField("month_calendar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dtp);
+                    calendar.VisibleChanged += (s, e) =>
+                    {
+                        if (!calendar.Visible)
+                        {
+                            RaiseEvent(dtp, "OnCloseUp", EventArgs.Empty);
+                        }
+                    };
+                }
+                else if (dgv != null)
+                {
+                    dgv.MouseUp += (s, e) =>
+                    {
+                        DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+                        if (e.Button == MouseButtons.Right && hit.Type != DataGridViewHitTestType.None)
+                        {
+                            DataGridViewCellContextMenuStripNeededEventArgs args = new DataGridViewCellContextMenuStripNeededEventArgs(hit.ColumnIndex, hit.RowIndex);
+                            RaiseEvent(dgv, "OnCellContextMenuStripNeeded", args);
+                            if (args.ContextMenuStrip != null)
+                            {
+                                args.ContextMenuStrip.Show(dgv, e.Location);
+                            }
+                        }
+                    };
+                    dgv.MouseDoubleClick += (s, e) =>
+                    {
+                        DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+                        if (hit.Type == DataGridViewHitTestType.RowHeader)
+                        {
+                            RaiseEvent(dgv, "OnRowHeaderMouseDoubleClick", new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X - hit.ColumnX, e.Y - hit.RowY, e));
+                        }
+                    };
+                }
+                RaiseEventsMonoOmits(c);
+            }
+        }
+
+        /// <summary>
+        /// 以控件自己的 OnXxx 方法引发它的事件
+        /// </summary>
+        static void RaiseEvent(Control ctl, string onEvent, EventArgs e)
+        {
+            ctl.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { e });
+        }
+        #endregion
+
         #region 字符串
         /// <summary>
         /// 转义单引号，用于DataTable.Select的条件值

@@ -29,8 +29,6 @@ namespace EleInvoicePrint.Tests
 
         /// <summary>
         /// Starts the main window, logs the administrator in, empties the record table and runs the body.
-        /// The "no tip after save" setting is on while it runs: the tip after a saved invoice is a user32
-        /// timed message box, which Mono lacks.
         /// </summary>
         static void OnMainWindow(Action<Form1> body)
         {
@@ -46,15 +44,12 @@ namespace EleInvoicePrint.Tests
                     MainWindow.LogIn(f, "001", "123456");
                 }
                 SQLiteHelper.DelTabAllRec(SQLiteHelper.RecDbFullName, "record");
-                bool noTip = GlobalVars.MfrmOpPara.fSaveInvoNoTip;
-                GlobalVars.MfrmOpPara.fSaveInvoNoTip = true;
                 try
                 {
                     body(f);
                 }
                 finally
                 {
-                    GlobalVars.MfrmOpPara.fSaveInvoNoTip = noTip;
                     MainWindow.Close(f);
                 }
             });
@@ -103,12 +98,16 @@ namespace EleInvoicePrint.Tests
             Assert.Equal("InvoDatInputPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
         }
 
-        static void FillVatInvoice(Form1 f, string code, string no)
+        /// <summary>
+        /// Fills the invoice entry page; its date is picked in the calendar, that many days ago.
+        /// </summary>
+        static void FillVatInvoice(Form1 f, string code, string no, int daysAgo = 1)
         {
             Set(f, "InvoTypeCb", "增值税普通发票");
             Set(f, "InputInvoCodeTb", code);
             Set(f, "InputInvoNoTb", no);
-            Set(f, "InputInvoDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+            Ui.Raise(Ui.Get<TextBox>(f, "InputInvoDateTb"), "OnClick", EventArgs.Empty);
+            Ui.PickDate(Ui.Get<DateTimePicker>(f, "InvoDatInputDtp"), DateTime.Today.AddDays(-daysAgo));
             Set(f, "InputInvoJymTb", "12345678901234567890");
             Set(f, "InputInvoNoTaxAmntTb", "100.00");
             Set(f, "InputBxrmTb", "张三");
@@ -123,7 +122,8 @@ namespace EleInvoicePrint.Tests
             {
                 OpenInvoPage(f, "ManualInputPb_Click");
                 FillVatInvoice(f, "032001900111", "12345678");
-                Press(f, "SaveInvoInfoBtn_Click");
+                Assert.Equal(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), Ui.Get<TextBox>(f, "InputInvoDateTb").Text);
+                Assert.Contains(Press(f, "SaveInvoInfoBtn_Click"), t => t.Contains("录入成功"));
 
                 DataRow r = Assert.Single(Records());
                 Assert.Equal("增值税普通发票", r["fplx"]);
@@ -134,13 +134,29 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("admin", r["lrrm"]);
                 Assert.Equal("手工录入", r["lrfs"]);
                 Assert.Equal("未查验", r["sfcy"]);
+                Assert.Equal(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), r["kprq"]);
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
 
-                //the repeat is found before saving; its notice is user32's timed message box, which stops
-                //the repeat path under Mono before the record's read-only detail opens
-                FillVatInvoice(f, "032001900111", "12345678");
-                Exception ex = Record.Exception(() => Press(f, "SaveInvoInfoBtn_Click"));
-                Assert.True(ex == null || ex is EntryPointNotFoundException, "" + ex);
+                //the repeat is found before saving: its notice, then the record's detail, read-only
+                FillVatInvoice(f, "032001900111", "12345678", 2);
+                bool readOnlyDetail = false;
+                using (DialogAnswerer d = new DialogAnswerer())
+                {
+                    d.Drive = w =>
+                    {
+                        EleInvoMgmtProfession.ViewInvoDetailForm detail = w as EleInvoMgmtProfession.ViewInvoDetailForm;
+                        if (detail != null)
+                        {
+                            readOnlyDetail = Ui.Get<Control>(detail, "RepeatInputPb").Visible && !Ui.Get<Control>(detail, "UpdateInvoInfoBtn").Visible;
+                            detail.Close();
+                        }
+                        return detail != null;
+                    };
+                    Ui.Call(f, "SaveInvoInfoBtn_Click");
+                    Ui.Pump(100);
+                    Assert.Contains(d.Texts, t => t.Contains("本张发票已报销过"));
+                }
+                Assert.True(readOnlyDetail);
                 Assert.Single(Records());
             });
         }
@@ -158,15 +174,16 @@ namespace EleInvoicePrint.Tests
                     ("InputInvoDateTb", "", "“开票日期”不能为空！"),
                     ("InputBxrmTb", "", "“报销人名”不能为空！"),
                 };
+                //each fill picks another day: the picker copies only a date other than the one it showed
                 foreach (var c in cases)
                 {
-                    FillVatInvoice(f, "032001900111", "12345678");
+                    FillVatInvoice(f, "032001900111", "12345678", Array.IndexOf(cases, c) + 1);
                     Set(f, c.ctrl, c.val);
                     List<string> texts = Press(f, "SaveInvoInfoBtn_Click");
                     Assert.Contains(texts, t => t.Contains(c.msg));
                 }
                 //an empty check code is asked about: "Yes" (fill it in) goes back to the field
-                FillVatInvoice(f, "032001900111", "12345678");
+                FillVatInvoice(f, "032001900111", "12345678", cases.Length + 1);
                 Set(f, "InputInvoJymTb", "");
                 Assert.Contains(Press(f, "SaveInvoInfoBtn_Click", DialogResult.Yes), t => t.Contains("发票校验码未填写"));
                 Assert.Empty(Records());
@@ -354,7 +371,8 @@ namespace EleInvoicePrint.Tests
                     Set(f, "TicketNoTb", "E123456789");
                     Set(f, "TicketAmountTb", "109.00");
                     Set(f, "TicketTaxAmountTb", "9.00");
-                    Set(f, "TicketDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+                    Ui.Raise(Ui.Get<TextBox>(f, "TicketDateTb"), "OnClick", EventArgs.Empty);
+                    Ui.PickDate(Ui.Get<DateTimePicker>(f, "TicketDateDtb"), DateTime.Today.AddDays(-3));
                     Set(f, "TicketExpPersonTb", "王五");
                 };
                 fill();
@@ -374,6 +392,7 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("9.00", r["se"]);
                 Assert.Equal("109.00", r["jshj"]);
                 Assert.Equal("王五", r["bxrm"]);
+                Assert.Equal(DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"), r["kprq"]);
 
                 Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("本张票据已报销过"));
                 Assert.Single(Records());
@@ -391,19 +410,21 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("EleBillDatInputPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
                 Set(f, "EleBillCodeTb", "32060121");
                 Set(f, "EleBillNoTb", "0012345678");
-                Set(f, "EleBillDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+                Ui.Raise(Ui.Get<TextBox>(f, "EleBillDateTb"), "OnClick", EventArgs.Empty);
+                Ui.PickDate(Ui.Get<DateTimePicker>(f, "EleBillDateDtp"), DateTime.Today.AddDays(-4));
                 Set(f, "EleBillAmountTb", "");
                 Set(f, "EleBillExpPersonTb", "赵六");
                 Assert.Contains(Press(f, "EleBillDatSaveBtn_Click"), t => t.Contains("“票据金额”不能为空！"));
                 Assert.Empty(Records());
                 Set(f, "EleBillAmountTb", "50.00");
-                Press(f, "EleBillDatSaveBtn_Click");
+                Assert.Contains(Press(f, "EleBillDatSaveBtn_Click"), t => t.Contains("录入成功"));
                 DataRow r = Assert.Single(Records());
                 Assert.Equal("财政电子票据", r["fplx"]);
                 Assert.Equal("32060121", r["fpdm"]);
                 Assert.Equal("0012345678", r["fphm"]);
                 Assert.Equal("50.00", r["fpje"]);
                 Assert.Equal("赵六", r["bxrm"]);
+                Assert.Equal(DateTime.Today.AddDays(-4).ToString("yyyy-MM-dd"), r["kprq"]);
 
                 Ui.Call(f, "EleBillCodeScannerInputPb_Click");
                 Ui.Pump(700);

@@ -104,6 +104,35 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
+        /// Raises a control's event through its own OnXxx method, as the control does on a user's action.
+        /// </summary>
+        public static void Raise(Control c, string onEvent, EventArgs e)
+        {
+            try
+            {
+                c.GetType().GetMethod(onEvent, Priv, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            }
+            catch (TargetInvocationException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+            Pump(50);
+        }
+
+        /// <summary>
+        /// Picks a date as a user does under Mono: a click on the picker's arrow opens its calendar, a click on a
+        /// day selects the date and closes the calendar.
+        /// </summary>
+        public static void PickDate(DateTimePicker dtp, DateTime date)
+        {
+            Raise(dtp, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, dtp.Width - 5, dtp.Height / 2, 0));
+            MonthCalendar calendar = (MonthCalendar)typeof(DateTimePicker).GetField("month_calendar", Priv).GetValue(dtp);
+            Assert.True(calendar.Visible);
+            calendar.SetDate(date);
+            Raise(calendar, "OnDateSelected", new DateRangeEventArgs(date, date));
+        }
+
+        /// <summary>
         /// Window types a test drives itself while they are open modally; DialogAnswerer leaves them open.
         /// </summary>
         public static readonly HashSet<Type> Driven = new HashSet<Type>();
