@@ -93,7 +93,21 @@ namespace EleInvoicePrint
         private void UserInfoDgvCb_DropDownClosed(object sender, EventArgs e)
         {
             UserInfoDgvCb.Visible = false;
-            UserMgmtDgv.CurrentCell = null;
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                UserMgmtDgv.CurrentCell = null;
+                return;
+            }
+            //Mono closes the list before it commits the pick, and ends an edit with its editing control's text:
+            //the edit ends after the pick, with the picked value
+            BeginInvoke((Action)(() =>
+            {
+                if (UserMgmtDgv.EditingControl != null)
+                {
+                    UserMgmtDgv.EditingControl.Text = UserInfoDgvCb.Text;
+                }
+                UserMgmtDgv.CurrentCell = null;
+            }));
         }
 
         private void BxbmSelDgvCb_DropDownClosed(object sender, EventArgs e)

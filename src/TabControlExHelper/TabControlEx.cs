@@ -211,6 +211,11 @@ namespace TabControlExHelper
 		{
 			Rectangle clientRectangle = base.ClientRectangle;
 			e.Graphics.FillRectangle(new SolidBrush(TabControlBackColor), clientRectangle);
+			// Under Mono a paint can come while TabPages.Clear() removes the pages, before the selected index follows.
+			if (SelectedIndex >= TabCount)
+			{
+				return;
+			}
 			// The item size is assigned only when it differs, so repeated paints do not reassign
 			// it each time.
 			if (base.ItemSize != TabControlItemSize)
@@ -311,6 +316,16 @@ namespace TabControlExHelper
 			// quarters of the icon size. With a 16×16 icon and a tab at X=100, W=100, the result
 			// is X=184, Y=5, 12×12.
 			return new Rectangle(rect.X + rect.Width - SystemInformation.SmallIconSize.Width, rect.Y + 5, SystemInformation.SmallIconSize.Width * 3 / 4, SystemInformation.SmallIconSize.Height * 3 / 4);
+		}
+
+		protected override void OnEnter(EventArgs e)
+		{
+			// Under Mono the focus enters here while TabPages.Clear() removes the page that held it, before the
+			// selected index follows.
+			if (SelectedIndex < TabCount)
+			{
+				base.OnEnter(e);
+			}
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)

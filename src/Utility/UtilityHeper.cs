@@ -4,8 +4,10 @@
  * string checks, network look-ups and a few control tweaks.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -239,11 +241,25 @@ namespace Utility
                 }
                 else if (dgv != null)
                 {
+                    //Mono selects the cell a right click presses on; Windows leaves the selection as it is
+                    List<DataGridViewCell> selCells = new List<DataGridViewCell>();
+                    List<DataGridViewRow> selRows = new List<DataGridViewRow>();
+                    dgv.MouseDown += (s, e) =>
+                    {
+                        if (e.Button == MouseButtons.Right)
+                        {
+                            selCells = dgv.SelectedCells.Cast<DataGridViewCell>().ToList();
+                            selRows = dgv.SelectedRows.Cast<DataGridViewRow>().ToList();
+                        }
+                    };
                     dgv.MouseUp += (s, e) =>
                     {
                         DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
                         if (e.Button == MouseButtons.Right && hit.Type != DataGridViewHitTestType.None)
                         {
+                            dgv.ClearSelection();
+                            selCells.ForEach(x => x.Selected = true);
+                            selRows.ForEach(x => x.Selected = true);
                             DataGridViewCellContextMenuStripNeededEventArgs args = new DataGridViewCellContextMenuStripNeededEventArgs(hit.ColumnIndex, hit.RowIndex);
                             RaiseEvent(dgv, "OnCellContextMenuStripNeeded", args);
                             if (args.ContextMenuStrip != null)

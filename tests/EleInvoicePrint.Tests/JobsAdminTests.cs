@@ -211,7 +211,9 @@ namespace EleInvoicePrint.Tests
                 SelectRow(dgv, "bxrgh", "T9001");
                 using (new DialogAnswerer(DialogResult.Yes))
                 {
-                    Ui.Call(f, "ExperMgmtTsmiDel_Click");
+                    //删除选择 from the menu a right click on the row brings up
+                    Assert.Same(Ui.Get<ContextMenuStrip>(f, "ExperMgmtCms"), Ui.RightClick(dgv, 1, dgv.CurrentRow.Index));
+                    Ui.Get<ToolStripMenuItem>(f, "ExperMgmtTsmiDel").PerformClick();
                     Ui.Pump();
                 }
                 Assert.Equal(0, Rows("SELECT * FROM bxr_msg WHERE bxrgh = 'T9001'").Rows.Count);
@@ -285,14 +287,12 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("Y", dt.Rows[0]["bxrManagePermission"]);
                 Assert.Equal("N", dt.Rows[0]["AllowModifySetCfg"]);
 
-                // 表格里改权限：扫码录入改为 Y（Mono 下下拉框选的值不进编辑框，见报告；此处在单元格里输入）
+                // 表格里改权限：扫码录入的下拉框中选 Y
                 DataGridView dgv = Ui.Get<DataGridView>(f, "UserMgmtDgv");
                 SelectRow(dgv, "userNo", "T9101");
                 dgv.CurrentCell = dgv.CurrentRow.Cells["scanInputPermission"];
                 Assert.True(dgv.BeginEdit(false));
-                dgv.EditingControl.Text = "Y";
-                dgv.EndEdit();
-                Ui.Get<ComboBox>(f, "UserInfoDgvCb").DroppedDown = false;
+                Ui.PickFromList(Ui.Get<ComboBox>(f, "UserInfoDgvCb"), "Y");
                 Assert.Equal("Y", Rows("SELECT scanInputPermission FROM userMsg WHERE userNo = 'T9101'").Rows[0][0]);
                 LogOut(f);
 
@@ -359,7 +359,8 @@ namespace EleInvoicePrint.Tests
                 SelectRow(dgv, "userNo", "T9102");
                 using (new DialogAnswerer(DialogResult.Yes))
                 {
-                    Ui.Call(f, "OperCmsDelTspmi_Click");
+                    Assert.Same(Ui.Get<ContextMenuStrip>(f, "OperCms"), Ui.RightClick(dgv, 1, dgv.CurrentRow.Index));
+                    Ui.Get<ToolStripMenuItem>(f, "OperCmsDelTspmi").PerformClick();
                     Ui.Pump();
                 }
                 Assert.Equal(0, Rows("SELECT * FROM userMsg WHERE userNo = 'T9102'").Rows.Count);
@@ -477,16 +478,14 @@ namespace EleInvoicePrint.Tests
                 Ui.Get<TextBox>(f, "ModifyRepNewPswTb").Text = "new";
                 using (new DialogAnswerer(DialogResult.OK))
                 {
+                    //clicked: the button has the focus, on a page the logout removes
+                    Ui.Get<Button>(f, "ChgEmailBtn").Focus();
                     Press(f, "ChgEmailBtn");
                 }
                 Assert.Equal("new", Rows("SELECT userPsw FROM userMsg WHERE userNo = 'T9105'").Rows[0][0]);
                 Assert.Equal("wu@t9.example", Rows("SELECT userEmail FROM userMsg WHERE userNo = 'T9105'").Rows[0][0]);
-                // 程序随即注销；Mono 的 TabPages.Clear 留下失效的选中页，窗口在此处清空（见报告）。重新启动后用邮箱和新密码登录
-                MainWindow.Close(f);
-                using (new DialogAnswerer())
-                {
-                    f = MainWindow.Start();
-                }
+                // 程序随即注销，回到登录页；用邮箱和新密码登录
+                Assert.Equal("LoginPage", Ui.Get<TabControl>(f, "MainTabControl").SelectedTab.Name);
                 using (new DialogAnswerer(DialogResult.OK))
                 {
                     MainWindow.LogIn(f, "wu@t9.example", "new");

@@ -158,6 +158,13 @@ namespace EleInvoicePrint.Tests
                 }
                 Assert.True(readOnlyDetail);
                 Assert.Single(Records());
+
+                //the pages switch by a click on their tabs
+                TabControl tabs = Ui.Get<TabControl>(f, "MainTabControl");
+                Ui.ClickTab(tabs, Ui.Get<TabPage>(f, "HomePage"));
+                Assert.Equal("HomePage", tabs.SelectedTab.Name);
+                Ui.ClickTab(tabs, Ui.Get<TabPage>(f, "InvoDatInputPage"));
+                Assert.Equal("InvoDatInputPage", tabs.SelectedTab.Name);
             });
         }
 

@@ -521,8 +521,10 @@ namespace EleInvoicePrint.Tests
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     Ui.Call(f, "QryRecBtn_Click");
-                    Grid(f).Rows[0].Selected = true;
-                    Ui.Modal<ViewInvoDetailForm>(() => Ui.Call(f, "InvoDatQryResOpTsmiViewDetal_Click"), d =>
+                    //查看详情 from the menu a right click on the record brings up
+                    ContextMenuStrip menu = Ui.RightClick(Grid(f), 2, 0);
+                    Assert.Same(Ui.Get<ContextMenuStrip>(f, "InvoDatQryResOpCms"), menu);
+                    Ui.Modal<ViewInvoDetailForm>(() => Ui.Get<ToolStripMenuItem>(f, "InvoDatQryResOpTsmiViewDetal").PerformClick(), d =>
                     {
                         //区块链电子发票只显示校验码的后5位
                         Assert.Equal("abcde", Ui.Get<TextBox>(d, "InvoChecksumTb").Text);
@@ -552,8 +554,8 @@ namespace EleInvoicePrint.Tests
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     Ui.Call(f, "QryRecBtn_Click");
-                    Grid(f).Rows[0].Selected = true;
-                    Ui.Modal<ViewEleBillDetailForm>(() => Ui.Call(f, "InvoDatQryResOpTsmiViewDetal_Click"), d =>
+                    //a double click on the record's row header
+                    Ui.Modal<ViewEleBillDetailForm>(() => Ui.DoubleClickRowHeader(Grid(f), 0), d =>
                     {
                         Assert.Equal("31060124", Ui.Get<TextBox>(d, "InvoCodeTb").Text);
                         Ui.Get<TextBox>(d, "NoteTb").Text = "门诊";

@@ -133,6 +133,63 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
+        /// Clicks an item in a combo box's dropped-down list, as Mono's list takes a user's click.
+        /// </summary>
+        public static void PickFromList(ComboBox cb, object item)
+        {
+            Assert.True(cb.DroppedDown);
+            Control list = (Control)typeof(ComboBox).GetField("listbox_ctrl", Priv).GetValue(cb);
+            int y = cb.Items.IndexOf(item) * cb.ItemHeight + cb.ItemHeight / 2;
+            Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0));
+        }
+
+        /// <summary>
+        /// A right click on a grid's cell; returns the context menu it brought up (null when none).
+        /// </summary>
+        public static ContextMenuStrip RightClick(DataGridView dgv, int col, int row)
+        {
+            System.Drawing.Rectangle r = dgv.GetCellDisplayRectangle(col, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Raise(dgv, "OnMouseDown", e);
+            Raise(dgv, "OnMouseUp", e);
+            return FindOpenMenu(dgv.FindForm());
+        }
+
+        static ContextMenuStrip FindOpenMenu(Form owner)
+        {
+            foreach (FieldInfo fi in owner.GetType().GetFields(Priv).Where(x => x.FieldType == typeof(ContextMenuStrip)))
+            {
+                ContextMenuStrip m = (ContextMenuStrip)fi.GetValue(owner);
+                if (m != null && m.Visible)
+                {
+                    return m;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A double click on a grid row's header: a click that selects the row, then the double click.
+        /// </summary>
+        public static void DoubleClickRowHeader(DataGridView dgv, int row)
+        {
+            System.Drawing.Rectangle r = dgv.GetCellDisplayRectangle(-1, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Raise(dgv, "OnMouseDown", e);
+            Raise(dgv, "OnMouseUp", e);
+            Raise(dgv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, e.X, e.Y, 0));
+        }
+
+        /// <summary>
+        /// A click on a tab's header.
+        /// </summary>
+        public static void ClickTab(TabControl tc, TabPage page)
+        {
+            System.Drawing.Rectangle r = tc.GetTabRect(tc.TabPages.IndexOf(page));
+            Raise(tc, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
+        }
+
+        /// <summary>
         /// Window types a test drives itself while they are open modally; DialogAnswerer leaves them open.
         /// </summary>
         public static readonly HashSet<Type> Driven = new HashSet<Type>();
