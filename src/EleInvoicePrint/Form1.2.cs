@@ -446,6 +446,7 @@ namespace EleInvoicePrint
                                             MessageBox.Show("软件使用时间已到，请联系服务人员授权!\r\n" + ServPersonContactInfo, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             AuthInfo.fKeyValid = false;
                                             MainFormOpParaClass.fSoftEndTime = true;
+                                            Com.Vars.GlobalVars.CurSoftAuthState = Com.Vars.GlobalVars.SoftAuthState.UkeyAuthTimeEnd;
                                             RdPdfInvoBtn.Enabled = false;
                                             StartScanQrCode.Enabled = false;
                                             SaveInvoInfoBtn.Enabled = false;
@@ -663,6 +664,7 @@ namespace EleInvoicePrint
                                         Form1.MainFormOpParaClass.fSoftEndTime = true;
                                         MessageBox.Show("软件使用时间已到！\r\n请联系服务人员获取授权码！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         fGameOver = true;
+                                        Com.Vars.GlobalVars.CurSoftAuthState = Com.Vars.GlobalVars.SoftAuthState.PckeyAuthTimeEnd;
                                         RdPdfInvoBtn.Enabled = false;
                                         StartScanQrCode.Enabled = false;
                                         SaveInvoInfoBtn.Enabled = false;
@@ -993,6 +995,7 @@ namespace EleInvoicePrint
                                     getSoftAuth.Parent = MainTabControl;
                                     MainTabControl.SelectedTab = getSoftAuth;
                                     fGameOver = true;
+                                    Com.Vars.GlobalVars.CurSoftAuthState = Com.Vars.GlobalVars.SoftAuthState.TrialEnd;
                                     RdPdfInvoBtn.Enabled = false;
                                     StartScanQrCode.Enabled = false;
                                     SaveInvoInfoBtn.Enabled = false;

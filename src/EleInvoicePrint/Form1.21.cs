@@ -584,6 +584,7 @@ namespace EleInvoicePrint
 
         private void ClearInvoInputPageDat(bool fClearAll=false)
         {
+            getGfshStr = "";
             foreach (Control con in InvoInputAreaGb.Controls)
             {
                 if (con.GetType() == typeof(TextBox))

@@ -71,7 +71,7 @@ namespace EleInvoicePrint
             public const string ZZS_ZYFP = "01";            //增值税专用发票
             public const string JDCXSTYFP = "03";           //机动车销售统一发票
             public const string ZZS_DZZYFP = "08";          //增值税电子专用发票
-            public const string ZZS_JSFP = "11";            //增值税普通发票(卷式)
+            public const string ZZS_JSFP = "11";            //增值税普通发票(卷票)
             public const string ESCXSTYFP = "15";           //二手车销售统一发票
             public const string ZZS_DZPTFP_EXT = "32";      //电子发票(普通发票)，二维码金额为价税合计
             public const string DFTY_DZPTFP = "DFTY";       //地方通用电子发票，二维码中无类型代码
@@ -225,7 +225,6 @@ namespace EleInvoicePrint
         public static string keyid = string.Empty;                 //本机硬件信息或加密锁ID
         public static string DevicePath = string.Empty;            //加密锁设备路径
         public static SoftKeyYT88Helper.SoftKeyYT88 mSoftkey = new SoftKeyYT88Helper.SoftKeyYT88();
-        public static bool fKeyValid = false;
         public static bool fIsTesting = false;
         public static bool fGameOver = false;                      //授权或试用已结束
         public static int CheckDateOverCnt = 0;
@@ -307,7 +306,7 @@ namespace EleInvoicePrint
             { "04", "增值税普通发票" },
             { InvoTpyeEnum.ZZS_DZZYFP, "增值税电子专用发票" },
             { "10", "增值税电子普通发票" },
-            { InvoTpyeEnum.ZZS_JSFP, "增值税普通发票(卷式)" },
+            { InvoTpyeEnum.ZZS_JSFP, "增值税普通发票(卷票)" },
             { "14", "增值税电子普通发票(通行费)" },
             { InvoTpyeEnum.ESCXSTYFP, "二手车销售统一发票" },
             { "31", "电子发票(增值税专用发票)" },

@@ -6,6 +6,7 @@
 global using opUserMsgClass = Com.Vars.GlobalVars.opUserMsgClass;
 global using KEY_TYPE = Com.Vars.GlobalVars.KEY_TYPE;
 global using OrgFrmEnum = Com.Vars.GlobalVars.OrgFrmEnum;
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -61,6 +62,10 @@ namespace EleInvoicePrint
         public static GlobalVars.QueryParasClass QueryParas => GlobalVars.QueryParas;
         public static GlobalVars.InvoVeriResClass InvoVeriRes => GlobalVars.InvoVeriRes;
         public static GlobalVars.AuthInfoClass AuthInfo => GlobalVars.AuthInfo;
+        static DateTime SofeEndDate { get => GlobalVars.SofeEndDate; set => GlobalVars.SofeEndDate = value; }
+        public static string KeyId { get => GlobalVars.AuthInfo.KeyId; set => GlobalVars.AuthInfo.KeyId = value; }
+        public static KEY_TYPE KeyType { get => GlobalVars.AuthInfo.KeyType; set => GlobalVars.AuthInfo.KeyType = value; }      //0表示软加密锁，1表示是USB锁，用于切换页面时重新绘制本页方案
+        public static bool fKeyValid { get => GlobalVars.AuthInfo.fKeyValid; set => GlobalVars.AuthInfo.fKeyValid = value; }
         public static List<string> ExpMgmtList => GlobalVars.ExpMgmtList;
         public static List<string> ExpInvoTypeList => GlobalVars.ExpInvoTypeList;
         public static string[] InvoTypeArr => GlobalVars.InvoTypeArr;

@@ -14,11 +14,8 @@ namespace EleInvoicePrint
         private WsServQrCodeForm wsServQrCodeForm;
         #endregion
 
-        DateTime SofeEndDate = new DateTime(9999, 12, 31);
         public static bool fExistAuthMsg = false;   //用于切换页面时重新绘制方案
         public static bool fTrialValid = false;
-        public static string KeyId = "";
-        public static KEY_TYPE KeyType = KEY_TYPE.EMPTY;                  //0表示软加密锁，1表示是USB锁，用于切换页面时重新绘制本页方案
         int UsbKeyOfflineCnt = 0;  //用于USB锁离线状态超过一定次数以上需重新获取软授权
 
         #region UI相关配置初始值

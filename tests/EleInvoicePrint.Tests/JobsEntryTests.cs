@@ -222,6 +222,21 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), r["kprq"]);
                 Assert.Equal("扫码录入", r["lrfs"]);
 
+                //a roll invoice (type 11) and a local general e-invoice (five parts) keep their own type names
+                foreach (var c in new[] {
+                    ("01,11,044031900444,22334455,20.00," + date + ",11112222333344445555,A1B2,", "22334455", "增值税普通发票(卷票)"),
+                    ("144031900555,33445566," + date + ",50.00,ABCDE", "33445566", "通用电子发票") })
+                {
+                    qr.Text = c.Item1;
+                    using (new DialogAnswerer())
+                    {
+                        Ui.Call(f, "InvoQrCodeRdRsltTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                    }
+                    Set(f, "InputBxrmTb", "李四");
+                    Press(f, "SaveInvoInfoBtn_Click");
+                    Assert.Equal(c.Item3, Records().Single(x => (string)x["fphm"] == c.Item2)["fplx"]);
+                }
+
                 //text that is no bill's QR code gives its message and fills nothing
                 qr.Text = "abc";
                 using (DialogAnswerer d = new DialogAnswerer())

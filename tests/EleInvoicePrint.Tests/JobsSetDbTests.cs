@@ -60,6 +60,7 @@ namespace EleInvoicePrint.Tests
             {
                 //a start after the registry is back is a new run of the program, which begins with the trial not over
                 Form1.fGameOver = false;
+                GlobalVars.CurSoftAuthState = GlobalVars.SoftAuthState.NULL;
                 Clear();
                 foreach (KeyValuePair<string, Dictionary<string, object>> k in saved.Where(x => x.Value != null))
                 {
@@ -141,6 +142,15 @@ namespace EleInvoicePrint.Tests
                     }
                     Assert.True(GlobalVars.MfrmOpPara.fSoftEndTime);
                     Assert.False(Ui.Get<Control>(f, "SaveInvoInfoBtn").Enabled);
+                    //the query form still finds records, but is closed to import and to the result menu's edits
+                    using (new DialogAnswerer())
+                    {
+                        Ui.Modal<EleInvoMgmtProfession.QryRecForm>(() => Ui.Call(f, "QryRecPagePb_Click"), q =>
+                        {
+                            Assert.False(Ui.Get<Control>(q, "QryRstImportBtn").Enabled);
+                            Assert.False(Ui.Get<ContextMenuStrip>(q, "InvoDatQryResOpCms").Enabled);
+                        });
+                    }
                     MainWindow.Close(f);
                 });
             }
