@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.IO;
+using System.Text;
 using UglyToad.PdfPig.Content;
 
 namespace Spire.Pdf
@@ -83,18 +84,45 @@ namespace Spire.Pdf
         }
 
         /// <summary>
-        /// 提取页面文字：按行自上而下、行内自左而右，词间以空格、行间以"\r\n"分隔
+        /// 提取页面文字，按页面上的排布：词按基线归行，行自上而下、行内自左而右，行间以"\r\n"分隔；
+        /// 词间距按本行平均字宽折合成空格（至少一个），宽的间隔（如各栏之间）成为多个空格
         /// </summary>
         public string ExtractText()
         {
             List<string> lines = new List<string>();
-            foreach (var line in page.GetWords()
-                .GroupBy(w => System.Math.Round(w.BoundingBox.Bottom / 2.0))
-                .OrderByDescending(g => g.Key))
+            List<Word> line = new List<Word>();
+            foreach (Word w in page.GetWords().OrderByDescending(w => w.Letters[0].StartBaseLine.Y))
             {
-                lines.Add(string.Join(" ", line.OrderBy(w => w.BoundingBox.Left).Select(w => w.Text)));
+                //基线低于本行超过半个字高的词另起一行
+                if (line.Count > 0 && line[0].Letters[0].StartBaseLine.Y - w.Letters[0].StartBaseLine.Y > w.BoundingBox.Height / 2)
+                {
+                    lines.Add(LineText(line));
+                    line.Clear();
+                }
+                line.Add(w);
+            }
+            if (line.Count > 0)
+            {
+                lines.Add(LineText(line));
             }
             return string.Join("\r\n", lines);
+        }
+
+        private static string LineText(List<Word> line)
+        {
+            double charWidth = line.SelectMany(w => w.Letters).Average(l => l.Width);
+            StringBuilder sb = new StringBuilder();
+            Word prev = null;
+            foreach (Word w in line.OrderBy(w => w.BoundingBox.Left))
+            {
+                if (prev != null)
+                {
+                    sb.Append(' ', System.Math.Max(1, (int)System.Math.Round((w.BoundingBox.Left - prev.BoundingBox.Right) / charWidth)));
+                }
+                sb.Append(w.Text);
+                prev = w;
+            }
+            return sb.ToString();
         }
 
         /// <summary>

@@ -232,9 +232,10 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
-        /// A PDF invoice: one page holding the invoice's QR code as an image.
+        /// A PDF invoice: one page holding the invoice's QR code as an image and, when given, its total line
+        /// ("合", "计", amount and tax set apart in their columns as on the printed invoice).
         /// </summary>
-        static string MakePdf(string dir, string qrText, string name)
+        static string MakePdf(string dir, string qrText, string name, string amountAndTax = null)
         {
             BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new EncodingOptions { Width = 240, Height = 240, Margin = 2 } };
             byte[] png;
@@ -247,6 +248,19 @@ namespace EleInvoicePrint.Tests
             PdfDocumentBuilder builder = new PdfDocumentBuilder();
             PdfPageBuilder page = builder.AddPage(PageSize.A4);
             page.AddPng(png, new PdfRectangle(40, 640, 200, 800));
+            if (amountAndTax != null)
+            {
+                //the first font of the CJK font collection, as a TrueType file of its own
+                byte[] ttf = File.ReadAllBytes("/usr/share/fonts/truetype/wqy/wqy-zenhei.ttc");
+                int off = (ttf[12] << 24) | (ttf[13] << 16) | (ttf[14] << 8) | ttf[15];
+                Buffer.BlockCopy(ttf, off, ttf, 0, 12 + 16 * ((ttf[off + 4] << 8) | ttf[off + 5]));
+                PdfDocumentBuilder.AddedFont font = builder.AddTrueTypeFont(ttf);
+                string[] cols = ("合 计 " + amountAndTax).Split(' ');
+                for (int i = 0; i < cols.Length; i++)
+                {
+                    page.AddText(cols[i], 9, new PdfPoint(60 + 100 * i, 500), font);
+                }
+            }
             string path = Path.Combine(dir, name);
             File.WriteAllBytes(path, builder.Build());
             return path;
@@ -291,12 +305,14 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("读取PDF发票", r["lrfs"]);
 
                 string qrText = "01,04,032001900111,55667788,120.00," + DateTime.Now.ToString("yyyyMMdd") + ",12121212121212121212,XY";
-                ReadOneFile(f, MakePdf(dir, qrText, "55667788.pdf"));
+                ReadOneFile(f, MakePdf(dir, qrText, "55667788.pdf", "¥120.00 ¥15.60"));
                 Assert.Equal("增值税普通发票", Ui.Get<ComboBox>(f, "InvoTypeCb").Text);
                 Set(f, "InputBxrmTb", "张三");
                 Press(f, "SaveInvoInfoBtn_Click");
                 r = Records().Single(x => (string)x["fphm"] == "55667788");
                 Assert.Equal("120.00", r["fpje"]);
+                //the tax from the page's total line, its column apart from the amount's
+                Assert.Equal("15.60", r["se"]);
                 Assert.Equal("12121212121212121212", r["jym"]);
 
                 //a file that is no OFD invoice gives its message and fills nothing
