@@ -513,54 +513,97 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void UpdateIsFoundOnlyWhenTheSiteHasANewerVersionAndTheUpdateWindowFetchesAndChecksItsPackage()
+        public void TheStartOffersTheSitesNewerVersionAndTheUpdaterInstallsItAndStartsTheProgramAgain()
         {
             WithSite((site, folder) =>
             {
-                //the program as installed: its exe in its own folder (the package is downloaded into update/ there)
+                //the program as installed (the updater beside it), its FyWebSite setting pointing at the site
                 string appDir = TestUtil.NewDir();
-                string exe = Path.Combine(appDir, "EleInvoicePrint.exe");
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EleInvoicePrint.exe"), exe);
-
-                Update.SoftUpdate upd = new Update.SoftUpdate(exe, "EleInvoicePrint");
-                Assert.False(upd.IsUpdate);
-
-                byte[] pkg = Encoding.UTF8.GetBytes("EleInvoicePrint 1.0.1 update package");
-                File.WriteAllBytes(Path.Combine(folder, "EleInvoAcct_1.0.1.zip"), pkg);
+                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                {
+                    File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)));
+                }
+                SystemConfigHelper.WriteConfigData(Path.Combine(appDir, "SysConfig.xml"), "FyWebSite", GlobalVars.FyWebSite);
+                string pkg = Path.Combine(folder, "EleInvoAcct_1.0.1.zip");
+                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(pkg)))
+                {
+                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("ReadMe-1.0.1.txt"));
+                    zip.Write(Encoding.UTF8.GetBytes("1.0.1"), 0, 5);
+                }
                 string md5;
                 using (var h = System.Security.Cryptography.MD5.Create())
                 {
-                    md5 = BitConverter.ToString(h.ComputeHash(pkg)).Replace("-", "");
+                    md5 = BitConverter.ToString(h.ComputeHash(File.ReadAllBytes(pkg))).Replace("-", "");
                 }
-                string pkgUrl = GlobalVars.FyWebSite + "/update/EleInvoAcct/EleInvoAcct_1.0.1.zip";
                 File.WriteAllText(Path.Combine(folder, "UpdateInfo.xml"),
-                    "<Update><Soft Name=\"EleInvoicePrint\"><Verson>1.0.1</Verson><Size>" + pkg.Length + "</Size><MD5>" + md5 + "</MD5>"
-                    + "<DownLoad>" + GlobalVars.FyWebSite + "/update/EleInvoAcct/missing.zip</DownLoad><DownLoad>" + pkgUrl + "</DownLoad></Soft></Update>");
-                upd = new Update.SoftUpdate(exe, "EleInvoicePrint");
-                Assert.True(upd.IsUpdate);
-                Assert.Equal("1.0.1", upd.NewVerson);
-                Assert.Equal(new[] { pkgUrl }, upd.DownloadUrlDic.Values.ToArray());
+                    "<Update><Soft Name=\"EleInvoicePrint\"><Verson>1.0.1</Verson><Size>" + new FileInfo(pkg).Length + "</Size><MD5>" + md5 + "</MD5>"
+                    + "<DownLoad>" + GlobalVars.FyWebSite + "/update/EleInvoAcct/EleInvoAcct_1.0.1.zip</DownLoad></Soft></Update>");
 
-                //Program runs the update window with fNeedContinueUpd set: it downloads at once and checks the package
-                Ui.Run(() =>
+                //started from its folder, with a registry of its own (no update check recorded yet); 立即更新 is the
+                //update box's default button: Enter, pressed until the program has taken the package and exited
+                string exe = Path.Combine(appDir, "EleInvoicePrint.exe");
+                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = appDir, UseShellExecute = false };
+                psi.EnvironmentVariables["HOME"] = TestUtil.NewDir();
+                using (System.Diagnostics.Process app = System.Diagnostics.Process.Start(psi))
                 {
-                    UpdateFrmHelper.UpdateForm.AppUpdHelper = upd;
-                    UpdateFrmHelper.UpdateForm.fNeedContinueUpd = true;
-                    using (UpdateFrmHelper.UpdateForm uf = new UpdateFrmHelper.UpdateForm())
+                    for (int i = 0; i < 60 && !app.WaitForExit(1000); i++)
                     {
-                        SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
-                        uf.Show();
-                        Label stat = Ui.Get<Label>(uf, "StatLab");
-                        PumpUntil(() => stat.Text.Contains("更新程序启动失败") || stat.Text.Contains("下载失败"), 15000);
-                        Assert.Contains("发现新版本：1.0.1", Ui.Get<Label>(uf, "VerInfoLab").Text);
-                        //the package checks out; the installer (AutoUpdate.exe) is not shipped here
-                        Assert.Contains("更新程序启动失败", stat.Text);
-                        uf.Close();
+                        X11.PressEnter();
                     }
-                    Ui.Pump();
-                    Assert.Equal(pkg, File.ReadAllBytes(Path.Combine(appDir, "update", "EleInvoAcct_1.0.1.zip")));
-                });
+                    bool exited = app.HasExited;
+                    if (!exited)
+                    {
+                        app.Kill();
+                    }
+                    Assert.True(exited);
+                }
+                //the updater installs the package once the program has exited, starts it again from its folder and ends
+                PumpUntil(() => Running(exe).Length > 0 && Running(Path.Combine(appDir, "AutoUpdate.exe")).Length == 0, 30000);
+                int[] again = Running(exe);
+                foreach (int pid in again)
+                {
+                    System.Diagnostics.Process.GetProcessById(pid).Kill();
+                }
+                Assert.Equal("1.0.1", File.ReadAllText(Path.Combine(appDir, "ReadMe-1.0.1.txt")));
+                Assert.Single(again);
+                Assert.Empty(Running(Path.Combine(appDir, "AutoUpdate.exe")));
             });
+        }
+
+        /// <summary>
+        /// Processes of this machine whose command line names the file.
+        /// </summary>
+        static int[] Running(string file)
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(p => p.All(char.IsDigit)).Where(p =>
+            {
+                try { return File.ReadAllText("/proc/" + p + "/cmdline").Contains(file); }
+                catch (IOException) { return false; }
+            }).Select(int.Parse).ToArray();
+        }
+
+        /// <summary>
+        /// The Enter key pressed on this display's keyboard, as a user presses it, for a program of its own.
+        /// </summary>
+        static class X11
+        {
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern IntPtr XOpenDisplay(IntPtr name);
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern int XCloseDisplay(IntPtr display);
+            [System.Runtime.InteropServices.DllImport("libXtst.so.6")]
+            static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+            public static void PressEnter()
+            {
+                IntPtr d = XOpenDisplay(IntPtr.Zero);
+                uint key = XKeysymToKeycode(d, (IntPtr)0xff0d);
+                XTestFakeKeyEvent(d, key, true, IntPtr.Zero);
+                XTestFakeKeyEvent(d, key, false, IntPtr.Zero);
+                XCloseDisplay(d);
+            }
         }
 
         [Fact]
@@ -585,30 +628,6 @@ namespace EleInvoicePrint.Tests
         }
 
         delegate bool MethodInfoCall(string msg);
-
-        /// <summary>
-        /// Mono's WindowsFormsSynchronizationContext posts to the first thread that made a window; the program has
-        /// one UI thread, the tests one per test: the download's events are posted to this test's thread instead.
-        /// </summary>
-        class ThisThreadContext : SynchronizationContext
-        {
-            readonly Control ctl = new Control();
-
-            public ThisThreadContext()
-            {
-                IntPtr h = ctl.Handle;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                ctl.BeginInvoke(d, state);
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                ctl.Invoke(d, state);
-            }
-        }
 
         #endregion
     }
