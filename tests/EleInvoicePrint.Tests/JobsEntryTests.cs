@@ -343,6 +343,19 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("91320000000000000X", r["gfsh"]);
                 Assert.Equal("读取PDF发票", r["lrfs"]);
 
+                //a fiscal e-bill entered by hand next carries no buyer tax number of the invoice before it
+                Ui.Call(f, "EleBillIputPagePb_Click");
+                Ui.Call(f, "EleBillManulInputPb_Click");
+                Ui.Pump(700);
+                Set(f, "EleBillCodeTb", "32060121");
+                Set(f, "EleBillNoTb", "0012345678");
+                Set(f, "EleBillDateTb", DateTime.Now.ToString("yyyy-MM-dd"));
+                Set(f, "EleBillAmountTb", "50.00");
+                Set(f, "EleBillExpPersonTb", "赵六");
+                Press(f, "EleBillDatSaveBtn_Click");
+                Assert.Equal("", Records().Single(x => (string)x["fphm"] == "0012345678")["gfsh"].ToString());
+                OpenInvoPage(f, "RdPdfInputPb_Click");
+
                 string qrText = "01,04,032001900111,55667788,120.00," + DateTime.Now.ToString("yyyyMMdd") + ",12121212121212121212,XY";
                 ReadOneFile(f, MakePdf(dir, qrText, "55667788.pdf", "¥120.00 ¥15.60"));
                 Assert.Equal("增值税普通发票", Ui.Get<ComboBox>(f, "InvoTypeCb").Text);
@@ -359,7 +372,7 @@ namespace EleInvoicePrint.Tests
                 File.WriteAllText(bad, "not a zip");
                 Assert.Contains(ReadOneFile(f, bad), t => t.Contains("OFD电子发票解析出错"));
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
-                Assert.Equal(2, Records().Length);
+                Assert.Equal(3, Records().Length);
             });
         }
 
