@@ -43,23 +43,34 @@ namespace AutoUpdate
         }
 
         /// <summary>
-        /// Waits (a minute at most) until the process that started this one, the program, has exited: this
-        /// process is then handed to another parent.
+        /// Waits (a minute at most) until the program that started this one has exited: while it runs it is this
+        /// process's parent (it may have exited before this process looks).
         /// </summary>
         static void WaitForCaller()
         {
-            string caller = ParentId();
-            for (int i = 0; i < 600 && caller != null && ParentId() == caller; i++)
+            for (int i = 0; i < 600 && CallerRunning(); i++)
             {
                 Thread.Sleep(100);
             }
         }
 
-        static string ParentId()
+        static bool CallerRunning()
         {
-            //the fourth field of /proc/self/stat, after the command name in brackets
+            //the fourth field of /proc/self/stat, after the command name in brackets, is the parent's id
             string stat = File.Exists("/proc/self/stat") ? File.ReadAllText("/proc/self/stat") : null;
-            return stat == null ? null : stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1];
+            if (stat == null)
+            {
+                return false;
+            }
+            string cmdline = "/proc/" + stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1] + "/cmdline";
+            try
+            {
+                return File.ReadAllText(cmdline).Contains("EleInvoicePrint.exe");
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
     }
 }
