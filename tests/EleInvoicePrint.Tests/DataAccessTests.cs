@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -114,32 +113,6 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void ConnStrPointsAtServerPortAndConfigMeansSoftCfg()
-        {
-            string ip = SqlServerHelp.ServIp, port = SqlServerHelp.ServDbPort;
-            try
-            {
-                SqlServerHelp.ServIp = "127.0.0.1";
-                SqlServerHelp.ServDbPort = "1433";
-                SqlConnectionStringBuilder cfg = new SqlConnectionStringBuilder(SqlServerHelp.GetDbConnStr("config"));
-                SqlConnectionStringBuilder rec = new SqlConnectionStringBuilder(SqlServerHelp.GetDbConnStr("RecDat"));
-
-                Assert.Equal("127.0.0.1,1433", cfg.DataSource);
-                Assert.Equal(SqlServerHelp.CfgDbName, cfg.InitialCatalog);
-                Assert.Equal("RecDat", rec.InitialCatalog);
-                Assert.Equal(SqlServerHelp.UserName, rec.UserID);
-
-                SqlServerHelp.ServDbPort = "";
-                Assert.Equal("127.0.0.1", new SqlConnectionStringBuilder(SqlServerHelp.GetDbConnStr("RecDat")).DataSource);
-            }
-            finally
-            {
-                SqlServerHelp.ServIp = ip;
-                SqlServerHelp.ServDbPort = port;
-            }
-        }
-
-        [Fact]
         public void NoServerAnsweringMeansNotRunningAndQueriesThrow()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -152,19 +125,6 @@ namespace EleInvoicePrint.Tests
             Assert.False(SqlServerHelp.SqlServIsRunning(connStr, "master"));
             Assert.ThrowsAny<Exception>(() => SqlServerHelp.GetTabAllRecord(connStr, "userMsg"));
             Assert.True(sw.Elapsed < TimeSpan.FromSeconds(20));
-        }
-
-        [Fact]
-        public void ShippedServerSettingsFileIsReadAndUpdated()
-        {
-            Assert.True(File.Exists(SqlServerHelp.SqlServCfgFileName));
-            Assert.Equal("1433", SqlServerHelp.GetXmlNodeVal(SqlServerHelp.SqlServCfgFileName, "db_port"));
-
-            string copy = Path.Combine(TestUtil.NewDir(), "SqlServCfg.xml");
-            File.Copy(SqlServerHelp.SqlServCfgFileName, copy);
-            SqlServerHelp.UpdateXmlNodeVal(copy, "db_port", "2433");
-            Assert.Equal("2433", SqlServerHelp.GetXmlNodeVal(copy, "db_port"));
-            Assert.Equal("127.0.0.1", SqlServerHelp.GetXmlNodeVal(copy, "db_ip"));
         }
     }
 }

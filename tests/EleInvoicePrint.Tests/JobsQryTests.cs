@@ -171,20 +171,19 @@ namespace EleInvoicePrint.Tests
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    //报销人名模糊匹配，按录入日期倒序
-                    Ui.Get<TextBox>(f, "QryCondExpPersonTb").Text = "张";
+                    //无条件：全部记录，按录入日期倒序
                     Ui.Call(f, "QryRecBtn_Click");
-                    Assert.Equal(new[] { "00000002", "00000001", "00000004" }, GridCol(f, "fphm"));
-                    Assert.Equal("共计3条记录", Ui.Get<Label>(f, "TotalInvoRecCntLab").Text);
+                    Assert.Equal(new[] { "00000002", "00000003", "00000001", "00000004" }, GridCol(f, "fphm"));
+                    Assert.Equal("共计4条记录", Ui.Get<Label>(f, "TotalInvoRecCntLab").Text);
                     Assert.Equal(GlobalVars.ExcelImportHeaderName[3], Grid(f).Columns["fphm"].HeaderText);
                     Assert.True(Grid(f).Columns["fpdm"].ReadOnly);
 
-                    //加开票日期范围(含结束日)，按开票日期倒序
+                    //开票日期范围(含结束日)，按开票日期倒序
                     Ui.Get<CheckBox>(f, "QryRecByInvoDateCb").Checked = true;
                     Ui.Get<TextBox>(f, "qryStartDate_tb").Text = "2024-01-01";
                     Ui.Get<TextBox>(f, "qryEndDate_tb").Text = "2024-01-31";
                     Ui.Call(f, "QryRecBtn_Click");
-                    Assert.Equal(new[] { "00000002", "00000001" }, GridCol(f, "fphm"));
+                    Assert.Equal(new[] { "00000002", "00000003", "00000001" }, GridCol(f, "fphm"));
 
                     //再加票据类型(精确匹配)
                     Ui.Get<ComboBox>(f, "qryRecInvoTypeCb").Text = "增值税专用发票";

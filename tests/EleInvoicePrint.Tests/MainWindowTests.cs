@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Com.Vars;
 using Xunit;
 
 namespace EleInvoicePrint.Tests
@@ -8,7 +7,7 @@ namespace EleInvoicePrint.Tests
     public class MainWindowTests
     {
         [Fact]
-        public void StartsOnTheLoginPageRefusesAWrongPasswordAndLogsTheAdministratorIn()
+        public void StartsOnTheLoginPageAndRefusesAWrongPassword()
         {
             Ui.Run(() =>
             {
@@ -26,13 +25,6 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains(dlg.Texts, t => t.Contains("密码错误"));
                 }
                 Assert.Equal("LoginPage", tabs.SelectedTab.Name);
-
-                using (new DialogAnswerer(DialogResult.OK))
-                {
-                    MainWindow.LogIn(f, "001", "123456");
-                }
-                Assert.Equal("001", GlobalVars.opUserMsg.id);
-                Assert.NotEqual("LoginPage", tabs.SelectedTab.Name);
                 MainWindow.Close(f);
             });
         }

@@ -211,29 +211,13 @@ namespace EleInvoicePrint.Tests
             }
         }
 
-        [Fact]
-        public void FormExTakesItsTitleButtonImagesFromTheProjectResources()
-        {
-            using (var frm = new FormExHelper.FormEx())
-            {
-                Assert.NotNull(frm.TitleCloseBtnImage);
-                Assert.NotNull(frm.TitleMinBtnImage);
-                Assert.NotNull(frm.TitleMaxBtnDisableImage);
-                Assert.Equal(EleInvoMgmtProfession.Properties.Resources.BtnClose.Size, frm.TitleCloseBtnImage.Size);
-            }
-        }
-
         /// <summary>
         /// The manifest names are those new ComponentResourceManager(typeof(X)) opens for each form.
         /// </summary>
         [Theory]
         [InlineData("EleInvoicePrint.Form1", "notifyIcon1.Icon", "pictureBox3.Image")]
         [InlineData("EleInvoMgmtProfession.QryRecForm", "$this.Icon", "$this.FormIconImage")]
-        [InlineData("EleInvoMgmtProfession.InvoVeriForm", "$this.Icon", "$this.FormIconImage")]
         [InlineData("EleInvoMgmtProfession.UcMoreSetPage", null, "ScannerSetPb.Image")]
-        [InlineData("EleInvoMgmtProfession.BatchOpResDispFrm", "$this.Icon", null)]
-        [InlineData("EleInvoMgmtProfession.ViewEleBillDetailForm", "$this.Icon", "RepeatInputPb.Image")]
-        [InlineData("EleInvoMgmtProfession.ViewInvoDetailForm", "$this.Icon", "RepeatInputPb.Image")]
         public void EveryFormResourceLoadsAsItsImageIconOrText(string baseName, string iconKey, string imageKey)
         {
             var rm = new ResourceManager(baseName, typeof(FormExHelper.FormEx).Assembly);

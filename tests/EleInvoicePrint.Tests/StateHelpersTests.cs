@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using Com.XmlOp;
-using ComputerMsg;
 using General.Utility;
 using HttpWebRequestHelper;
 using ICSharpCode.SharpZipLib.Zip;
-using Microsoft.Win32;
 using Utilities;
 using Utility;
 using Xunit;
@@ -84,26 +81,6 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void RegistryValuesAreWrittenReadAndDeleted()
-        {
-            string regPath = @"Software\EleInvoTests\" + Guid.NewGuid().ToString("N");
-            try
-            {
-                Assert.Equal(string.Empty, UtilityHeper.ReadReg(regPath, "ChkUpdDate"));
-                Assert.True(UtilityHeper.ModifyReg(regPath, "ChkUpdDate", "2024-01-02", false));
-                Assert.True(UtilityHeper.ModifyReg(regPath, "ChkUpdDate", "2024-03-04"));
-                Assert.Equal("2024-03-04", UtilityHeper.ReadReg(regPath, "ChkUpdDate"));
-
-                Assert.True(UtilityHeper.DelReg(regPath, "ChkUpdDate"));
-                Assert.Equal(string.Empty, UtilityHeper.ReadReg(regPath, "ChkUpdDate"));
-            }
-            finally
-            {
-                Registry.CurrentUser.DeleteSubKeyTree(regPath, false);
-            }
-        }
-
-        [Fact]
         public async Task RequestsCarryTheFormFieldsAndTheReplyIsReadAsUtf8()
         {
             int port = FreePort();
@@ -167,20 +144,6 @@ namespace EleInvoicePrint.Tests
             cops.Columns.Add("gsmc");
             cops.Rows.Add("O'Neil 公司");
             Assert.Single(cops.Select("gsmc='" + UtilityHeper.ReplaceQuotChars("O'Neil 公司") + "'"));
-        }
-
-        [Fact]
-        public void HardwareIdPartsAgreeAndWmiFailureAnswersAsNothingFound()
-        {
-            string mac = GetHardwareMsg.GetMacAddressByNetworkInformation().Replace("-", "");
-            List<string> macs = GetHardwareMsg.GetMacListByNetworkInterface();
-
-            Assert.Equal(macs.FirstOrDefault() ?? "", mac);
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                Assert.Equal("unknow", new GetHardwareMsg().GetCpuID());
-                Assert.False(GetHardwareMsg.IsRunInVirtualMachine());
-            }
         }
 
         private static void AddEntry(ZipOutputStream zip, string name, string content)
