@@ -481,7 +481,8 @@ namespace EleInvoMgmtProfession
             }
 
             //查验窗口关闭后取消本次打开时的订阅，下次打开时重新订阅
-            MainFrmInvoVeriSaveRetEvent = null; QryFrmInvoVeriSaveRetEvent = null;
+            MainFrmInvoVeriSaveRetEvent = null;
+            QryFrmInvoVeriSaveRetEvent = null;
             YzmPicBase64Str = "";
             YzmToolsBoxGb.Visible = false;
             ResizePicPanel.Visible = false;
@@ -1618,7 +1619,7 @@ namespace EleInvoMgmtProfession
             GlobalVars.InvoVeriRes.VerifyOk = true;
             GlobalVars.InvoVeriRes.VeriResDisp = "已查验";
 
-            if (GlobalVars.QueryParas.OrgFrmName == Com.Vars.GlobalVars.OrgFrmEnum.MAIN_FRM)
+            if (GlobalVars.QueryParas.OrgFrmName == Com.Vars.GlobalVars.OrgFrmEnum.DLGS_SEL_INVO)
             {
                 if (MainFrmInvoVeriSaveRetEvent != null)
                 {

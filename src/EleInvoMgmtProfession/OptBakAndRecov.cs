@@ -44,7 +44,7 @@ namespace EleInvoMgmtProfession
         private void SysCfgBakBtn_Click(object sender, EventArgs e)
         {
             string path = "";
-            path = Utility.UtilityHeper.SelectPath("请选择系统配置备份路径");
+            path = Form1.SelectPath("请选择系统配置备份路径");
             if (path.Trim().Length > 0)
             {
                 path = path.Trim().ToString();
@@ -53,10 +53,10 @@ namespace EleInvoMgmtProfession
             {
                 return;
             }
-            string fullname = Path.Combine(path, Com.Vars.GlobalVars.sysCfgFileName + ".bak");
+            string fullname = Path.Combine(path, Form1.sysCfgFileName + ".bak");
             try
             {
-                File.Copy(Com.Vars.GlobalVars.sysCfgFileName, fullname);
+                File.Copy(Form1.sysCfgFileName, fullname);
                 if (File.Exists(fullname))
                 {
                     MessageBox.Show("备份成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -77,15 +77,15 @@ namespace EleInvoMgmtProfession
         {
             string Filter = "";
             Filter = @"系统配置备份文件|*.bak";
-            string fname = Utility.UtilityHeper.SelectFile("选择系统配置备份文件", Filter);
+            string fname = Form1.SelectFile("选择系统配置备份文件", Filter);
             if (fname.Equals(string.Empty))
             {
                 return;
             }
             try
             {
-                File.Copy(fname, Com.Vars.GlobalVars.sysCfgFileName, true);
-                if (File.Exists(Com.Vars.GlobalVars.sysCfgFileName))
+                File.Copy(fname, Form1.sysCfgFileName, true);
+                if (File.Exists(Form1.sysCfgFileName))
                 {
                     MessageBox.Show("还原成功，软件将自动重启加载新的配置文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.ExitThread();
