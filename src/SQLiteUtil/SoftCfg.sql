@@ -1,5 +1,5 @@
 -- 配置数据库 db\SoftCfg.db 的建表脚本，随软件发布（db\SoftCfg.sql）。
--- 软件启动检查数据库时（Form1.ChkInvoDbState）由 SQLiteHelper.ExcuteDbScript 执行：只补建缺少的表和内置管理员账号，已有数据不变。
+-- 软件启动时（Form1_Shown，SQLite 模式）由 SQLiteHelper.ExcuteDbScript 执行：只补建缺少的表和内置管理员账号，已有数据不变。
 -- 由程序自己创建的不在此处：记录库 RecDat.db 的 record 表、本库的 DbVerInfo 表、userMsg 的 RdPdfWayInput 等权限扩展字段。
 
 -- 操作员：工号、姓名、密码（明文）、邮箱，权限字段 Y/N

@@ -8,8 +8,6 @@ using Xunit;
 
 namespace EleInvoicePrint.Tests
 {
-    // Needs SQLiteUtil in the build (the System.Data.SQLite stand-in); kept out of the test build until then
-    // (see the Compile Remove line in EleInvoicePrint.Tests.csproj).
     public class DataAccessSqliteTests
     {
         /// <summary>
