@@ -17,10 +17,7 @@ namespace CefSharp.WinForms
 
         public ChromiumWebBrowser(string address)
         {
-            Address = address;
         }
-
-        public string Address { get; private set; }
 
         public bool IsBrowserInitialized { get; private set; }
 
@@ -44,7 +41,6 @@ namespace CefSharp.WinForms
 
         public void Load(string url)
         {
-            Address = url;
             RaiseFrameLoadEnd();
         }
 

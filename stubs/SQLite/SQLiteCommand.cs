@@ -15,10 +15,6 @@ namespace System.Data.SQLite
         private readonly SQLiteParameterCollection parameters = new SQLiteParameterCollection();
         private SQLiteConnection connection;
 
-        public SQLiteCommand()
-        {
-        }
-
         public SQLiteCommand(SQLiteConnection connection)
         {
             this.connection = connection;

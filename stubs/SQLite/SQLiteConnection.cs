@@ -20,11 +20,6 @@ namespace System.Data.SQLite
         {
         }
 
-        public SQLiteConnection(string connectionString)
-        {
-            this.connectionString = connectionString ?? string.Empty;
-        }
-
         internal SqliteConnection Inner
         {
             get { return inner; }
