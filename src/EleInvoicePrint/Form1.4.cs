@@ -276,6 +276,7 @@ namespace EleInvoicePrint
 		public void Form1_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			notifyIcon1.Dispose();
+			EleInvoMgmtProfession.UcMoreSetPage.UcMoreSetEvent -= UcMoreSetEventHandler;     //Form1_Load订阅的静态事件随本窗口退订
 			System.Windows.Forms.Application.Exit();
 		}
 

@@ -160,9 +160,6 @@ namespace EleInvoicePrint.Tests
         {
             //the vendor's site is the stand-in's address on this machine: no test calls an outside address
             GlobalVars.FyWebSite = "http://127.0.0.1:8090";
-            //the settings page's event is static: the main windows earlier tests closed are still subscribed to it
-            //(the program has one main window), so a new start begins without them
-            typeof(UcMoreSetPage).GetField("UcMoreSetEvent", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Form1 f = new Form1();
             f.Show();
             Ui.Pump(500);
