@@ -45,12 +45,6 @@ namespace EleInvoicePrint.Tests
             return f;
         }
 
-        static void AddUser(string no, string name, string psw, bool bxrManage)
-        {
-            SQLiteHelper.ExcuteNonSQL("INSERT INTO userMsg (userNo, userName, userPsw, manInputPermission, scanInputPermission, bxrManagePermission, recDelPermission) VALUES ('"
-                + no + "', '" + name + "', '" + psw + "', 'Y', 'N', '" + (bxrManage ? "Y" : "N") + "', 'N')", SQLiteHelper.CfgDbFullName);
-        }
-
         /// <summary>
         /// Presses one of the more-settings page's entries.
         /// </summary>
@@ -58,16 +52,6 @@ namespace EleInvoicePrint.Tests
         {
             Ui.Call(f, "OptSettingPagePb_Click");
             Ui.Call(Ui.Get<Control>(f, "MoreSetPageUc"), handler);
-        }
-
-        /// <summary>
-        /// 注销 is on the home page: the user goes back there and presses it.
-        /// </summary>
-        static void LogOut(Form1 f)
-        {
-            Ui.Get<TabControl>(f, "MainTabControl").SelectedTab = Ui.Get<TabPage>(f, "HomePage");
-            Ui.Pump(50);
-            Ui.Call(f, "LogoutPb_Click");
         }
 
         /// <summary>
@@ -114,7 +98,7 @@ namespace EleInvoicePrint.Tests
                 Assert.NotEqual("123456", saved);
                 Assert.Equal("001", GlobalVars.opUserMsg.id);
 
-                LogOut(f);
+                MainWindow.LogOut(f);
                 Assert.Equal("LoginPage", tabs.SelectedTab.Name);
                 Assert.NotEqual("001", GlobalVars.opUserMsg.id);
                 Assert.True(Ui.Get<Button>(f, "LoginBtn").Enabled);
@@ -294,7 +278,7 @@ namespace EleInvoicePrint.Tests
                 dgv.EndEdit();
                 Ui.Get<ComboBox>(f, "UserInfoDgvCb").DroppedDown = false;
                 Assert.Equal("Y", Rows("SELECT scanInputPermission FROM userMsg WHERE userNo = 'T9101'").Rows[0][0]);
-                LogOut(f);
+                MainWindow.LogOut(f);
 
                 using (new DialogAnswerer(DialogResult.OK))
                 {
@@ -316,9 +300,7 @@ namespace EleInvoicePrint.Tests
             Ui.Run(() =>
             {
                 Form1 f = StartAs("001", "123456");
-                AddUser("T9102", "钱七", "pw", false);
-                SQLiteHelper.ExcuteNonSQL("UPDATE userMsg SET userEmail = 'qq@t9.example' WHERE userNo = 'T9102'", SQLiteHelper.CfgDbFullName);
-                Ui.Call(f, "UserMgmtBtnPb_Click");
+                MainWindow.AddAccount(f, "T9102", "钱七", "pw", "qq@t9.example");
                 Ui.Get<TextBox>(f, "UserMgmtUserIdTb").Text = "T9103";
                 Ui.Get<TextBox>(f, "UserMgmtUserNameTb").Text = "孙八";
                 using (var dlg = new DialogAnswerer(DialogResult.OK))
@@ -412,8 +394,8 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal(0, Rows("SELECT * FROM CompanyMsg WHERE gssh LIKE 'T9%'").Rows.Count);
 
                 // 非管理员：不能增加公司，无报销人管理权限时报销人页关闭
-                AddUser("T9104", "周九", "pw", false);
-                LogOut(f);
+                MainWindow.AddAccount(f, "T9104", "周九", "pw", "");
+                MainWindow.LogOut(f);
                 using (new DialogAnswerer(DialogResult.OK))
                 {
                     MainWindow.LogIn(f, "T9104", "pw");
@@ -436,8 +418,9 @@ namespace EleInvoicePrint.Tests
         {
             Ui.Run(() =>
             {
-                Form1 f = StartAs(null, null);
-                AddUser("T9105", "吴十", "old", false);
+                Form1 f = StartAs("001", "123456");
+                MainWindow.AddAccount(f, "T9105", "吴十", "old", "");
+                MainWindow.LogOut(f);
                 using (new DialogAnswerer(DialogResult.OK))
                 {
                     MainWindow.LogIn(f, "T9105", "old");
@@ -502,8 +485,8 @@ namespace EleInvoicePrint.Tests
             Ui.Run(() =>
             {
                 Form1 f = StartAs("001", "123456");
-                AddUser("T9106", "郑十一", "pw", true);
-                Ui.Call(f, "UserMgmtBtnPb_Click");
+                MainWindow.AddAccount(f, "T9106", "郑十一", "pw", "", "BillerMgmtPermCb");
+                Ui.Call(f, "button44_Click");
                 using (var dlg = new DialogAnswerer(DialogResult.OK))
                 {
                     Press(f, "ExportOperInfoBtn");

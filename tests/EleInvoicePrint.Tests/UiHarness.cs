@@ -177,6 +177,40 @@ namespace EleInvoicePrint.Tests
             Ui.Pump();
         }
 
+        /// <summary>
+        /// 注销 is on the home page: the user goes back there and presses it.
+        /// </summary>
+        public static void LogOut(Form1 f)
+        {
+            Ui.Get<TabControl>(f, "MainTabControl").SelectedTab = Ui.Get<TabPage>(f, "HomePage");
+            Ui.Pump(50);
+            Ui.Call(f, "LogoutPb_Click");
+        }
+
+        /// <summary>
+        /// The administrator adds an account on the accounts page: clears the page, types the account's fields,
+        /// ticks the named permission boxes and presses 添加.
+        /// </summary>
+        public static void AddAccount(Form1 f, string jobNo, string name, string psw, string email, params string[] permBoxes)
+        {
+            Ui.Call(f, "UserMgmtBtnPb_Click");
+            Ui.Call(f, "button44_Click");
+            Ui.Get<TextBox>(f, "UserMgmtUserIdTb").Text = jobNo;
+            Ui.Get<TextBox>(f, "UserMgmtUserNameTb").Text = name;
+            Ui.Get<TextBox>(f, "UserMgmtUserPswTb").Text = psw;
+            Ui.Get<TextBox>(f, "UserMgmtUserEmailTb").Text = email;
+            foreach (string box in permBoxes)
+            {
+                Ui.Get<CheckBox>(f, box).Checked = true;
+            }
+            using (var dlg = new DialogAnswerer())
+            {
+                Ui.Get<Button>(f, "AddOperInfoBtn").PerformClick();
+                Ui.Pump(100);
+                Assert.Contains(dlg.Texts, t => t.Contains("添加成功"));
+            }
+        }
+
         public static void Close(Form1 f)
         {
             using (new DialogAnswerer(DialogResult.Yes))
