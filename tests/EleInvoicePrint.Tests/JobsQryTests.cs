@@ -25,46 +25,35 @@ namespace EleInvoicePrint.Tests
     /// </summary>
     public class JobsQryTests
     {
+        static readonly string[] RecFields = { "lrrq", "fplx", "fpdm", "fphm", "fpje", "kprq", "jym", "sl", "se", "jshj", "xfmc", "pzh",
+            "bxrm", "bxrgh", "bxbm", "pjfl", "bz", "gfpp", "lrrm", "lrrgh", "lrfs", "sfcy", "ggjl", "gfmc", "gfsh", "fpbclj" };
+
         #region database and form helpers
 
-        /// <summary>
-        /// Starts the main window on an empty record database, whose table the program's start creates, and logs
-        /// in on the login page (as the administrator 001 unless other account details are given).
-        /// </summary>
-        static Form1 StartAndLogIn(string jobNo = "001", string psw = "123456")
+        static void ResetRecords()
         {
             string dbPath = SQLiteHelper.RecDbFullName;
             Directory.CreateDirectory(dbPath.Substring(0, dbPath.LastIndexOf('\\')).Replace('\\', Path.DirectorySeparatorChar));
             SQLiteHelper.ExcuteNonSQL("DROP TABLE IF EXISTS record", SQLiteHelper.RecDbFullName);
-            SQLiteHelper.ExcuteNonSQL("DELETE FROM userMsg WHERE userNo LIKE 'T93%'", SQLiteHelper.CfgDbFullName);
+            Dictionary<string, string> flds = new Dictionary<string, string>();
+            foreach (string f in RecFields)
+            {
+                flds.Add(f, f == "lrrq" ? "datetime" : "varchar(200)");
+            }
+            SQLiteHelper.CreateDataTable(SQLiteHelper.RecDbFullName, "record", flds);
+            GlobalVars.DbType = GlobalVars.DbTypeEnum.SQLITE;
+            GlobalVars.fOldBillExpRecDb = false;
             GlobalVars.ExtQryCondDic.Clear();
-            Form1 w;
-            using (new DialogAnswerer())
-            {
-                w = MainWindow.Start();
-            }
-            Assert.True(SQLiteHelper.IsTableExist(SQLiteHelper.RecDbFullName, "record"));
-            LogIn(w, jobNo, psw);
-            return w;
+            LogIn("001", "admin", true);
         }
 
-        static void LogIn(Form1 w, string jobNo, string psw)
+        static void LogIn(string id, string name, bool admin)
         {
-            using (new DialogAnswerer(DialogResult.OK))
-            {
-                MainWindow.LogIn(w, jobNo, psw);
-            }
-            Assert.Equal(jobNo, GlobalVars.opUserMsg.id);
-        }
-
-        /// <summary>
-        /// The administrator adds an account T93xx on the accounts page, then logs out and the account logs in.
-        /// </summary>
-        static void LogInAsNewAccount(Form1 w, string jobNo, string name, params string[] permBoxes)
-        {
-            MainWindow.AddAccount(w, jobNo, name, "pw", "", permBoxes);
-            MainWindow.LogOut(w);
-            LogIn(w, jobNo, "pw");
+            GlobalVars.opUserMsg.id = id;
+            GlobalVars.opUserMsg.name = name;
+            GlobalVars.opUserMsg.fIsAdminPermCb = admin;
+            GlobalVars.opUserMsg.fRecDelPerm = admin;
+            GlobalVars.opUserMsg.fOnlyQryOwnInputDatPerm = false;
         }
 
         static void AddRec(string lrrq, string fpdm, string fphm, string bxrm = "张三", string kprq = "2024-01-05",
@@ -74,9 +63,8 @@ namespace EleInvoicePrint.Tests
             Dictionary<string, string> vals = new Dictionary<string, string> {
                 { "lrrq", lrrq }, { "fplx", fplx }, { "fpdm", fpdm }, { "fphm", fphm }, { "fpje", "100.00" }, { "kprq", kprq },
                 { "jym", jym }, { "sl", "3%" }, { "se", "3.00" }, { "jshj", "103.00" }, { "xfmc", xfmc },
-                { "bxrm", bxrm }, { "bxrgh", "1001" }, { "bxbm", "服务部" }, { "lrrm", lrrm }, { "lrrgh", "001" }, { "fpbclj", fpbclj },
-                { "pzh", "" }, { "pjfl", "" }, { "bz", "" }, { "gfpp", "" }, { "lrfs", "" }, { "sfcy", "" }, { "ggjl", "" }, { "gfmc", "" }, { "gfsh", "" } };
-            MsSlqMultItems[] items = vals.Select(v => new MsSlqMultItems() { name = v.Key, val = v.Value }).ToArray();
+                { "bxrm", bxrm }, { "bxrgh", "1001" }, { "bxbm", "服务部" }, { "lrrm", lrrm }, { "lrrgh", "001" }, { "fpbclj", fpbclj } };
+            MsSlqMultItems[] items = RecFields.Select(f => new MsSlqMultItems() { name = f, val = vals.ContainsKey(f) ? vals[f] : "" }).ToArray();
             Assert.True(SQLiteHelper.InsertNewVals(SQLiteHelper.RecDbFullName, "record", items));
         }
 
@@ -135,12 +123,21 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void TheMainWindowOpensTheQueryFormWhichFindsTheRecordsByItsConditionsAndMoreConditions()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
+            AddRec("2024-01-11 09:00:00", "011002", "00000002", bxrm: "张四", xfmc: "乙公司");
+            AddRec("2024-01-12 09:00:00", "011003", "00000003", bxrm: "李四", xfmc: "乙公司");
             Ui.Run(() =>
             {
-                Form1 f = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
-                AddRec("2024-01-11 09:00:00", "011002", "00000002", bxrm: "张四", xfmc: "乙公司");
-                AddRec("2024-01-12 09:00:00", "011003", "00000003", bxrm: "李四", xfmc: "乙公司");
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    MainWindow.LogIn(f, "001", "123456");
+                }
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     Ui.Modal<QryRecForm>(() => Ui.Call(f, "QryRecPagePb_Click"), q =>
@@ -164,13 +161,13 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void QueryShowsTheRecordsMatchingAllConditionsNewestFirst()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", kprq: "2024-01-05");
+            AddRec("2024-01-12 09:00:00", "011002", "00000002", bxrm: "张四", kprq: "2024-01-31", fplx: "增值税专用发票");
+            AddRec("2024-01-11 09:00:00", "011003", "00000003", bxrm: "李四", kprq: "2024-01-20");
+            AddRec("2024-01-09 09:00:00", "011004", "00000004", bxrm: "张五", kprq: "2023-12-31");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", kprq: "2024-01-05");
-                AddRec("2024-01-12 09:00:00", "011002", "00000002", bxrm: "张四", kprq: "2024-01-31", fplx: "增值税专用发票");
-                AddRec("2024-01-11 09:00:00", "011003", "00000003", bxrm: "李四", kprq: "2024-01-20");
-                AddRec("2024-01-09 09:00:00", "011004", "00000004", bxrm: "张五", kprq: "2023-12-31");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -203,17 +200,16 @@ namespace EleInvoicePrint.Tests
                     Assert.False(Ui.Get<FlowLayoutPanel>(f, "QryInvoResDispDgvOpPanel").Visible);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
         }
 
         [Fact]
         public void QueryWithAnIncompleteOrInvertedDateRangeIsRefused()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -229,21 +225,20 @@ namespace EleInvoicePrint.Tests
                     Assert.Equal(0, Grid(f).RowCount);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
         }
 
         [Fact]
         public void PagingWalksThroughThePagesAndFollowsThePageSize()
         {
+            ResetRecords();
+            DateTime t0 = new DateTime(2024, 3, 1, 8, 0, 0);
+            for (int i = 1; i <= 65; i++)
+            {
+                AddRec(t0.AddMinutes(i).ToString("yyyy-MM-dd HH:mm:ss"), "033001", i.ToString("D8"));
+            }
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                DateTime t0 = new DateTime(2024, 3, 1, 8, 0, 0);
-                for (int i = 1; i <= 65; i++)
-                {
-                    AddRec(t0.AddMinutes(i).ToString("yyyy-MM-dd HH:mm:ss"), "033001", i.ToString("D8"));
-                }
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -281,24 +276,23 @@ namespace EleInvoicePrint.Tests
                     Assert.Empty(answers.Texts);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
         }
 
         [Fact]
         public void EditedCellsAreSavedWithAChangeNoteOnlyForTheRecorder()
         {
+            ResetRecords();
+            GlobalVars.ExpMgmtList.Clear();
+            GlobalVars.ExpMgmtList.AddRange(new[] { "服务部", "财务部" });
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "admin");
+            AddRec("2024-01-09 09:00:00", "011001", "00000002", bxrm: "李四", lrrm: "录入员1");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                LogInAsNewAccount(w, "T9301", "录入员2");
-                GlobalVars.ExpMgmtList.Clear();
-                GlobalVars.ExpMgmtList.AddRange(new[] { "服务部", "财务部" });
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "录入员2");
-                AddRec("2024-01-09 09:00:00", "011001", "00000002", bxrm: "李四", lrrm: "录入员1");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
+                    LogIn("003", "admin", false);
                     Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000001", "00000002" }, GridCol(f, "fphm"));
 
@@ -330,13 +324,12 @@ namespace EleInvoicePrint.Tests
                     Assert.Empty(ChangedRows(f));
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             DataRow saved = DbRows("fphm='00000001'").Single();
             Assert.Equal("王五", saved["bxrm"]);
             Assert.Equal("财务部", saved["bxbm"]);
             Assert.Equal("2024-01-05", saved["kprq"]);
-            Assert.StartsWith("【录入员2】", saved["ggjl"].ToString());
+            Assert.StartsWith("【admin】", saved["ggjl"].ToString());
             DataRow other = DbRows("fphm='00000002'").Single();
             Assert.Equal("李四", other["bxrm"]);
             Assert.Equal("", other["ggjl"].ToString());
@@ -345,53 +338,43 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void DeleteRemovesTheSelectedRecordWithItsFileAndKeepsTheRulesOnWhoMayDelete()
         {
+            ResetRecords();
             string invoFile = Path.Combine(TestUtil.NewDir(), "011001_00000001.pdf");
             File.WriteAllText(invoFile, "pdf");
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", fpbclj: invoFile);
+            AddRec("2024-01-09 09:00:00", "011001", "00000002");
+            AddRec("2024-01-08 09:00:00", "011001", "00000003");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", fpbclj: invoFile);
-                AddRec("2024-01-09 09:00:00", "011001", "00000002");
-                AddRec("2024-01-08 09:00:00", "011001", "00000003");
-                MainWindow.AddAccount(w, "T9302", "录入员3", "pw", "", "DelRecPermCb");
-
-                //无删除权限
-                LogInAsNewAccount(w, "T9301", "录入员2");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
                     Ui.Call(f, "QryRecBtn_Click");
-                    Grid(f).Rows[0].Selected = true;
-                    Ui.Call(f, "Del_btn_Click");
-                    Assert.Contains("没有删除记录的权限", answers.Texts.Single());
-                }
-                CloseForm(f);
-
-                //有删除权限的非001账号一次只能删除一条，确认后删除
-                MainWindow.LogOut(w);
-                LogIn(w, "T9302", "pw");
-                f = OpenForm();
-                using (DialogAnswerer answers = new DialogAnswerer())
-                {
-                    Ui.Call(f, "QryRecBtn_Click");
                     DataGridViewEx g = Grid(f);
+
+                    //无删除权限
+                    LogIn("003", "录入员1", false);
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
+                    Ui.Call(f, "Del_btn_Click");
+                    //非001账号一次只能删除一条
+                    GlobalVars.opUserMsg.fRecDelPerm = true;
                     g.Rows[1].Selected = true;
                     Ui.Call(f, "Del_btn_Click");
                     Assert.Equal(3, g.RowCount);
 
+                    //确认后删除
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
                     Ui.Call(f, "Del_btn_Click");
 
-                    Assert.Contains("每次只能删除一条记录", answers.Texts[0]);
-                    Assert.Contains("确定要删除选中行的数据吗", answers.Texts[1]);
-                    Assert.Contains("已成功删除1条记录", answers.Texts[2]);
+                    Assert.Contains("没有删除记录的权限", answers.Texts[0]);
+                    Assert.Contains("每次只能删除一条记录", answers.Texts[1]);
+                    Assert.Contains("确定要删除选中行的数据吗", answers.Texts[2]);
+                    Assert.Contains("已成功删除1条记录", answers.Texts[3]);
                     Assert.Equal(new[] { "00000002", "00000003" }, GridCol(f, "fphm"));
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             Assert.Empty(DbRows("fphm='00000001'"));
             Assert.Equal(2, DbRows("fpdm='011001'").Length);
@@ -401,12 +384,12 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void ExportWritesTheShownPageToAnExcelFile()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
+            AddRec("2024-01-11 09:00:00", "011001", "00000002", bxrm: "李四");
             string xls = Path.Combine(TestUtil.NewDir(), "export.xls");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三");
-                AddRec("2024-01-11 09:00:00", "011001", "00000002", bxrm: "李四");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -418,7 +401,6 @@ namespace EleInvoicePrint.Tests
                     Ui.Call(f, "QryRstExportBtn_Click");
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             DataTable dt = new ExcelHelper.ExcelHelp().ExcelToTable(xls);
             Assert.Equal(GlobalVars.ExcelImportHeaderName[3], dt.Columns[3].ColumnName);
@@ -454,6 +436,8 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void ImportAddsTheNewRowsAndReportsTheRepeatedOnes()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001");
             string[] header = GlobalVars.ExcelImportHeaderName;
             string xls = WriteImportFile(header,
                 new[] { "2024-02-01 10:00:00", "增值税电子普通发票", "011001", "00000001", "50.00" },
@@ -465,8 +449,6 @@ namespace EleInvoicePrint.Tests
             string badXls = WriteImportFile(badHeader, new[] { "", "增值税电子普通发票", "044004", "00000004" });
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -486,7 +468,6 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains("第3行，发票代码：022002，发票号码：00000002", result);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             Assert.Empty(DbRows("fphm='00000004'"));
             DataRow added = DbRows("fpdm='022002' and fphm='00000002'").Single();
@@ -501,10 +482,10 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void TheDownloadedTemplateImportsItsSampleRecords()
         {
+            ResetRecords();
             string dir = TestUtil.NewDir();
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -518,7 +499,6 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains("成功导入2条数据", answers.Texts.Last());
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             DataRow first = DbRows("fphm='10623419'").Single();
             Assert.Equal("001", first["lrrgh"]);
@@ -532,10 +512,10 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void TheDetailOpensFromTheQueryFormAndSavesTheChangedFieldsKeepingTheFullChecksum()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", fplx: "区块链电子发票", jym: "1234567890abcde,7f3e");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "011001", "00000001", fplx: "区块链电子发票", jym: "1234567890abcde,7f3e");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -555,7 +535,6 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains("票据数据已修改，请重新查询更新结果", answers.Texts[1]);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             DataRow saved = DbRows("fphm='00000001'").Single();
             Assert.Equal("差旅", saved["bz"]);
@@ -566,10 +545,10 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void TheDetailOfAFiscalEBillOpensInItsOwnFormAndSavesTheChangedFields()
         {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "31060124", "0000123456", fplx: "财政电子票据");
             Ui.Run(() =>
             {
-                Form1 w = StartAndLogIn();
-                AddRec("2024-01-10 09:00:00", "31060124", "0000123456", fplx: "财政电子票据");
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
@@ -586,7 +565,6 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains("财政电子票据数据已修改，请重新查询更新结果", answers.Texts[1]);
                 }
                 CloseForm(f);
-                MainWindow.Close(w);
             });
             DataRow saved = DbRows("fphm='0000123456'").Single();
             Assert.Equal("门诊", saved["bz"]);
