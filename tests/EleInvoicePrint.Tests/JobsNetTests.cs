@@ -607,27 +607,52 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void ErrorFeedbackIsStoredByTheSiteAndTheAuthorisationCheckIsRefused()
+        public void TheCrashBoxSendsTheErrorWithTheLicenceEndDateAndTheSiteRefusesTheAuthorisationCheck()
         {
-            WithSite((site, folder) =>
+            WithSite((site, folder) => Ui.Run(() =>
             {
-                MethodInfoCall feedback = msg => (bool)typeof(Program).GetMethod("ImpportantErrFeedback", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                    .Invoke(null, new object[] { msg });
-                Assert.True(feedback("查询窗口出错：对象引用未设置到对象的实例"));
-                Assert.Contains("查询窗口出错：对象引用未设置到对象的实例", File.ReadAllText(site.FeedbackFile));
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                GlobalVars.FyWebSite = site.Prefix.TrimEnd('/');
+                //the handler Program.Main sets for errors on the window thread, as Main sets it
+                System.Threading.ThreadExceptionEventHandler crashBox = (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(
+                    typeof(System.Threading.ThreadExceptionEventHandler), typeof(Program).GetMethod("Application_ThreadException", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static));
+                Application.ThreadException += crashBox;
+                try
+                {
+                    //反馈错误 sends the error with the program's details; the site cannot be reached: reported as not sent
+                    foreach (string answer in new[] { "提交成功", "提交失败" })
+                    {
+                        using (DialogAnswerer dlg = new DialogAnswerer())
+                        {
+                            dlg.Buttons.Enqueue("反馈错误");
+                            Application.OnThreadException(new InvalidOperationException("查询窗口出错：对象引用未设置到对象的实例"));
+                            Assert.Contains(dlg.Texts, t => t.Contains(answer));
+                        }
+                        GlobalVars.FyWebSite = "http://127.0.0.1:" + FreePort();
+                    }
+                }
+                finally
+                {
+                    Application.ThreadException -= crashBox;
+                    MainWindow.Close(f);
+                }
+                string sent = File.ReadAllText(site.FeedbackFile);
+                Assert.Contains("查询窗口出错：对象引用未设置到对象的实例", sent);
+                //the licence or trial end date the main window's start found
+                Assert.NotEqual(new DateTime(9999, 12, 31), GlobalVars.SofeEndDate);
+                Assert.Contains("到期时间：" + GlobalVars.SofeEndDate.ToString("yyyy-MM-dd"), sent);
 
                 bool fHasDel;
+                GlobalVars.FyWebSite = site.Prefix.TrimEnd('/');
                 Assert.False(Utility.CommWithServ.ChkAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1", out fHasDel));
                 Assert.False(fHasDel);
                 Assert.False(Utility.CommWithServ.UpdateServAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1"));
-
-                //the site cannot be reached: the feedback is reported as not sent
-                GlobalVars.FyWebSite = "http://127.0.0.1:" + FreePort();
-                Assert.False(feedback("查询窗口出错"));
-            });
+            }));
         }
-
-        delegate bool MethodInfoCall(string msg);
 
         #endregion
     }
