@@ -10,8 +10,16 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 set +e
 rm -f "$out/results.xml"
 # From the output folder, as the program runs from its own folder (its databases are in db/ there).
-(cd "$out" && mono "$runner" EleInvoicePrint.Tests.dll -noshadow -parallel none -xml results.xml | tee results.txt; exit ${PIPESTATUS[0]})
+run() { (cd "$out" && timeout 600 mono "$runner" EleInvoicePrint.Tests.dll -noshadow -parallel none -xml results.xml | tee results.txt; exit ${PIPESTATUS[0]}); }
+run
 rc=$?
+if [ $rc -eq 124 ]; then
+    # now and then a test's modal window under Mono never ends its loop (see README): the run is stopped and made once more
+    echo "The test run hung and was stopped after 10 minutes; running it once more"
+    rm -f "$out/results.xml"
+    run
+    rc=$?
+fi
 set -e
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
