@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Com.Vars;
 using Com.XmlOp;
@@ -52,14 +51,6 @@ namespace EleInvoicePrint.Tests
         {
             Ui.Call(f, "OptSettingPagePb_Click");
             Ui.Call(Ui.Get<Control>(f, "MoreSetPageUc"), handler);
-        }
-
-        /// <summary>
-        /// A click on a control that has no PerformClick (a text box).
-        /// </summary>
-        static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         static void Press(Form1 f, string button)
@@ -160,7 +151,7 @@ namespace EleInvoicePrint.Tests
                     }
                 };
                 pick.Start();
-                Click(Ui.Get<TextBox>(f, "InputBxrmTb"));
+                Ui.Raise(Ui.Get<TextBox>(f, "InputBxrmTb"), "OnClick", EventArgs.Empty);
                 pick.Dispose();
                 Assert.Equal("张小明", Ui.Get<Control>(f, "InputBxrmTb").Text);
                 Assert.Equal("T9001", Ui.Get<Control>(f, "InputBxrghTb").Text);
