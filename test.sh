@@ -14,7 +14,7 @@ run() { (cd "$out" && timeout 600 mono "$runner" EleInvoicePrint.Tests.dll -nosh
 run
 rc=$?
 if [ $rc -eq 124 ]; then
-    # now and then a test's modal window under Mono never ends its loop (see README): the run is stopped and made once more
+    # a run that hangs (see README) is stopped and made once more
     echo "The test run hung and was stopped after 10 minutes; running it once more"
     rm -f "$out/results.xml"
     run

@@ -146,8 +146,12 @@ namespace EleInvoicePrint.Tests
                     if (q != null)
                     {
                         pick.Stop();
-                        Ui.Get<TextBox>(q, "FilterTb").Text = "ZXM";
-                        Ui.Call(q, "FilterTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                        //from a message, as Ui.Modal drives its window
+                        q.BeginInvoke((Action)(() =>
+                        {
+                            Ui.Get<TextBox>(q, "FilterTb").Text = "ZXM";
+                            Ui.Call(q, "FilterTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                        }));
                     }
                 };
                 pick.Start();

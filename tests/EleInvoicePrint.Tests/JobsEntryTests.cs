@@ -148,7 +148,7 @@ namespace EleInvoicePrint.Tests
                         if (detail != null)
                         {
                             readOnlyDetail = Ui.Get<Control>(detail, "RepeatInputPb").Visible && !Ui.Get<Control>(detail, "UpdateInvoInfoBtn").Visible;
-                            detail.Close();
+                            detail.BeginInvoke((Action)detail.Close);
                         }
                         return detail != null;
                     };

@@ -22,7 +22,7 @@ namespace EleInvoicePrint.Tests
         /// Sets the trial values the program itself writes under this user's registry (none: a fresh machine) and
         /// puts back what was there when disposed.
         /// </summary>
-        sealed class TrialRegistry : IDisposable
+        internal sealed class TrialRegistry : IDisposable
         {
             static readonly string[] Keys = { Form1.RegPath, Form1.RegPathBak };
             readonly Dictionary<string, Dictionary<string, object>> saved = new Dictionary<string, Dictionary<string, object>>();
@@ -210,8 +210,11 @@ namespace EleInvoicePrint.Tests
                         return set != null;
                     }
                     driven = true;
-                    Ui.Get<CheckBox>(set, "MainFrmMaxEnCb").Checked = maxEn;
-                    Ui.Call(set, "SubmitBtn_Click");
+                    w.BeginInvoke((Action)(() =>
+                    {
+                        Ui.Get<CheckBox>(set, "MainFrmMaxEnCb").Checked = maxEn;
+                        Ui.Call(set, "SubmitBtn_Click");
+                    }));
                     return true;
                 } })
                 {

@@ -31,8 +31,9 @@ namespace EleInvoicePrint.Tests
                 {
                     var box = Application.OpenForms.OfType<MessageBoxExForm>().FirstOrDefault(f => f.Visible);
                     if (box == null) return;
-                    if (!acted) { acted = true; act(box); }
-                    else if (++ticks > 60) { timer.Stop(); box.Buttons.Last().PerformClick(); }
+                    //from a message, as Ui.Modal drives its window
+                    if (!acted) { acted = true; box.BeginInvoke((Action)(() => act(box))); }
+                    else if (++ticks > 60) { timer.Stop(); box.BeginInvoke((Action)box.Buttons.Last().PerformClick); }
                 };
                 timer.Start();
                 return show();

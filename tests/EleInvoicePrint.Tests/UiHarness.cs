@@ -210,13 +210,18 @@ namespace EleInvoicePrint.Tests
                     return;
                 }
                 timer.Stop();
-                Application.DoEvents();     //the window's Shown handlers
-                try { body(f); }
-                catch (Exception ex) { err = ex; }
-                if (!f.IsDisposed && f.Visible)
+                //driven from a message, not from the tick: Mono fires timers inside its wait for a message, and a
+                //modal loop sees its window closed only after a message; closed from a tick, it may wait for ever
+                f.BeginInvoke((Action)(() =>
                 {
-                    f.Close();
-                }
+                    Application.DoEvents();     //the window's Shown handlers
+                    try { body(f); }
+                    catch (Exception ex) { err = ex; }
+                    if (!f.IsDisposed && f.Visible)
+                    {
+                        f.Close();
+                    }
+                }));
             };
             Driven.Add(typeof(T));
             try
@@ -242,10 +247,10 @@ namespace EleInvoicePrint.Tests
     /// </summary>
     static class MainWindow
     {
-        public static Form1 Start()
+        public static Form1 Start(string site = "http://127.0.0.1:8090")
         {
             //the vendor's site is the stand-in's address on this machine: no test calls an outside address
-            GlobalVars.FyWebSite = "http://127.0.0.1:8090";
+            GlobalVars.FyWebSite = site;
             Form1 f = new Form1();
             f.Show();
             Ui.Pump(500);
@@ -386,21 +391,47 @@ namespace EleInvoicePrint.Tests
                     f.BeginInvoke((Action)ok.PerformClick);
                     continue;
                 }
-                Texts.Add(TextOf(f));
+                if (Pending.Add(f))
+                {
+                    Texts.Add(TextOf(f));
+                    //answered from a message, as Ui.Modal drives its window
+                    f.BeginInvoke((Action)(() => AnswerBox(f)));
+                }
+            }
+        }
+
+        readonly HashSet<Form> Pending = new HashSet<Form>();
+
+        /// <summary>
+        /// A button's click, as PerformClick gives it once the button can take focus.
+        /// </summary>
+        static void Click(Button b)
+        {
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
+        void AnswerBox(Form f)
+        {
+            try
+            {
                 if (PressButton(f))
                 {
-                    continue;
+                    return;
                 }
                 DialogResult r = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
                 Button btn = ButtonFor(f, r);
                 if (btn != null)
                 {
-                    btn.PerformClick();
+                    Click(btn);
                 }
                 else
                 {
                     f.DialogResult = r;
                 }
+            }
+            finally
+            {
+                Pending.Remove(f);
             }
         }
 
@@ -489,8 +520,7 @@ namespace EleInvoicePrint.Tests
                 if (c is Button && c.Text == Buttons.Peek())
                 {
                     Buttons.Dequeue();
-                    //its click, as PerformClick gives it once the button can take focus
-                    typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                    Click((Button)c);
                     return true;
                 }
                 foreach (Control x in c.Controls)
