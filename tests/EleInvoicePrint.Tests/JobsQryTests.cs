@@ -23,37 +23,84 @@ namespace EleInvoicePrint.Tests
     /// import template. The windows' message boxes and file dialogs are answered by DialogAnswerer, which also
     /// keeps their texts.
     /// </summary>
-    public class JobsQryTests
+    public class JobsQryTests : IClassFixture<JobsQryTests.QryMainWindow>
     {
         static readonly string[] RecFields = { "lrrq", "fplx", "fpdm", "fphm", "fpje", "kprq", "jym", "sl", "se", "jshj", "xfmc", "pzh",
             "bxrm", "bxrgh", "bxbm", "pjfl", "bz", "gfpp", "lrrm", "lrrgh", "lrfs", "sfcy", "ggjl", "gfmc", "gfsh", "fpbclj" };
 
-        #region database and form helpers
-
-        static void ResetRecords()
+        /// <summary>
+        /// The main window the query tests share: started once on a record database without its table, which the
+        /// program's start creates; the administrator adds the accounts T9301 (no permissions) and T9302 (may
+        /// delete records) on the accounts page.
+        /// </summary>
+        public class QryMainWindow : IDisposable
         {
-            string dbPath = SQLiteHelper.RecDbFullName;
-            Directory.CreateDirectory(dbPath.Substring(0, dbPath.LastIndexOf('\\')).Replace('\\', Path.DirectorySeparatorChar));
-            SQLiteHelper.ExcuteNonSQL("DROP TABLE IF EXISTS record", SQLiteHelper.RecDbFullName);
-            Dictionary<string, string> flds = new Dictionary<string, string>();
-            foreach (string f in RecFields)
+            public Form1 Window;
+
+            public QryMainWindow()
             {
-                flds.Add(f, f == "lrrq" ? "datetime" : "varchar(200)");
+                string dbPath = SQLiteHelper.RecDbFullName;
+                Directory.CreateDirectory(dbPath.Substring(0, dbPath.LastIndexOf('\\')).Replace('\\', Path.DirectorySeparatorChar));
+                SQLiteHelper.ExcuteNonSQL("DROP TABLE IF EXISTS record", SQLiteHelper.RecDbFullName);
+                Ui.Run(() =>
+                {
+                    using (new DialogAnswerer())
+                    {
+                        Window = MainWindow.Start();
+                    }
+                    Assert.True(SQLiteHelper.IsTableExist(SQLiteHelper.RecDbFullName, "record"));
+                    SQLiteHelper.ExcuteNonSQL("DELETE FROM userMsg WHERE userNo LIKE 'T93%'", SQLiteHelper.CfgDbFullName);
+                    LogIn(Window, "001", "123456");
+                    MainWindow.AddAccount(Window, "T9301", "录入员2", "pw", "");
+                    MainWindow.AddAccount(Window, "T9302", "录入员3", "pw", "", "DelRecPermCb");
+                });
             }
-            SQLiteHelper.CreateDataTable(SQLiteHelper.RecDbFullName, "record", flds);
-            GlobalVars.DbType = GlobalVars.DbTypeEnum.SQLITE;
-            GlobalVars.fOldBillExpRecDb = false;
-            GlobalVars.ExtQryCondDic.Clear();
-            LogIn("001", "admin", true);
+
+            public void Dispose()
+            {
+                Ui.Run(() => MainWindow.Close(Window));
+            }
         }
 
-        static void LogIn(string id, string name, bool admin)
+        readonly Form1 main;
+
+        public JobsQryTests(QryMainWindow shared)
         {
-            GlobalVars.opUserMsg.id = id;
-            GlobalVars.opUserMsg.name = name;
-            GlobalVars.opUserMsg.fIsAdminPermCb = admin;
-            GlobalVars.opUserMsg.fRecDelPerm = admin;
-            GlobalVars.opUserMsg.fOnlyQryOwnInputDatPerm = false;
+            main = shared.Window;
+        }
+
+        #region database and form helpers
+
+        /// <summary>
+        /// Empties the record table and logs in on the login page (as the administrator 001 unless another
+        /// account is given), logging out whoever is logged in.
+        /// </summary>
+        void ResetRecords(string jobNo = "001", string psw = "123456")
+        {
+            SQLiteHelper.ExcuteNonSQL("DELETE FROM record", SQLiteHelper.RecDbFullName);
+            GlobalVars.ExtQryCondDic.Clear();
+            LogInAs(jobNo, psw);
+        }
+
+        void LogInAs(string jobNo, string psw)
+        {
+            Ui.Run(() =>
+            {
+                if (GlobalVars.opUserMsg.id != jobNo)
+                {
+                    MainWindow.LogOut(main);
+                    LogIn(main, jobNo, psw);
+                }
+            });
+        }
+
+        static void LogIn(Form1 w, string jobNo, string psw)
+        {
+            using (new DialogAnswerer(DialogResult.OK))
+            {
+                MainWindow.LogIn(w, jobNo, psw);
+            }
+            Assert.Equal(jobNo, GlobalVars.opUserMsg.id);
         }
 
         static void AddRec(string lrrq, string fpdm, string fphm, string bxrm = "张三", string kprq = "2024-01-05",
@@ -129,18 +176,9 @@ namespace EleInvoicePrint.Tests
             AddRec("2024-01-12 09:00:00", "011003", "00000003", bxrm: "李四", xfmc: "乙公司");
             Ui.Run(() =>
             {
-                Form1 f;
-                using (new DialogAnswerer())
-                {
-                    f = MainWindow.Start();
-                }
-                using (new DialogAnswerer(DialogResult.OK))
-                {
-                    MainWindow.LogIn(f, "001", "123456");
-                }
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    Ui.Modal<QryRecForm>(() => Ui.Call(f, "QryRecPagePb_Click"), q =>
+                    Ui.Modal<QryRecForm>(() => Ui.Call(main, "QryRecPagePb_Click"), q =>
                     {
                         Ui.Get<TextBox>(q, "QryCondExpPersonTb").Text = "张";
                         Ui.Modal<MoreCondQryInvoRecForm>(() => Ui.Call(q, "MoreQryCondLinklab_LinkClicked"), m =>
@@ -154,7 +192,6 @@ namespace EleInvoicePrint.Tests
                     });
                     Assert.Empty(answers.Texts);
                 }
-                MainWindow.Close(f);
             });
         }
 
@@ -282,17 +319,16 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void EditedCellsAreSavedWithAChangeNoteOnlyForTheRecorder()
         {
-            ResetRecords();
+            ResetRecords("T9301", "pw");
             GlobalVars.ExpMgmtList.Clear();
             GlobalVars.ExpMgmtList.AddRange(new[] { "服务部", "财务部" });
-            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "admin");
+            AddRec("2024-01-10 09:00:00", "011001", "00000001", bxrm: "张三", lrrm: "录入员2");
             AddRec("2024-01-09 09:00:00", "011001", "00000002", bxrm: "李四", lrrm: "录入员1");
             Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
                 using (DialogAnswerer answers = new DialogAnswerer())
                 {
-                    LogIn("003", "admin", false);
                     Ui.Call(f, "QryRecBtn_Click");
                     Assert.Equal(new[] { "00000001", "00000002" }, GridCol(f, "fphm"));
 
@@ -329,7 +365,7 @@ namespace EleInvoicePrint.Tests
             Assert.Equal("王五", saved["bxrm"]);
             Assert.Equal("财务部", saved["bxbm"]);
             Assert.Equal("2024-01-05", saved["kprq"]);
-            Assert.StartsWith("【admin】", saved["ggjl"].ToString());
+            Assert.StartsWith("【录入员2】", saved["ggjl"].ToString());
             DataRow other = DbRows("fphm='00000002'").Single();
             Assert.Equal("李四", other["bxrm"]);
             Assert.Equal("", other["ggjl"].ToString());
@@ -338,12 +374,27 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void DeleteRemovesTheSelectedRecordWithItsFileAndKeepsTheRulesOnWhoMayDelete()
         {
-            ResetRecords();
+            ResetRecords("T9301", "pw");
             string invoFile = Path.Combine(TestUtil.NewDir(), "011001_00000001.pdf");
             File.WriteAllText(invoFile, "pdf");
             AddRec("2024-01-10 09:00:00", "011001", "00000001", fpbclj: invoFile);
             AddRec("2024-01-09 09:00:00", "011001", "00000002");
             AddRec("2024-01-08 09:00:00", "011001", "00000003");
+            //无删除权限
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Grid(f).Rows[0].Selected = true;
+                    Ui.Call(f, "Del_btn_Click");
+                    Assert.Contains("没有删除记录的权限", answers.Texts.Single());
+                }
+                CloseForm(f);
+            });
+            //有删除权限的非001账号一次只能删除一条，确认后删除
+            LogInAs("T9302", "pw");
             Ui.Run(() =>
             {
                 QryRecForm f = OpenForm();
@@ -351,27 +402,19 @@ namespace EleInvoicePrint.Tests
                 {
                     Ui.Call(f, "QryRecBtn_Click");
                     DataGridViewEx g = Grid(f);
-
-                    //无删除权限
-                    LogIn("003", "录入员1", false);
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
-                    Ui.Call(f, "Del_btn_Click");
-                    //非001账号一次只能删除一条
-                    GlobalVars.opUserMsg.fRecDelPerm = true;
                     g.Rows[1].Selected = true;
                     Ui.Call(f, "Del_btn_Click");
                     Assert.Equal(3, g.RowCount);
 
-                    //确认后删除
                     g.ClearSelection();
                     g.Rows[0].Selected = true;
                     Ui.Call(f, "Del_btn_Click");
 
-                    Assert.Contains("没有删除记录的权限", answers.Texts[0]);
-                    Assert.Contains("每次只能删除一条记录", answers.Texts[1]);
-                    Assert.Contains("确定要删除选中行的数据吗", answers.Texts[2]);
-                    Assert.Contains("已成功删除1条记录", answers.Texts[3]);
+                    Assert.Contains("每次只能删除一条记录", answers.Texts[0]);
+                    Assert.Contains("确定要删除选中行的数据吗", answers.Texts[1]);
+                    Assert.Contains("已成功删除1条记录", answers.Texts[2]);
                     Assert.Equal(new[] { "00000002", "00000003" }, GridCol(f, "fphm"));
                 }
                 CloseForm(f);
