@@ -269,7 +269,8 @@ namespace EleInvoicePrint.Tests
 
         /// <summary>
         /// The server part of Form1's start in server mode: the main window's client list, history and count,
-        /// the authorisation state and the number of clients allowed on trial, then listening.
+        /// the authorisation state and the number of clients allowed on trial, then listening. Form1 starts the
+        /// server only after it has started MiniSQL, a Windows program, and exits without it: repeated here.
         /// </summary>
         static int StartServerAsForm1Does(Form1 f)
         {
@@ -315,8 +316,11 @@ namespace EleInvoicePrint.Tests
             });
         }
 
-        [Fact]
-        public void ClientLogInIsRefusedWhenTheServerIsNotAuthorisedOrHasNoRoomLeft()
+        /// <summary>
+        /// The main window started as a server on this machine; once the clients connect (given the port) it is
+        /// set to client mode and 登录 is pressed: the login is refused with the text given.
+        /// </summary>
+        static void ClientLogInIsRefused(string refusal, Action<int> connectOthers)
         {
             Ui.Run(() =>
             {
@@ -325,7 +329,9 @@ namespace EleInvoicePrint.Tests
                 {
                     f = MainWindow.Start();
                 }
+                Ui.Get<TabControl>(f, "MainTabControl").SelectedTab = Ui.Get<TabPage>(f, "LoginPage");
                 int port = StartServerAsForm1Does(f);
+                connectOthers(port);
                 string oldPort = SystemConfigHelper.GetConfigData(Form1.sysCfgFileName, "ServPort", string.Empty);
                 string oldIp = ElneTo.DatabaseHelp.SqlServerHelp.ServIp;
                 SystemConfigHelper.WriteConfigData(Form1.sysCfgFileName, "ServPort", port.ToString());
@@ -333,21 +339,10 @@ namespace EleInvoicePrint.Tests
                 Form1.softWorkMode = Form1.softWorkModeEnum.NET_VAR_CLIENT;
                 try
                 {
-                    SocketHeper.fServAuthValid = false;
                     using (var dlg = new DialogAnswerer())
                     {
                         MainWindow.LogIn(f, "001", "123456");
-                        Assert.Contains(dlg.Texts, t => t.Contains("服务器电脑授权已过期"));
-                    }
-                    Assert.Equal("", GlobalVars.opUserMsg.id);
-                    Assert.False(SocketHeper.fClientConnServOk);
-
-                    SocketHeper.fServAuthValid = true;
-                    SocketHeper.MaxAllowedClientCnt = 0;
-                    using (var dlg = new DialogAnswerer())
-                    {
-                        MainWindow.LogIn(f, "001", "123456");
-                        Assert.Contains(dlg.Texts, t => t.Contains("超过允许连接的台数"));
+                        Assert.Contains(dlg.Texts, t => t.Contains(refusal));
                     }
                     Assert.Equal("", GlobalVars.opUserMsg.id);
                     Assert.False(SocketHeper.fClientConnServOk);
@@ -360,6 +355,34 @@ namespace EleInvoicePrint.Tests
                 }
                 MainWindow.Close(f);
             });
+        }
+
+        [Fact]
+        public void ClientLogInIsRefusedWhenTheServerIsNotAuthorisedOrHasNoRoomLeft()
+        {
+            //after the trial has ended the server is not authorised
+            using (new JobsSetDbTests.TrialRegistry(DateTime.Now.AddDays(-1)))
+            {
+                ClientLogInIsRefused("服务器电脑授权已过期", port => { });
+            }
+            //on trial the server takes as many clients as the trial allows: with that many on line one more is refused
+            System.Collections.Generic.List<TcpClient> others = new System.Collections.Generic.List<TcpClient>();
+            try
+            {
+                ClientLogInIsRefused("超过允许连接的台数", port =>
+                {
+                    for (int i = 0; i < Form1.ExpDbResvItemsLen; i++)
+                    {
+                        TcpClient c = new TcpClient("127.0.0.1", port);
+                        others.Add(c);
+                        Assert.Equal(Form1.ExpDbResvItemsLen + "," + (i + 1) + ",Y", new StreamReader(c.GetStream()).ReadLine());
+                    }
+                });
+            }
+            finally
+            {
+                others.ForEach(c => c.Close());
+            }
         }
 
         [Fact]
@@ -607,7 +630,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void TheCrashBoxSendsTheErrorWithTheLicenceEndDateAndTheSiteRefusesTheAuthorisationCheck()
+        public void TheCrashBoxSendsTheErrorWithTheLicenceEndDate()
         {
             WithSite((site, folder) => Ui.Run(() =>
             {
@@ -645,12 +668,42 @@ namespace EleInvoicePrint.Tests
                 //the licence or trial end date the main window's start found
                 Assert.NotEqual(new DateTime(9999, 12, 31), GlobalVars.SofeEndDate);
                 Assert.Contains("到期时间：" + GlobalVars.SofeEndDate.ToString("yyyy-MM-dd"), sent);
+            }));
+        }
 
-                bool fHasDel;
-                GlobalVars.FyWebSite = site.Prefix.TrimEnd('/');
-                Assert.False(Utility.CommWithServ.ChkAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1", out fHasDel));
-                Assert.False(fHasDel);
-                Assert.False(Utility.CommWithServ.UpdateServAuthInfo("EleInvoicePrint", "KEYID", "", "127.0.0.1"));
+        [Fact]
+        public void TheStartAsksTheSiteForTheAuthorisationAtMostEveryEightHoursAndKeepsTheTrialWhenRefused()
+        {
+            WithSite((site, folder) => Ui.Run(() =>
+            {
+                Utility.UtilityHeper.DelReg(Form1.DelRegPath, "ChkDelDate");
+                string trialEnd = Utility.UtilityHeper.ReadReg(Form1.RegPath, "per");
+                TextWriter console = Console.Out;
+                StringWriter siteLog = new StringWriter();
+                Console.SetOut(TextWriter.Synchronized(siteLog));
+                try
+                {
+                    //the first start asks; the site refuses and the trial stays
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Form1 f;
+                        using (new DialogAnswerer())
+                        {
+                            f = MainWindow.Start(site.Prefix.TrimEnd('/'));
+                        }
+                        Assert.True(Form1.AuthInfo.fOnTrial);
+                        Assert.True(f.Visible);
+                        MainWindow.Close(f);
+                    }
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                Assert.Equal(trialEnd, Utility.UtilityHeper.ReadReg(Form1.RegPath, "per"));
+                Assert.NotEqual("", Utility.UtilityHeper.ReadReg(Form1.DelRegPath, "ChkDelDate"));
+                //asked at the first start only (refused at once, it asks no second time)
+                Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(siteLog.ToString(), "/PcSoft/ChkAuthInfo.php").Count);
             }));
         }
 
