@@ -393,7 +393,11 @@ namespace EleInvoicePrint.Tests
                 }
                 if (Pending.Add(f))
                 {
-                    Texts.Add(TextOf(f));
+                    if (!Seen.ContainsKey(f))
+                    {
+                        Seen[f] = DateTime.Now;
+                        Texts.Add(TextOf(f));
+                    }
                     //answered from a message, as Ui.Modal drives its window
                     f.BeginInvoke((Action)(() => AnswerBox(f)));
                 }
@@ -401,6 +405,7 @@ namespace EleInvoicePrint.Tests
         }
 
         readonly HashSet<Form> Pending = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> Seen = new Dictionary<Form, DateTime>();
 
         /// <summary>
         /// A button's click, as PerformClick gives it once the button can take focus.
@@ -418,8 +423,18 @@ namespace EleInvoicePrint.Tests
                 {
                     return;
                 }
-                DialogResult r = Results.Count > 0 ? Results.Dequeue() : DialogResult.Yes;
+                DialogResult r = Results.Count > 0 ? Results.Peek() : DialogResult.Yes;
                 Button btn = ButtonFor(f, r);
+                if (btn != null && !btn.Enabled && DateTime.Now - Seen[f] < TimeSpan.FromSeconds(2))
+                {
+                    //now and then a box is still disabled when it is first seen (Mono's ShowDialog disables every
+                    //enabled open window for a while): answered at a later tick, as a user waits for it
+                    return;
+                }
+                if (Results.Count > 0)
+                {
+                    Results.Dequeue();
+                }
                 if (btn != null)
                 {
                     Click(btn);
@@ -454,7 +469,7 @@ namespace EleInvoicePrint.Tests
             while (todo.Count > 0)
             {
                 Control c = todo.Pop();
-                if (c is Button && c.Text == label && c.Visible && c.Enabled)
+                if (c is Button && c.Text == label && c.Visible)
                 {
                     return (Button)c;
                 }
