@@ -413,7 +413,7 @@ namespace EleInvoMgmtProfession
             }
             DataGridViewRow selRow = QryInvoResDispDgv.SelectedRows[0];
             string typeStr = selRow.Cells["fplx"].Value.ToString().Trim();
-            if (typeStr == "区块链电子发票" || Array.IndexOf(GlobalVars.InvoTypeArr, typeStr) < 0)
+            if (typeStr == "区块链电子发票" || typeStr == "通用电子发票" || Array.IndexOf(GlobalVars.InvoTypeArr, typeStr) < 0)
             {
                 MessageBoxEx.Show(this, "当前软件版本暂不支持查验“" + typeStr + "”类型的发票", "发票查验提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -585,7 +585,7 @@ namespace EleInvoicePrint
                                                   "录入日期：" + exRepeatQryRslt.Rows[0]["lrrq"].ToString() + "\r\n" +
                                                     "票据类型：" + exRepeatQryRslt.Rows[0]["fplx"].ToString() + "\r\n" +
                                                     "票据号码：" + exRepeatQryRslt.Rows[0]["fphm"].ToString() + "\r\n" +
-                                                    "票面金额：" + exRepeatQryRslt.Rows[0]["fpje"].ToString() + "\r\n" +
+                                                    "票面金额：" + exRepeatQryRslt.Rows[0]["jshj"].ToString() + "\r\n" +
                                                     "开票日期：" + exRepeatQryRslt.Rows[0]["kprq"].ToString() + "\r\n" +
                                                     "进项税额：" + exRepeatQryRslt.Rows[0]["se"].ToString() + "\r\n" +
                                                     "凭证号：" + exRepeatQryRslt.Rows[0]["pzh"].ToString() + "\r\n" +

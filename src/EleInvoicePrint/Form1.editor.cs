@@ -98,8 +98,8 @@ namespace EleInvoicePrint
                 UserMgmtDgv.CurrentCell = null;
                 return;
             }
-            //Mono closes the list before it commits the pick, and ends an edit with its editing control's text:
-            //the edit ends after the pick, with the picked value
+            //Mono 先关闭下拉列表再提交所选项，且以编辑控件的文本结束编辑：
+            //选定之后再结束编辑，单元格得到所选的值
             BeginInvoke((Action)(() =>
             {
                 if (UserMgmtDgv.EditingControl != null)

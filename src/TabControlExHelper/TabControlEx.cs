@@ -350,6 +350,12 @@ namespace TabControlExHelper
 				if (above && base.TabPages.Count > 1 && base.SelectedTab != DefaultPage)
 				{
 					base.TabPages.Remove(base.SelectedTab);
+					// Mono keeps the index of a closed middle page without showing the page now at it; a
+					// cleared selection lets the line below show it.
+					if (Environment.OSVersion.Platform != PlatformID.Win32NT && base.SelectedIndex == base.TabPages.Count - 1)
+					{
+						base.SelectedIndex = -1;
+					}
 					base.SelectedIndex = base.TabPages.Count - 1;
 				}
 			}

@@ -216,7 +216,8 @@ namespace Utility
         /// <summary>
         /// Mono 的 Windows Forms 从不引发 DateTimePicker.CloseUp、DataGridView.CellContextMenuStripNeeded 和
         /// RowHeaderMouseDoubleClick：不在 Windows 上时，parent 中的这些控件在下拉日历关闭、右击单元格、双击行标题时
-        /// 引发它们，窗体原有的处理程序照常运行；在 Windows 上什么也不做
+        /// 引发它们，窗体原有的处理程序照常运行；右击单元格后表格的选中行与当前单元格同 Windows 一样保持不变；
+        /// 在 Windows 上什么也不做
         /// </summary>
         public static void RaiseEventsMonoOmits(Control parent)
         {
@@ -241,13 +242,15 @@ namespace Utility
                 }
                 else if (dgv != null)
                 {
-                    //Mono selects the cell a right click presses on; Windows leaves the selection as it is
+                    //Mono 右击时选中并设为当前单元格的是所按的单元格；Windows 保持原有的选中内容与当前单元格
                     List<DataGridViewCell> selCells = new List<DataGridViewCell>();
                     List<DataGridViewRow> selRows = new List<DataGridViewRow>();
+                    DataGridViewCell curCell = null;
                     dgv.MouseDown += (s, e) =>
                     {
                         if (e.Button == MouseButtons.Right)
                         {
+                            curCell = dgv.CurrentCell;
                             selCells = dgv.SelectedCells.Cast<DataGridViewCell>().ToList();
                             selRows = dgv.SelectedRows.Cast<DataGridViewRow>().ToList();
                         }
@@ -257,6 +260,7 @@ namespace Utility
                         DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
                         if (e.Button == MouseButtons.Right && hit.Type != DataGridViewHitTestType.None)
                         {
+                            dgv.CurrentCell = curCell;
                             dgv.ClearSelection();
                             selCells.ForEach(x => x.Selected = true);
                             selRows.ForEach(x => x.Selected = true);

@@ -165,6 +165,12 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("HomePage", tabs.SelectedTab.Name);
                 Ui.ClickTab(tabs, Ui.Get<TabPage>(f, "InvoDatInputPage"));
                 Assert.Equal("InvoDatInputPage", tabs.SelectedTab.Name);
+                //closing the middle tab shows the page then selected
+                Ui.Call(f, "ExpPersonMgmtPagePb_Click");
+                Ui.ClickTab(tabs, Ui.Get<TabPage>(f, "InvoDatInputPage"));
+                Ui.CloseSelectedTab(tabs);
+                Assert.Equal(new[] { "HomePage", "ExpPersonManagePage" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
+                Assert.True(tabs.SelectedTab.Name == "ExpPersonManagePage" && tabs.SelectedTab.Visible);
             });
         }
 
@@ -445,7 +451,7 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("王五", r["bxrm"]);
                 Assert.Equal(DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"), r["kprq"]);
 
-                Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("本张票据已报销过"));
+                Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("本张票据已报销过") && t.Contains("票面金额：109.00"));
                 Assert.Single(Records());
             });
         }

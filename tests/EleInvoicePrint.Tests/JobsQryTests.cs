@@ -422,6 +422,51 @@ namespace EleInvoicePrint.Tests
             Assert.Empty(DbRows("fphm='00000001'"));
             Assert.Equal(2, DbRows("fpdm='011001'").Length);
             Assert.False(File.Exists(invoFile));
+            //001 deletes both rows selected by their headers through the menu of a right click on a cell of the
+            //lower one; the current cell stays on the row above them
+            LogInAs("001", "123456");
+            AddRec("2024-01-11 09:00:00", "011001", "00000004");
+            AddRec("2024-01-07 09:00:00", "011001", "00000005");
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    DataGridViewEx g = Grid(f);
+                    g.CurrentCell = g.Rows[0].Cells[2];
+                    g.Rows[1].Selected = true;
+                    g.Rows[2].Selected = true;
+                    Ui.RightClick(g, 2, 2);
+                    Ui.Get<ToolStripMenuItem>(f, "InvoDatQryResOpTsmiDel").PerformClick();
+                    Ui.Pump(100);
+                    Assert.Contains("已成功删除2条记录", answers.Texts.Last());
+                    Assert.True(g.Visible);
+                    Assert.Equal(new[] { "00000004", "00000005" }, GridCol(f, "fphm"));
+                }
+                CloseForm(f);
+            });
+            Assert.Equal(new[] { "00000004", "00000005" }, DbRows("fpdm='011001'").Select(r => r["fphm"].ToString()).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void TheMenuRefusesToVerifyATypeThatCannotBeVerified()
+        {
+            ResetRecords();
+            AddRec("2024-01-10 09:00:00", "", "24440000000000000001", fplx: "通用电子发票");
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Grid(f).Rows[0].Selected = true;
+                    Ui.RightClick(Grid(f), 2, 0);
+                    Ui.Get<ToolStripMenuItem>(f, "InvoDatQryResOpTsmiCheck").PerformClick();
+                    Assert.Contains("当前软件版本暂不支持查验“通用电子发票”类型的发票", answers.Texts.Single());
+                }
+                CloseForm(f);
+            });
         }
 
         [Fact]

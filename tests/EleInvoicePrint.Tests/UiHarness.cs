@@ -190,6 +190,22 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
+        /// A click on the close cross of the selected tab's header, the mouse moved there and back: TabControlEx reads
+        /// where the mouse is and shifts it by (2, -8) before it looks for the cross (12 x 12 px, 16 px in from the
+        /// tab's right edge and 5 px down).
+        /// </summary>
+        public static void CloseSelectedTab(TabControl tc)
+        {
+            System.Drawing.Rectangle r = tc.GetTabRect(tc.SelectedIndex);
+            System.Drawing.Point p = new System.Drawing.Point(r.Right - 12, r.Y + 19);
+            System.Drawing.Point away = Cursor.Position;
+            Cursor.Position = tc.PointToScreen(p);
+            Raise(tc, "OnMouseEnter", EventArgs.Empty);
+            Raise(tc, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            Cursor.Position = away;
+        }
+
+        /// <summary>
         /// Window types a test drives itself while they are open modally; DialogAnswerer leaves them open.
         /// </summary>
         public static readonly HashSet<Type> Driven = new HashSet<Type>();
