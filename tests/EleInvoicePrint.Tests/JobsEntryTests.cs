@@ -349,7 +349,11 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("91320000000000000X", r["gfsh"]);
                 Assert.Equal("读取PDF发票", r["lrfs"]);
 
-                //a fiscal e-bill entered by hand next carries no buyer tax number of the invoice before it
+                //an invoice read and then cleared from the page leaves its buyer tax number to no fiscal e-bill
+                //entered by hand next
+                ReadOneFile(f, MakeOfd(dir, "11223355"));
+                Assert.Equal("11223355", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+                Ui.Call(f, "ClearInvoInputBtn_Click");
                 Ui.Call(f, "EleBillIputPagePb_Click");
                 Ui.Call(f, "EleBillManulInputPb_Click");
                 Ui.Pump(700);

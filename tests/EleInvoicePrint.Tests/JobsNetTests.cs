@@ -535,39 +535,45 @@ namespace EleInvoicePrint.Tests
             }
         }
 
+        /// <summary>
+        /// The program as installed (the updater beside it), its FyWebSite setting pointing at the site, which offers
+        /// the version given in a package whose MD5 its update information gives (the package's own unless one is
+        /// given); started from its folder, with a registry of its own (no update check recorded yet).
+        /// </summary>
+        static System.Diagnostics.Process StartInstalled(string folder, string version, string appDir, string md5 = null)
+        {
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)));
+            }
+            SystemConfigHelper.WriteConfigData(Path.Combine(appDir, "SysConfig.xml"), "FyWebSite", GlobalVars.FyWebSite);
+            string pkg = Path.Combine(folder, "EleInvoAcct_" + version + ".zip");
+            using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(pkg)))
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("ReadMe-" + version + ".txt"));
+                zip.Write(Encoding.UTF8.GetBytes(version), 0, version.Length);
+            }
+            using (var h = System.Security.Cryptography.MD5.Create())
+            {
+                md5 = md5 ?? BitConverter.ToString(h.ComputeHash(File.ReadAllBytes(pkg))).Replace("-", "");
+            }
+            File.WriteAllText(Path.Combine(folder, "UpdateInfo.xml"),
+                "<Update><Soft Name=\"EleInvoicePrint\"><Verson>" + version + "</Verson><Size>" + new FileInfo(pkg).Length + "</Size><MD5>" + md5 + "</MD5>"
+                + "<DownLoad>" + GlobalVars.FyWebSite + "/update/EleInvoAcct/" + Path.GetFileName(pkg) + "</DownLoad></Soft></Update>");
+            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(appDir, "EleInvoicePrint.exe") + "\"") { WorkingDirectory = appDir, UseShellExecute = false };
+            psi.EnvironmentVariables["HOME"] = TestUtil.NewDir();
+            return System.Diagnostics.Process.Start(psi);
+        }
+
         [Fact]
         public void TheStartOffersTheSitesNewerVersionAndTheUpdaterInstallsItAndStartsTheProgramAgain()
         {
             WithSite((site, folder) =>
             {
-                //the program as installed (the updater beside it), its FyWebSite setting pointing at the site
+                //立即更新 is the update box's default button: Enter, pressed until the program has taken the package and exited
                 string appDir = TestUtil.NewDir();
-                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
-                {
-                    File.Copy(file, Path.Combine(appDir, Path.GetFileName(file)));
-                }
-                SystemConfigHelper.WriteConfigData(Path.Combine(appDir, "SysConfig.xml"), "FyWebSite", GlobalVars.FyWebSite);
-                string pkg = Path.Combine(folder, "EleInvoAcct_1.0.1.zip");
-                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(pkg)))
-                {
-                    zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("ReadMe-1.0.1.txt"));
-                    zip.Write(Encoding.UTF8.GetBytes("1.0.1"), 0, 5);
-                }
-                string md5;
-                using (var h = System.Security.Cryptography.MD5.Create())
-                {
-                    md5 = BitConverter.ToString(h.ComputeHash(File.ReadAllBytes(pkg))).Replace("-", "");
-                }
-                File.WriteAllText(Path.Combine(folder, "UpdateInfo.xml"),
-                    "<Update><Soft Name=\"EleInvoicePrint\"><Verson>1.0.1</Verson><Size>" + new FileInfo(pkg).Length + "</Size><MD5>" + md5 + "</MD5>"
-                    + "<DownLoad>" + GlobalVars.FyWebSite + "/update/EleInvoAcct/EleInvoAcct_1.0.1.zip</DownLoad></Soft></Update>");
-
-                //started from its folder, with a registry of its own (no update check recorded yet); 立即更新 is the
-                //update box's default button: Enter, pressed until the program has taken the package and exited
                 string exe = Path.Combine(appDir, "EleInvoicePrint.exe");
-                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = appDir, UseShellExecute = false };
-                psi.EnvironmentVariables["HOME"] = TestUtil.NewDir();
-                using (System.Diagnostics.Process app = System.Diagnostics.Process.Start(psi))
+                using (System.Diagnostics.Process app = StartInstalled(folder, "1.0.1", appDir))
                 {
                     for (int i = 0; i < 60 && !app.WaitForExit(1000); i++)
                     {
@@ -594,6 +600,81 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
+        /// The names of this display's windows that were not there before: those of a program started since.
+        /// </summary>
+        static string[] NamesOfNewWindows(System.Collections.Generic.ICollection<IntPtr> before)
+        {
+            return X11.Windows().Where(w => !before.Contains(w.Key)).Select(w => w.Value).ToArray();
+        }
+
+        [Fact]
+        public void TheStartGoesOnToTheLoginPageWhenTheSitesVersionIsNotNewer()
+        {
+            WithSite((site, folder) =>
+            {
+                TextWriter console = Console.Out;
+                StringWriter siteLog = new StringWriter();
+                Console.SetOut(TextWriter.Synchronized(siteLog));
+                string appDir = TestUtil.NewDir();
+                try
+                {
+                    //no update box, nothing pressed: the login page comes up by itself
+                    var before = X11.Windows().Keys;
+                    using (System.Diagnostics.Process app = StartInstalled(folder, "1.0.0", appDir))
+                    {
+                        PumpUntil(() => NamesOfNewWindows(before).Contains("登 录      "), 60000);
+                        string[] names = NamesOfNewWindows(before);
+                        bool running = !app.HasExited;
+                        if (running)
+                        {
+                            app.Kill();
+                        }
+                        Assert.Contains("登 录      ", names);
+                        Assert.DoesNotContain("更新提示", names);
+                        Assert.True(running);
+                    }
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+                //the site's version was read and no package fetched
+                Assert.Contains("GET /update/EleInvoAcct/UpdateInfo.xml", siteLog.ToString());
+                Assert.DoesNotContain(".zip", siteLog.ToString());
+                Assert.False(Directory.Exists(Path.Combine(appDir, "update")));
+            });
+        }
+
+        [Fact]
+        public void APackageWhoseMd5DiffersFromTheSitesIsNotInstalled()
+        {
+            WithSite((site, folder) =>
+            {
+                string appDir = TestUtil.NewDir();
+                var before = X11.Windows().Keys;
+                using (System.Diagnostics.Process app = StartInstalled(folder, "1.0.1", appDir, "0123456789ABCDEF0123456789ABCDEF"))
+                {
+                    //立即更新 (Enter) on the update box; the update window downloads the package and checks it
+                    for (int i = 0; i < 60 && !NamesOfNewWindows(before).Contains("下载失败，请切换下载线路后重试！"); i++)
+                    {
+                        X11.PressEnter();
+                        Thread.Sleep(1000);
+                    }
+                    string[] names = NamesOfNewWindows(before);
+                    bool running = !app.HasExited;
+                    if (running)
+                    {
+                        app.Kill();
+                    }
+                    Assert.Contains("下载失败，请切换下载线路后重试！", names);
+                    Assert.True(running);
+                }
+                Assert.Empty(Running(Path.Combine(appDir, "AutoUpdate.exe")));
+                Assert.False(File.Exists(Path.Combine(appDir, "ReadMe-1.0.1.txt")));
+            });
+        }
+
+        /// <summary>
         /// Processes of this machine whose command line names the file.
         /// </summary>
         static int[] Running(string file)
@@ -606,7 +687,8 @@ namespace EleInvoicePrint.Tests
         }
 
         /// <summary>
-        /// The Enter key pressed on this display's keyboard, as a user presses it, for a program of its own.
+        /// The Enter key pressed on this display's keyboard, as a user presses it, for a program of its own, and the
+        /// names of the display's windows, as that program shows them.
         /// </summary>
         static class X11
         {
@@ -626,6 +708,47 @@ namespace EleInvoicePrint.Tests
                 XTestFakeKeyEvent(d, key, true, IntPtr.Zero);
                 XTestFakeKeyEvent(d, key, false, IntPtr.Zero);
                 XCloseDisplay(d);
+            }
+
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern IntPtr XDefaultRootWindow(IntPtr display);
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern int XQueryTree(IntPtr display, IntPtr w, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern int XFetchName(IntPtr display, IntPtr w, out IntPtr name);
+            [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+            static extern int XFree(IntPtr data);
+
+            /// <summary>
+            /// This display's windows with their names, as a user sees them: Mono names the window of each form and
+            /// control after its text.
+            /// </summary>
+            public static System.Collections.Generic.Dictionary<IntPtr, string> Windows()
+            {
+                IntPtr d = XOpenDisplay(IntPtr.Zero);
+                System.Collections.Generic.Dictionary<IntPtr, string> names = new System.Collections.Generic.Dictionary<IntPtr, string>();
+                System.Collections.Generic.Stack<IntPtr> todo = new System.Collections.Generic.Stack<IntPtr>();
+                todo.Push(XDefaultRootWindow(d));
+                while (todo.Count > 0)
+                {
+                    IntPtr w = todo.Pop(), root, parent, children, name;
+                    int count;
+                    if (XFetchName(d, w, out name) != 0 && name != IntPtr.Zero)
+                    {
+                        names[w] = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(name);
+                        XFree(name);
+                    }
+                    if (XQueryTree(d, w, out root, out parent, out children, out count) != 0 && children != IntPtr.Zero)
+                    {
+                        for (int i = 0; i < count; i++)
+                        {
+                            todo.Push(System.Runtime.InteropServices.Marshal.ReadIntPtr(children, i * IntPtr.Size));
+                        }
+                        XFree(children);
+                    }
+                }
+                XCloseDisplay(d);
+                return names;
             }
         }
 
@@ -665,9 +788,9 @@ namespace EleInvoicePrint.Tests
                 }
                 string sent = File.ReadAllText(site.FeedbackFile);
                 Assert.Contains("查询窗口出错：对象引用未设置到对象的实例", sent);
-                //the licence or trial end date the main window's start found
-                Assert.NotEqual(new DateTime(9999, 12, 31), GlobalVars.SofeEndDate);
-                Assert.Contains("到期时间：" + GlobalVars.SofeEndDate.ToString("yyyy-MM-dd"), sent);
+                //the end of the trial, as the trial stores it
+                string trialEnd = new General.Utility.EncryptHelper().AESDecrypt(Utility.UtilityHeper.ReadReg(Form1.RegPath, "per"), null);
+                Assert.Contains("到期时间：" + DateTime.ParseExact(trialEnd, "yyyyMMdd", null).ToString("yyyy-MM-dd"), sent);
             }));
         }
 

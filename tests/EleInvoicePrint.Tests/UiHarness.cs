@@ -384,15 +384,16 @@ namespace EleInvoicePrint.Tests
                     }
                     Answered[f] = DateTime.MaxValue;
                     Texts.Add("[file] " + f.Text);
+                    //cancelled or filled from a message too, as a message box is answered
                     if (FilePaths.Count == 0)
                     {
-                        f.DialogResult = DialogResult.Cancel;
+                        f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Cancel));
                         continue;
                     }
                     if (fbd != null)
                     {
                         fbd.SelectedPath = FilePaths.Dequeue();
-                        f.DialogResult = DialogResult.OK;
+                        f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
                         continue;
                     }
                     //Mono's file dialog starts in the desktop folder and refuses to save where that is missing
@@ -435,19 +436,27 @@ namespace EleInvoicePrint.Tests
         {
             try
             {
-                if (PressButton(f))
-                {
-                    return;
-                }
+                Button queued = Buttons.Count > 0 ? Labelled(f, Buttons.Peek()) : null;
                 DialogResult r = Results.Count > 0 ? Results.Peek() : DialogResult.Yes;
-                Button btn = ButtonFor(f, r);
-                if (btn != null && !btn.Enabled && DateTime.Now - Seen[f] < TimeSpan.FromSeconds(2))
+                Button btn = queued ?? ButtonFor(f, r);
+                if (btn != null && !btn.Enabled)
                 {
-                    //now and then a box is still disabled when it is first seen (Mono's ShowDialog disables every
-                    //enabled open window for a while): answered at a later tick, as a user waits for it
+                    if (DateTime.Now - Seen[f] < TimeSpan.FromSeconds(2))
+                    {
+                        //now and then a box is still disabled when it is first seen (Mono's ShowDialog disables every
+                        //enabled open window for a while): answered at a later tick, as a user waits for it
+                        return;
+                    }
+                    //a user can't press a disabled button: the box is closed unanswered and the test fails with its text
+                    Failures.Add(TextOf(f));
+                    f.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                if (Results.Count > 0)
+                if (queued != null)
+                {
+                    Buttons.Dequeue();
+                }
+                else if (Results.Count > 0)
                 {
                     Results.Dequeue();
                 }
@@ -466,21 +475,26 @@ namespace EleInvoicePrint.Tests
             }
         }
 
+        readonly List<string> Failures = new List<string>();
+
         /// <summary>
         /// The program's own message box (MessageBoxEx) takes its answer only from a click on the button
         /// labelled with it: the button of that label, when the dialog has one.
         /// </summary>
         static Button ButtonFor(Form f, DialogResult r)
         {
-            string label;
             switch (r)
             {
-                case DialogResult.Yes: label = "是"; break;
-                case DialogResult.No: label = "否"; break;
-                case DialogResult.OK: label = "确定"; break;
-                case DialogResult.Cancel: label = "取消"; break;
+                case DialogResult.Yes: return Labelled(f, "是");
+                case DialogResult.No: return Labelled(f, "否");
+                case DialogResult.OK: return Labelled(f, "确定");
+                case DialogResult.Cancel: return Labelled(f, "取消");
                 default: return null;
             }
+        }
+
+        static Button Labelled(Form f, string label)
+        {
             Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
             while (todo.Count > 0)
             {
@@ -525,6 +539,10 @@ namespace EleInvoicePrint.Tests
         {
             timer.Stop();
             timer.Dispose();
+            if (Failures.Count > 0)
+            {
+                Assert.Fail("A message box's button was still disabled after 2 s: " + string.Join("; ", Failures));
+            }
         }
 
         /// <summary>
@@ -537,29 +555,5 @@ namespace EleInvoicePrint.Tests
         /// (MessageBoxEx with button texts of its own).
         /// </summary>
         public readonly Queue<string> Buttons = new Queue<string>();
-
-        bool PressButton(Form f)
-        {
-            if (Buttons.Count == 0)
-            {
-                return false;
-            }
-            Stack<Control> todo = new Stack<Control>(f.Controls.Cast<Control>());
-            while (todo.Count > 0)
-            {
-                Control c = todo.Pop();
-                if (c is Button && c.Text == Buttons.Peek())
-                {
-                    Buttons.Dequeue();
-                    Click((Button)c);
-                    return true;
-                }
-                foreach (Control x in c.Controls)
-                {
-                    todo.Push(x);
-                }
-            }
-            return false;
-        }
     }
 }
