@@ -142,7 +142,9 @@ namespace EleInvoicePrint.Tests
                 System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 50 };
                 pick.Tick += (s, e) =>
                 {
-                    Form q = Application.OpenForms.OfType<NomalEleInvoiceManage.FormQueryPerson>().FirstOrDefault(x => x.Visible);
+                    //once its persons are listed: Mono counts a window visible while it maps it, and a posted message
+                    //can run then, before the window's VisibleChanged handler lists them
+                    Form q = Application.OpenForms.OfType<NomalEleInvoiceManage.FormQueryPerson>().FirstOrDefault(x => x.Visible && Ui.Get<DataGridView>(x, "PersonDgv").Rows.Count > 0);
                     if (q != null)
                     {
                         pick.Stop();
