@@ -13,9 +13,9 @@ rm -f "$out/results.xml"
 run() { (cd "$out" && timeout 600 mono "$runner" EleInvoicePrint.Tests.dll -noshadow -parallel none -xml results.xml | tee results.txt; exit ${PIPESTATUS[0]}); }
 run
 rc=$?
-if [ $rc -eq 124 ]; then
-    # a run that hangs (see README) is stopped and made once more
-    echo "The test run hung and was stopped after 10 minutes; running it once more"
+if [ ! -s "$out/results.xml" ]; then
+    # a run that hangs, or that Mono's native code ends (see README), is made once more
+    echo "The test run hung or died before its end (exit code $rc); running it once more"
     rm -f "$out/results.xml"
     run
     rc=$?

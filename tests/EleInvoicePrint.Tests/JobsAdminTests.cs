@@ -103,6 +103,7 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("001", Ui.Get<TextBox>(f, "UserJobNoTb").Text);
                 Assert.Equal("123456", Ui.Get<TextBox>(f, "UserPswTb").Text);
                 Ui.Get<CheckBox>(f, "checkBox2").Checked = false;
+                MainWindow.WaitForName(f);
                 using (new DialogAnswerer(DialogResult.OK))
                 {
                     Ui.Get<Button>(f, "LoginBtn").PerformClick();

@@ -35,7 +35,14 @@ namespace EleInvoicePrint.Tests
                 {
                     try { body(); }
                     catch (Exception ex) { err = ex; }
-                    finally { done.Set(); }
+                    finally
+                    {
+                        //the body's windows are finalized now, while nothing draws: libgdiplus may free a font twice
+                        //when the finalizer thread deletes fonts beside the window thread's own font work
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
+                        done.Set();
+                    }
                 });
                 done.WaitOne();
             }
@@ -221,7 +228,8 @@ namespace EleInvoicePrint.Tests
             timer.Tick += (s, e) =>
             {
                 T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
+                //while the program's loading window is up a user can touch no other window
+                if (f == null || Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "LoadingForm"))
                 {
                     return;
                 }
@@ -280,8 +288,21 @@ namespace EleInvoicePrint.Tests
         {
             Ui.Get<TextBox>(f, "UserJobNoTb").Text = jobNo;
             Ui.Get<TextBox>(f, "UserPswTb").Text = psw;
+            WaitForName(f);
             Ui.Get<Button>(f, "LoginBtn").PerformClick();
             Ui.Pump();
+        }
+
+        /// <summary>
+        /// Waits, as the user does, for the name the login page looks up 1.5 s after a job number is typed
+        /// (timer2, whose query runs in a loading window's thread beside whatever the tests drive meanwhile).
+        /// </summary>
+        public static void WaitForName(Form1 f)
+        {
+            while (Ui.Get<System.Windows.Forms.Timer>(f, "timer2").Enabled)
+            {
+                Ui.Pump(50);
+            }
         }
 
         /// <summary>
