@@ -121,6 +121,9 @@ namespace EleInvoMgmtProfession
             int step = 0;
             int selectedRecCnt = QryInvoResDispDgv.SelectedRows.Count;
             int totalStepCnt = QryInvoResDispDgv.SelectedRows.Count;
+            // 删除前先取下选中的行：删除当前行上方的行会移动当前行，Mono随之清除选中
+            DataGridViewRow[] selRows = new DataGridViewRow[selectedRecCnt];
+            QryInvoResDispDgv.SelectedRows.CopyTo(selRows, 0);
             // 显示进度条
             this.ProcTipsDisp.ProcStatDisp(true, totalStepCnt, "  正在删除数据中， 请稍后....");
 
@@ -141,15 +144,15 @@ namespace EleInvoMgmtProfession
                 }
                 ProcTipsDisp.UpdProgBarVal(++step);
 
-                recdName_Array[0].val = QryInvoResDispDgv.SelectedRows[selectedRecCnt].Cells[2].Value.ToString().Trim();
-		        recdName_Array[1].val = QryInvoResDispDgv.SelectedRows[selectedRecCnt].Cells[3].Value.ToString().Trim();
+                recdName_Array[0].val = selRows[selectedRecCnt].Cells[2].Value.ToString().Trim();
+		        recdName_Array[1].val = selRows[selectedRecCnt].Cells[3].Value.ToString().Trim();
                 if (QryInvoResDispDgv.Columns.Contains("fpbclj"))
                 {
-                    fpbclj = QryInvoResDispDgv.SelectedRows[selectedRecCnt].Cells["fpbclj"].Value.ToString();
+                    fpbclj = selRows[selectedRecCnt].Cells["fpbclj"].Value.ToString();
                 }
                 else
                 {
-                    fpbclj = QryInvoResDispDgv.SelectedRows[selectedRecCnt].Cells["resv1"].Value.ToString();
+                    fpbclj = selRows[selectedRecCnt].Cells["resv1"].Value.ToString();
                 }
                 if (GlobalVars.DbType == GlobalVars.DbTypeEnum.SQLITE)
                 {
@@ -163,12 +166,12 @@ namespace EleInvoMgmtProfession
 
                 if (fRet == true)
 		        {
-                    if (ChangedRowIndexList.Contains(QryInvoResDispDgv.SelectedRows[selectedRecCnt].Index))
+                    if (ChangedRowIndexList.Contains(selRows[selectedRecCnt].Index))
                     {
-                        ChangedRowIndexList.Remove(QryInvoResDispDgv.SelectedRows[selectedRecCnt].Index);
+                        ChangedRowIndexList.Remove(selRows[selectedRecCnt].Index);
                     }
 
-                    ((DataRowView)QryInvoResDispDgv.SelectedRows[selectedRecCnt].DataBoundItem).Row.Delete();   //删除绑定的数据行，表格随之更新
+                    ((DataRowView)selRows[selectedRecCnt].DataBoundItem).Row.Delete();   //删除绑定的数据行，表格随之更新
 
                     System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(5);

@@ -74,7 +74,7 @@ namespace EleInvoMgmtProfession
         /// <summary>
         /// 开始编辑前单元格的备份，结束编辑时比较是否有更改
         /// </summary>
-        static DataGridViewCell DgvrCellBak;
+        DataGridViewCell DgvrCellBak;
         /// <summary>
         /// 删除、导入等批量操作的进度显示
         /// </summary>

@@ -704,7 +704,7 @@ namespace EleInvoicePrint
                             TicketExpNoTb.Text = iVoucherNo.ToString();
                         }
                     }
-                    else
+                    else if (MainFormOpParaClass.fVoucherNoAdd)
                     {
                         if (!string.IsNullOrEmpty(TicketExpNoTb.Text.Trim()))//凭证号不为空则递增处理
                         {

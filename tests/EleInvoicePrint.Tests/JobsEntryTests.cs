@@ -457,6 +457,25 @@ namespace EleInvoicePrint.Tests
 
                 Assert.Contains(Press(f, "TicketSaveBtn_Click"), t => t.Contains("本张票据已报销过") && t.Contains("票面金额：109.00"));
                 Assert.Single(Records());
+
+                //凭证号 rises after a save only when 凭证号自增 is set
+                bool voucherNoAdd = GlobalVars.MfrmOpPara.fVoucherNoAdd;
+                try
+                {
+                    foreach (bool add in new[] { false, true })
+                    {
+                        GlobalVars.MfrmOpPara.fVoucherNoAdd = add;
+                        Set(f, "TicketNoTb", add ? "E2" : "E1");
+                        Set(f, "TicketExpNoTb", "PZ1");
+                        Press(f, "TicketSaveBtn_Click");
+                        Assert.Equal(add ? "PZ2" : "PZ1", Ui.Get<TextBox>(f, "TicketExpNoTb").Text);
+                    }
+                }
+                finally
+                {
+                    GlobalVars.MfrmOpPara.fVoucherNoAdd = voucherNoAdd;
+                }
+                Assert.Equal(3, Records().Length);
             });
         }
 

@@ -369,6 +369,26 @@ namespace EleInvoicePrint.Tests
             DataRow other = DbRows("fphm='00000002'").Single();
             Assert.Equal("李四", other["bxrm"]);
             Assert.Equal("", other["ggjl"].ToString());
+            //an edit cancelled with Esc leaves no change for a later query window
+            Ui.Run(() =>
+            {
+                QryRecForm f = OpenForm();
+                Ui.Call(f, "QryRecBtn_Click");
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells["bz"];
+                Assert.True(Grid(f).BeginEdit(true));
+                Ui.Raise(Grid(f), "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                Assert.False(Grid(f).IsCurrentCellInEditMode);
+                CloseForm(f);
+                f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Grid(f).CurrentCell = Grid(f).Rows[1].Cells["bxrm"];
+                    Ui.Call(f, "QryRecBtn_Click");
+                    Assert.Empty(answers.Texts);
+                }
+                CloseForm(f);
+            });
         }
 
         [Fact]
@@ -423,7 +443,7 @@ namespace EleInvoicePrint.Tests
             Assert.Equal(2, DbRows("fpdm='011001'").Length);
             Assert.False(File.Exists(invoFile));
             //001 deletes both rows selected by their headers through the menu of a right click on a cell of the
-            //lower one; the current cell stays on the row above them
+            //lower one; the current cell stays on the row below them, which moves up as each is deleted
             LogInAs("001", "123456");
             AddRec("2024-01-11 09:00:00", "011001", "00000004");
             AddRec("2024-01-07 09:00:00", "011001", "00000005");
@@ -434,7 +454,7 @@ namespace EleInvoicePrint.Tests
                 {
                     Ui.Call(f, "QryRecBtn_Click");
                     DataGridViewEx g = Grid(f);
-                    g.CurrentCell = g.Rows[0].Cells[2];
+                    g.CurrentCell = g.Rows[3].Cells[2];
                     g.Rows[1].Selected = true;
                     g.Rows[2].Selected = true;
                     Ui.RightClick(g, 2, 2);
