@@ -797,37 +797,41 @@ namespace EleInvoicePrint.Tests
         [Fact]
         public void TheStartAsksTheSiteForTheAuthorisationAtMostEveryEightHoursAndKeepsTheTrialWhenRefused()
         {
-            WithSite((site, folder) => Ui.Run(() =>
+            //a trial the program is in, as it stores it: on a fresh registry as well as on a used one
+            using (new JobsSetDbTests.TrialRegistry(DateTime.Now.AddDays(30)))
             {
-                Utility.UtilityHeper.DelReg(Form1.DelRegPath, "ChkDelDate");
-                string trialEnd = Utility.UtilityHeper.ReadReg(Form1.RegPath, "per");
-                TextWriter console = Console.Out;
-                StringWriter siteLog = new StringWriter();
-                Console.SetOut(TextWriter.Synchronized(siteLog));
-                try
+                WithSite((site, folder) => Ui.Run(() =>
                 {
-                    //the first start asks; the site refuses and the trial stays
-                    for (int i = 0; i < 2; i++)
+                    Utility.UtilityHeper.DelReg(Form1.DelRegPath, "ChkDelDate");
+                    string trialEnd = Utility.UtilityHeper.ReadReg(Form1.RegPath, "per");
+                    TextWriter console = Console.Out;
+                    StringWriter siteLog = new StringWriter();
+                    Console.SetOut(TextWriter.Synchronized(siteLog));
+                    try
                     {
-                        Form1 f;
-                        using (new DialogAnswerer())
+                        //the first start asks; the site refuses and the trial stays
+                        for (int i = 0; i < 2; i++)
                         {
-                            f = MainWindow.Start(site.Prefix.TrimEnd('/'));
+                            Form1 f;
+                            using (new DialogAnswerer())
+                            {
+                                f = MainWindow.Start(site.Prefix.TrimEnd('/'));
+                            }
+                            Assert.True(Form1.AuthInfo.fOnTrial);
+                            Assert.True(f.Visible);
+                            MainWindow.Close(f);
                         }
-                        Assert.True(Form1.AuthInfo.fOnTrial);
-                        Assert.True(f.Visible);
-                        MainWindow.Close(f);
                     }
-                }
-                finally
-                {
-                    Console.SetOut(console);
-                }
-                Assert.Equal(trialEnd, Utility.UtilityHeper.ReadReg(Form1.RegPath, "per"));
-                Assert.NotEqual("", Utility.UtilityHeper.ReadReg(Form1.DelRegPath, "ChkDelDate"));
-                //asked at the first start only (refused at once, it asks no second time)
-                Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(siteLog.ToString(), "/PcSoft/ChkAuthInfo.php").Count);
-            }));
+                    finally
+                    {
+                        Console.SetOut(console);
+                    }
+                    Assert.Equal(trialEnd, Utility.UtilityHeper.ReadReg(Form1.RegPath, "per"));
+                    Assert.NotEqual("", Utility.UtilityHeper.ReadReg(Form1.DelRegPath, "ChkDelDate"));
+                    //asked at the first start only (refused at once, it asks no second time)
+                    Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(siteLog.ToString(), "/PcSoft/ChkAuthInfo.php").Count);
+                }));
+            }
         }
 
         #endregion
