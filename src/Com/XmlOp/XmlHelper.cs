@@ -143,7 +143,7 @@ namespace Com.XmlOp
                         // and creating missing ones under the last element found or created. For
                         // "Config/App" with only Config present, it selects Config, then creates
                         // App inside it.
-                        string[] nodePath = parentNode.Split('/');
+                        string[] nodePath = parentNode.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
                         string curNode = "";
                         XmlNode xmlPNode = null;
                         XmlNode xmlCNode = null;
