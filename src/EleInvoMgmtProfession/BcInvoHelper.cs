@@ -169,8 +169,8 @@ namespace EleInvoMgmtProfession
                 }
                 else
                 {
-                    Console.WriteLine("服务端响应错误：{0}", retData["retmsg"]);
-                    throw new Exception("税局服务端响应错误：" + retData["retmsg"].ToString());
+                    Console.WriteLine("服务端响应错误：{0}", null != retData ? retData["retmsg"] : null);
+                    throw new Exception("税局服务端响应错误：" + (null != retData ? retData["retmsg"] : null));
                 }
             }
             catch (Exception ex)
