@@ -107,7 +107,7 @@ namespace EleInvoMgmtProfession
                         string pathss = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                         if (!Directory.Exists(pathss))
                         {
-                            pathss = "C:\\Users\\" + WindowsIdentity.GetCurrent().Name + "\\Downloads\\";
+                            pathss = "C:\\Users\\" + Environment.UserName + "\\Downloads\\";
                         }
 
                         callback.Continue(Path.Combine(pathss, downloadItem.SuggestedFileName ?? ""), true);
@@ -171,7 +171,7 @@ namespace EleInvoMgmtProfession
                 CefCommandLineArgs={
                     { "disable-gpu", "1" },
                     { "proxy-auto-detect", "0" },
-                    { "no-proxy-serve", "1" },
+                    { "no-proxy-server", "1" },
                 },
                 IgnoreCertificateErrors = true
 
@@ -795,6 +795,7 @@ namespace EleInvoMgmtProfession
                     catch (Exception exp)
                     {
                         Console.WriteLine(exp.Message);
+                        throw;
                     }
                 }
             }
@@ -1614,6 +1615,7 @@ namespace EleInvoMgmtProfession
                     chkReason = chkReason == "" ? "未能读取到发票的价税合计!" : chkReason + Environment.NewLine + "未能读取到发票的价税合计！";
                 }
                 MessageBoxExHelper.MessageBoxEx.Show(this, "发票查询结果保存出错！" + Environment.NewLine + chkReason, "发票查验", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             GlobalVars.InvoVeriRes.VerifyOk = true;
