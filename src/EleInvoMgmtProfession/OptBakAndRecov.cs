@@ -56,7 +56,7 @@ namespace EleInvoMgmtProfession
             string fullname = Path.Combine(path, Form1.sysCfgFileName + ".bak");
             try
             {
-                File.Copy(Form1.sysCfgFileName, fullname);
+                File.Copy(Form1.sysCfgFileName, fullname, true);
                 if (File.Exists(fullname))
                 {
                     MessageBox.Show("备份成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
