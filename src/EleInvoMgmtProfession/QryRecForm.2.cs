@@ -191,7 +191,7 @@ namespace EleInvoMgmtProfession
 
                             MessageBoxEx.Show(this, "发票文件删除出错！\r\n请进入发票文件保存路径下手工删除！\r\n发票文件所在路径如下：\r\n" + fpbclj, "提示",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            return;
+                            this.ProcTipsDisp.ProcStatDisp(true, totalStepCnt, "  正在删除数据中， 请稍后....");
                         }
                     }
 
@@ -314,6 +314,17 @@ namespace EleInvoMgmtProfession
 
 
                 PrevPageLk.Enabled = HomePageLk.Enabled = false;
+            }
+            else
+            {
+                SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "DispRecCntPerPage", DispRecCntPerPageCb.SelectedIndex.ToString());
+                if (CurPageIndexCb.Items.Count > 0)
+                {
+                    CurPageIndexCb.SelectedIndex = 0;
+                }
+                RecQryPara.CurDispPage = 0;
+                PrevPageLk.Enabled = HomePageLk.Enabled = false;
+                NextPageLk.Enabled = RecQryPara.TotalRecPages > 1;
             }
 
             try
