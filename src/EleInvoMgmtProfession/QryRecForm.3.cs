@@ -31,6 +31,7 @@ namespace EleInvoMgmtProfession
 
             for (int j = 0; j < GlobalVars.ExcelImportHeaderName.Length; j++)
             {
+                fNoFindHeader = false;
                 foreach (var item in GlobalVars.ExcelHeader2NoDic)
                 {
                     if (item.Value == (j + 1))
@@ -76,6 +77,10 @@ namespace EleInvoMgmtProfession
             catch (Exception ex)
             {
                 MessageBoxExHelper.MessageBoxEx.Show(this, "发票数据导入出错\r\n" + UtilityHeper.GetExceptionMsg(ex) + "", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (myExcelHelp != null)
+                {
+                    myExcelHelp.Dispose();
+                }
                 return;
             }
 
@@ -321,6 +326,7 @@ namespace EleInvoMgmtProfession
                     catch (Exception ie)
                     {
                         ProcTipsDisp.ProcStatDisp(false, 0, "");
+                        myExcelHelp.Dispose();
                         MessageBoxExHelper.MessageBoxEx.Show(this, "导入出错！\r\n" + UtilityHeper.GetExceptionMsg(ie) + "", "导入提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         return;
@@ -352,6 +358,7 @@ namespace EleInvoMgmtProfession
                 {
                     MessageBoxExHelper.MessageBoxEx.Show(this, "导入出错！\r\n" + UtilityHeper.GetExceptionMsg(ie) + "", "导入提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
+                    myExcelHelp.Dispose();
                     return;
                 }
             }
