@@ -90,7 +90,7 @@ namespace EleInvoMgmtProfession
         /// </summary>        
         /// <exception cref="SystemException">可处理的异常：在执行前出错，如字段填写不符合要求等。</exception>
         /// <exception cref="ApplicationException">不可处理的异常：可能的原因是与数据源连接出错、异常指令等。</exception>
-        /// <returns>是否有记录更改</returns>
+        /// <returns>是否保存成功（无更改时视为成功）</returns>
         private bool UpdSingleRowRecChanges(int RowIndex)
         {
             string ComName, ComSh;
@@ -101,6 +101,7 @@ namespace EleInvoMgmtProfession
  
             //判断是否最终更改了的标记
             bool fIsUpd = false;//记录是否被更改
+            bool fSucc = false;//是否保存成功
             bool fNeedAddCopList = false;//需要保存到企业名片
             DataTable dt = new DataTable();
             //找出原始记录
@@ -126,6 +127,7 @@ namespace EleInvoMgmtProfession
             //存在该记录才处理
             if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
             {
+                fSucc = true;//记录存在，无更改时视为成功
                 //如果有更改
                 //发票类别
                 MsSlqMultItems[] MsSlqTjValArr = new MsSlqMultItems[26];
@@ -323,16 +325,16 @@ namespace EleInvoMgmtProfession
                     MsSlqTjCondArr1[1].val = fphm;
                     if (GlobalVars.DbType == GlobalVars.DbTypeEnum.SQLITE)
                     {
-                        fIsUpd = SQLiteUtil.SQLiteHelper.UpdateValue(SQLiteUtil.SQLiteHelper.RecDbFullName, "record", MsSlqTjCondArr1, MsSlqTjValArr);
+                        fSucc = SQLiteUtil.SQLiteHelper.UpdateValue(SQLiteUtil.SQLiteHelper.RecDbFullName, "record", MsSlqTjCondArr1, MsSlqTjValArr);
                     }
                     else
                     {
-                        fIsUpd = ElneTo.DatabaseHelp.SqlServerHelp.UpdateValue(ElneTo.DatabaseHelp.SqlServerHelp.RecDatSqlConnStr, "record", MsSlqTjCondArr1, MsSlqTjValArr);
+                        fSucc = ElneTo.DatabaseHelp.SqlServerHelp.UpdateValue(ElneTo.DatabaseHelp.SqlServerHelp.RecDatSqlConnStr, "record", MsSlqTjCondArr1, MsSlqTjValArr);
                     }
                 }
                 dt.Dispose();
             }
-            return fIsUpd;
+            return fSucc;
         }
 
         /// <summary>
