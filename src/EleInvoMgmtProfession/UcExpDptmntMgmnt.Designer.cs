@@ -100,14 +100,14 @@ namespace EleInvoMgmtProfession
 
         private void AddExpDptmntBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(this.NewInvoTypeTb.Text))
+            if (String.IsNullOrEmpty(this.NewInvoTypeTb.Text.Trim()))
             {
                 MessageBoxEx.Show(this, "请输入有效的报销部门名称！", "提示"
                     , MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.NewInvoTypeTb.Focus();
                 return;
             }
-            if (GlobalVars.ExpMgmtList.Contains(this.NewInvoTypeTb.Text))
+            if (GlobalVars.ExpMgmtList.Contains(this.NewInvoTypeTb.Text.Trim()))
             {
                 MessageBoxEx.Show(this, "部门“" + this.NewInvoTypeTb.Text + "”已存在！", "提示", MessageBoxButtons.OK
                     , MessageBoxIcon.Warning);
@@ -204,6 +204,10 @@ namespace EleInvoMgmtProfession
                     ActiveLv.Items[nidx].Remove();
                     GlobalVars.ExpMgmtList.Remove(condItem.val);
                 }
+                else
+                {
+                    ActiveLv.Items[nidx].Checked = false;
+                }
             }
         }
 
@@ -213,6 +217,8 @@ namespace EleInvoMgmtProfession
             if (exportpath.Equals(String.Empty))
                 return;
             string rnString = String.Empty;
+            try
+            {
             using (StreamWriter wstream = new StreamWriter(exportpath + "\\报销部门.txt"
                 , false, Encoding.GetEncoding("GB2312")))
             {
@@ -235,6 +241,12 @@ namespace EleInvoMgmtProfession
                     wstream.Close();
                 }
             }
+            }
+            catch (Exception er)
+            {
+                MessageBoxEx.Show(this, "导出失败\r\n" + UtilityHeper.GetExceptionMsg(er, null), "错误提示"
+                    , MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             this.Parent.Show();
         }
 
@@ -254,9 +266,9 @@ namespace EleInvoMgmtProfession
                     foreach (string _item in ifrm.InputDat.Split(new string[] { "\r\n" }
                     , StringSplitOptions.None))
                     {
-                        if (String.IsNullOrEmpty(_item))
+                        if (String.IsNullOrWhiteSpace(_item))
                             continue;
-                        if (GlobalVars.ExpMgmtList.Contains(_item))
+                        if (GlobalVars.ExpMgmtList.Contains(_item.Trim()))
                         {
                             rptCount++;
                             continue;
