@@ -197,6 +197,11 @@ namespace EleInvoMgmtProfession
                     ActiveLv.Items[j].Remove();
                     Com.Vars.GlobalVars.ExpInvoTypeList.Remove(sql.val);
                 }
+                else
+                {
+                    ActiveLv.Items[j].Checked = false;
+                    MessageBoxExHelper.MessageBoxEx.Show(this, "票据分类“" + sql.val + "”删除失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 
@@ -208,6 +213,8 @@ namespace EleInvoMgmtProfession
                 return;
             }
             string str = string.Empty;
+            try
+            {
             using (StreamWriter ss = new StreamWriter(path + "\\票据分类.txt", false, System.Text.Encoding.GetEncoding("GB2312")))
             {
                 foreach (ListViewItem item in this.InvoTypeLv.Items)
@@ -227,6 +234,11 @@ namespace EleInvoMgmtProfession
                 {
                     ss.Close();
                 }
+            }
+            }
+            catch (Exception ee)
+            {
+                MessageBoxExHelper.MessageBoxEx.Show(this, "导出失败\r\n" + Utility.UtilityHeper.GetExceptionMsg(ee, null), "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             this.Parent.Show();
         }
