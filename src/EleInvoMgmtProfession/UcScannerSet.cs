@@ -142,6 +142,12 @@ namespace EleInvoMgmtProfession
                             }
                         }
                     }
+                    else if (GlobalVars.MfrmOpPara.scannerType != GlobalVars.ScannerTypeEnum.COM)
+                    {
+                        General.Utility.EncryptHelper en = new General.Utility.EncryptHelper();
+                        GlobalVars.MfrmOpPara.scannerType = GlobalVars.ScannerTypeEnum.COM;
+                        XmlOp.SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "ScannerType", en.AESEncrypt(GlobalVars.MfrmOpPara.scannerType.ToString()));
+                    }
                 }
                 else
                 {
@@ -282,7 +288,8 @@ namespace EleInvoMgmtProfession
                     this.CbParityBits.SelectedIndex = 0;//默认值
             }
 
-            this.TempComPort = new System.IO.Ports.SerialPort();
+            if (this.TempComPort == null)
+                this.TempComPort = new System.IO.Ports.SerialPort();
             string[] portNames = System.IO.Ports.SerialPort.GetPortNames();
             if (portNames != null && portNames.Length > 0)
             {
@@ -323,7 +330,7 @@ namespace EleInvoMgmtProfession
                     this.fRs232ConnOk = true;
                     if (ParentFrm != null)
                     {
-                        this.ParentFrm.Invoke(new Action(() =>
+                        this.ParentFrm.BeginInvoke(new Action(() =>
                         {
                             MessageBoxEx.Show(ParentFrm, "扫码枪校准成功，请单击确定按钮保存当前设定！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }));
@@ -337,7 +344,7 @@ namespace EleInvoMgmtProfession
                 {
                     if (ParentFrm != null)
                     {
-                        this.ParentFrm.Invoke(new Action(() =>
+                        this.ParentFrm.BeginInvoke(new Action(() =>
                         {
                             MessageBoxEx.Show(ParentFrm, "扫码枪校准失败！\r\n请重新扫描右侧二维码进行校准！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }));
@@ -352,7 +359,7 @@ namespace EleInvoMgmtProfession
             {
                 if (ParentFrm != null)
                 {
-                    this.ParentFrm.Invoke(new Action(() =>
+                    this.ParentFrm.BeginInvoke(new Action(() =>
                     {
                         MessageBoxEx.Show(ParentFrm, "接收扫码枪数据出错！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }));
@@ -374,6 +381,12 @@ namespace EleInvoMgmtProfession
         private void BtnOpenComPort_Click(object sender, EventArgs e)
         {
             string errorMessage = "";
+            if (this.CbComPortNo.SelectedItem == null)
+            {
+                MessageBoxEx.Show(ParentFrm, "请选择串口号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.CbComPortNo.DroppedDown = true;
+                return;
+            }
             if (GlobalVars.MfrmOpPara.comScannerPara.ComPort != null && GlobalVars.MfrmOpPara.comScannerPara.ComPort.PortName == this.CbComPortNo.SelectedItem.ToString() && GlobalVars.MfrmOpPara.comScannerPara.ComPort.IsOpen)
             {
                 if (!SerialPortUtil.ClosePort(ref GlobalVars.MfrmOpPara.comScannerPara.ComPort, ref errorMessage))
@@ -409,7 +422,7 @@ namespace EleInvoMgmtProfession
         {
             if (this.Parent == null)
             {
-                if (rbRs232Scanner.Checked && TempComPort != null)
+                if (TempComPort != null)
                 {
                     string message = "";
                     if (!SerialPortUtil.ClosePort(ref this.TempComPort, ref message))
