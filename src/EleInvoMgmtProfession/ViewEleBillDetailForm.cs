@@ -245,7 +245,7 @@ namespace EleInvoMgmtProfession
             this.InputPersonTb.ReadOnly = true;   //录入人员设置为只读
             if (EnChgInvoDateCb.Checked)
             {
-                this.InputPersonNoTb.ReadOnly = this.InputPersonNoTb.Text.Trim() == "" ? true : false;   //录入人工号为空时设置为只读
+                this.InputPersonNoTb.ReadOnly = false;   //允许编辑录入人工号（为空时须补填才能保存）
             }
             else
             {
