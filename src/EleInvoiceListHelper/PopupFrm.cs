@@ -128,7 +128,16 @@ namespace EleInvoiceListHelper
                         return;
                 }
                 SetTextCallback d = new SetTextCallback(setText);
-                this.ResDispRtb.Invoke(d, new object[] { str });
+                try
+                {
+                    this.ResDispRtb.Invoke(d, new object[] { str });
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException)
+                {
+                    if (!(this.ResDispRtb.Disposing || this.ResDispRtb.IsDisposed || !this.ResDispRtb.IsHandleCreated))
+                        throw;
+                }
             }
             else
             {
