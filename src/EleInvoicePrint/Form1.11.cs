@@ -128,7 +128,7 @@ namespace EleInvoicePrint
 
                 if ((decimal)MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
                     || (!MsSqlPlanBak.bakupPath.Equals(autobakpath))
-                    || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Text.Trim()))
+                    || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Value.ToString("HH:mm:ss")))
                     || (!MsSqlPlanBak.bakupWeekPeriod.Equals(DbAutoBakupWeekCb.SelectedIndex.ToString()))
                     || (!MsSqlPlanBak.bakupPath.Trim().Equals(SqlAutoBakupPathTb.Text.Trim())))
                 {
@@ -159,7 +159,7 @@ namespace EleInvoicePrint
 
                     MsSqlPlanBak.bakupTime = DbAutoBakupDTP.Value.ToString("HH:mm:ss");
                     WritePrivateProfileString("Config", "Week1", DbAutoBakupWeekCb.SelectedIndex.ToString(), databaseCfgFile);
-                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.Text.Trim();
+                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.SelectedIndex.ToString();
 
                     WritePrivateProfileString("Config", "Shrink1", "0", databaseCfgFile);
                     WritePrivateProfileString("Config", "Task1", "1", databaseCfgFile);
@@ -506,7 +506,7 @@ namespace EleInvoicePrint
 
                 if ((decimal)MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
                     || (!MsSqlPlanBak.bakupPath.Equals(autobakpath))
-                    || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Text.Trim()))
+                    || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Value.ToString("HH:mm:ss")))
                     || (!MsSqlPlanBak.bakupWeekPeriod.Equals(DbAutoBakupWeekCb.SelectedIndex.ToString()))
                     || (!MsSqlPlanBak.bakupPath.Trim().Equals(SqlAutoBakupPathTb.Text.Trim())))
                 {
@@ -522,7 +522,7 @@ namespace EleInvoicePrint
 
                     MsSqlPlanBak.bakupTime = DbAutoBakupDTP.Value.ToString("HH:mm:ss");
                     WritePrivateProfileString("Config", "Week1", DbAutoBakupWeekCb.SelectedIndex.ToString(), databaseCfgFile);
-                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.Text.Trim();
+                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.SelectedIndex.ToString();
 
                     WritePrivateProfileString("Config", "Shrink1", "0", databaseCfgFile);
                     WritePrivateProfileString("Config", "Task1", "1", databaseCfgFile);
@@ -537,7 +537,7 @@ namespace EleInvoicePrint
 
                     WritePrivateProfileString("Config", "Time2", DbAutoBakupDTP.Value.AddSeconds(15).ToString("HH:mm:ss"), databaseCfgFile);
                     WritePrivateProfileString("Config", "Week2", DbAutoBakupWeekCb.SelectedIndex.ToString(), databaseCfgFile);
-                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.Text.Trim();
+                    MsSqlPlanBak.bakupWeekPeriod = DbAutoBakupWeekCb.SelectedIndex.ToString();
 
                     WritePrivateProfileString("Config", "Shrink2", "0", databaseCfgFile);
                     WritePrivateProfileString("Config", "Task2", "1", databaseCfgFile);
