@@ -711,20 +711,26 @@ namespace EleInvoicePrint
                             string headString = "";
                             string originNumString = "";
                             string strSrc = TicketExpNoTb.Text.Trim();
-                            for (int i = 0; i < strSrc.Length; i++)
-                            {
-                                try
-                                {
-                                    originNumString += Convert.ToInt32(strSrc.Substring(i, 1));
-                                }
-                                catch
-                                {
-                                    headString += strSrc.Substring(i, 1);
-                                }
-                            }
+                            int numEnd = strSrc.Length;
+                            while (numEnd > 0 && (strSrc[numEnd - 1] < '0' || strSrc[numEnd - 1] > '9'))
+                                numEnd--;
+                            int numStart = numEnd;
+                            while (numStart > 0 && strSrc[numStart - 1] >= '0' && strSrc[numStart - 1] <= '9')
+                                numStart--;
+                            headString = strSrc.Substring(0, numStart);
+                            originNumString = strSrc.Substring(numStart, numEnd - numStart);
                             if (originNumString.Length > 0)//凭证号不含数字则不递增
                             {
-                                strSrc = headString + (Convert.ToInt32(originNumString) + 1).ToString();
+                                char[] digits = originNumString.ToCharArray();
+                                int pos = digits.Length - 1;
+                                while (pos >= 0 && digits[pos] == '9')
+                                {
+                                    digits[pos] = '0';
+                                    pos--;
+                                }
+                                if (pos >= 0)
+                                    digits[pos]++;
+                                strSrc = headString + (pos < 0 ? "1" : "") + new string(digits) + strSrc.Substring(numEnd);
                                 TicketExpNoTb.Text = strSrc;
                             }
                         }
