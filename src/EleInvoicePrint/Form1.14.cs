@@ -152,10 +152,16 @@ namespace EleInvoicePrint
                     }
                 }
             }
-            exh.DataGridViewExportExcel(path, FileName, "销货清单", ExcelTitle, 9d, 135f, ExcelHelper.ExcelHelp.CellAligStyle.Left,
-                CheckInvoListDgv, 0, colVisibleCnt, "Arial", ExpDbResvItemsLen);
-            exh.Dispose();
-            exh=null;
+            try
+            {
+                exh.DataGridViewExportExcel(path, FileName, "销货清单", ExcelTitle, 9d, 135f, ExcelHelper.ExcelHelp.CellAligStyle.Left,
+                    CheckInvoListDgv, 0, colVisibleCnt, "Arial", ExpDbResvItemsLen);
+            }
+            finally
+            {
+                exh.Dispose();
+                exh=null;
+            }
         }
 
         /// <summary>
@@ -189,7 +195,7 @@ namespace EleInvoicePrint
                 TipsLabel.Left = EleBillTipsLab.Left = this.Width / 3;
                 TipsLabel.ForeColor =
                     EleBillTipsLab.ForeColor = TipsColorsArr[TipsColorsIndex];           //文字闪烁
-                if (++TipsColorsIndex >= TipsColorsArr.Length - 1)
+                if (++TipsColorsIndex >= TipsColorsArr.Length)
                 {
                     TipsColorsIndex = 0;                     //to StartBack
                 }
@@ -497,7 +503,7 @@ namespace EleInvoicePrint
 
             //最大化窗口是否允许
             string boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "FormMaxEn", "").ToLower();
-            if (boolean_str.Trim().Equals("Y") || boolean_str.Trim().Equals("true"))
+            if (boolean_str.Trim().Equals("y") || boolean_str.Trim().Equals("true"))
             {
                 Form1.MainFormOpParaClass.fMainFrmMaxEn = true;
                 this.MaximizeBox = true;
@@ -550,27 +556,27 @@ namespace EleInvoicePrint
 
             //自动保存功能
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "AutoSave", "").ToLower();
-            MainFormOpParaClass.fAutoSaveAfterQrInput = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fAutoSaveAfterQrInput = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //保存结果提示弹窗
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "NotNotifyAfterSave", "").ToLower();
-            MainFormOpParaClass.fSaveInvoNoTip = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fSaveInvoNoTip = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //录入凭证号自增
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "VouchersNoAdd", "").ToLower();
-            MainFormOpParaClass.fVoucherNoAdd = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fVoucherNoAdd = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //保留上次录入税率
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "KeepLastTaxRate", "").ToLower();
-            MainFormOpParaClass.fKeepLastInvoSlv = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fKeepLastInvoSlv = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //保留上次录入购买方名称
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "KeepLastInvoBuyerName", "").ToLower();
-            MainFormOpParaClass.fKeepLastInvoBuyerName = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fKeepLastInvoBuyerName = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //保留上次录入凭证号
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "KeepLastVochNo", "").ToLower();
-            MainFormOpParaClass.fKeepLastVochNo = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fKeepLastVochNo = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //退出软件时自动备份数据库
             if (softWorkMode == softWorkModeEnum.NET_VAR_CLIENT)
@@ -580,16 +586,16 @@ namespace EleInvoicePrint
             else
             {
                 boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "AutoBackupDbCloseWin", "").ToLower();
-                MainFormOpParaClass.fEnAutoBackupDbCloseWin = (boolean_str.Trim().Equals("Y")
+                MainFormOpParaClass.fEnAutoBackupDbCloseWin = (boolean_str.Trim().Equals("y")
                         || boolean_str.Trim().Equals("true")) ? true : false;
             }
             //开票日期跨年提示
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "BillDateNotCurYearChk", "").ToLower();
-            MainFormOpParaClass.fBillDateNotCurYearTip = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fBillDateNotCurYearTip = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //开票日期与当前月份跨月提示
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "BillDateDiffCurMouthChk", "").ToLower();
-            MainFormOpParaClass.fBillDateNotCurMouthTip = (boolean_str.Trim().Equals("Y")
+            MainFormOpParaClass.fBillDateNotCurMouthTip = (boolean_str.Trim().Equals("y")
                     || boolean_str.Trim().Equals("true")) ? true : false;
             //开票日期与当前月份间隔日期跨月提示
             boolean_str = SystemConfigHelper.GetConfigData(sysCfgFileName, "BillDateDiffCurMouthVal", "").ToLower();
