@@ -163,7 +163,7 @@ namespace EleInvoicePrint
 
                 if (selClient_rb.Checked)
                 {
-                    Regex IpTest = new Regex(@"^[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}$");
+                    Regex IpTest = new Regex(@"^[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}$");
                     if (ServIpTb.Text.Trim().Equals(string.Empty) || !IpTest.IsMatch(ServIpTb.Text.Trim()))
                     {
                         MessageBox.Show("服务器IP地址不合法，请填写正确的服务器IP地址！"
@@ -216,6 +216,16 @@ namespace EleInvoicePrint
                             Thread.Sleep(ExpDbResvItemsLen);
                             if (SocketHeper.fClientConnServOk)
                                 break;
+                        }
+
+                        if (!SocketHeper.fClientConnServOk)
+                        {
+                            SocketHeper.ClientSocketDisconn();
+                            MessageBox.Show("连接服务器失败！\r\n1、检查服务器软件是否开启；\r\n2、检查本机填写的服务器Ip地址和端口号是否正确！"
+                                , "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            ServIpTb.Focus();
+                            SoftModeSetBtn.Enabled = true;
+                            return;
                         }
 
                         SocketHeper.ClientSocketDisconn();
@@ -668,6 +678,7 @@ namespace EleInvoicePrint
             catch (Exception ex)
             {
                 Console.WriteLine("删除出错：" + ex.Message);
+                MessageBox.Show("删除出错：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             ProcStatProgBar.Minimum = ProcStatProgBar.Value = ProcStatProgBar.Maximum = 0;
