@@ -156,7 +156,8 @@ namespace EleInvoicePrint
             }
             catch (Exception ex)
             {
-                Console.WriteLine("备份出错：" + ex.Message);
+                MessageBox.Show("执行备份失败！\r\n" + ex.Message, "备份提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             //2、备份配置数据 （保留最近的MaxFilesCntOfBakPath个备份文件）
@@ -200,8 +201,7 @@ namespace EleInvoicePrint
             }
             catch (Exception ex)
             {
-                Console.WriteLine("备份出错：" + ex.Message);
-
+                MessageBox.Show("执行备份失败！\r\n" + ex.Message, "备份提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -275,7 +275,7 @@ namespace EleInvoicePrint
         {
             if (UserMgmtDgv.SelectedRows.Count == 0)
             {
-                MessageBox.Show("请选择需要删除的行！", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                MessageBox.Show("请选择需要删除的行！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (UserMgmtDgv.SelectedRows.Count == 1 && UserMgmtDgv.SelectedRows[0].Cells[0].Value.ToString().Trim() == "001")
@@ -309,12 +309,18 @@ namespace EleInvoicePrint
                         TmpMsSlqMultItem.val = UserMgmtDgv.SelectedRows[0].Cells["userNo"].Value.ToString().Trim();
                         if (TmpMsSlqMultItem.val == "001")
                         {
+                            UserMgmtDgv.SelectedRows[0].Selected = false;
                             continue;
                         }
                         if (DbType == dbTypeEnum.SQLITE)
                             ret = SQLiteHelper.MultCondDelTabRecord(SQLiteHelper.CfgDbFullName, "userMsg", new MsSlqMultItems[] { TmpMsSlqMultItem });
                         else
                             ret = SqlServerHelp.MultCondDelTabRecord(SqlServerHelp.ConfigSqlConnStr, "userMsg", new MsSlqMultItems[] { TmpMsSlqMultItem });
+                        if (!ret)
+                        {
+                            ErrMsg = "用户" + TmpMsSlqMultItem.val + "删除失败！";
+                            break;
+                        }
                         UserMgmtDgv.Rows.Remove(UserMgmtDgv.SelectedRows[0]);
                         UserMgmtDgv.Update();
                         Thread.Sleep(50);
@@ -379,6 +385,11 @@ namespace EleInvoicePrint
                             ret = SQLiteHelper.MultCondDelTabRecord(SQLiteHelper.CfgDbFullName, "bxr_msg", new MsSlqMultItems[] { TmpMsSlqMultItem });
                         else
                             ret = SqlServerHelp.MultCondDelTabRecord(SqlServerHelp.ConfigSqlConnStr, "bxr_msg", new MsSlqMultItems[] { TmpMsSlqMultItem });
+                        if (!ret)
+                        {
+                            ErrMsg = "报销人" + TmpMsSlqMultItem.val + "删除失败！";
+                            break;
+                        }
                         ExpPersonMgmtDgv.Rows.Remove(ExpPersonMgmtDgv.SelectedRows[0]);
                         ExpPersonMgmtDgv.Update();
                         Thread.Sleep(50);
@@ -404,7 +415,7 @@ namespace EleInvoicePrint
 
         private void ExpPersonMgmtDgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            ExpPersonMgmtDgvCellValBak = ExpPersonMgmtDgv.CurrentCell.Value.ToString().Trim();
+            ExpPersonMgmtDgvCellValBak = Convert.ToString(ExpPersonMgmtDgv.CurrentCell.Value).Trim();
             if (ExpPersonMgmtDgv.Columns[e.ColumnIndex].HeaderText == "部门")
             {
                 BxbmSelDgvCb.Items.Clear();
@@ -739,16 +750,19 @@ namespace EleInvoicePrint
         {
             Console.WriteLine("新客户端【{0}】 加入", session.SessionID);
             bool isAdd = true;
-            for (int i = 0; i < WsSessionList.Count; i++)
+            lock (WsSessionList)
             {
-                if (WsSessionList[i].RemoteEndPoint.Address.ToString() == session.RemoteEndPoint.Address.ToString())
+                for (int i = 0; i < WsSessionList.Count; i++)
                 {
-                    WsSessionList[i] = session;
-                    isAdd = false;
+                    if (WsSessionList[i].RemoteEndPoint.Address.ToString() == session.RemoteEndPoint.Address.ToString())
+                    {
+                        WsSessionList[i] = session;
+                        isAdd = false;
+                    }
                 }
+                if (isAdd)
+                    WsSessionList.Add(session);
             }
-            if (isAdd)
-                WsSessionList.Add(session);
 
             if (wsServQrCodeForm != null)
             {
