@@ -265,6 +265,7 @@ namespace EleInvoicePrint
             decimal cacuPrice = 0.0M;
             decimal cacuSlv = 0.00M;
             string strTemp = "";
+            decimal parsedAmnt = 0.0M;
             if (this.InvoInputSlvCb.Text.Trim().Equals("***"))
             {
                 return;
@@ -282,7 +283,7 @@ namespace EleInvoicePrint
                 }
                 if (InputInvoTypeCode == InvoTpyeEnum.ZZS_DZPTFP_EXT)
                 {
-                    if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty))
+                    if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(this.InputInvoIncTaxAmnttb.Text.Trim(), out parsedAmnt))
                     {
                         cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) / (1M + cacuSlv);
                         this.InputInvoNoTaxAmntTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
@@ -292,7 +293,7 @@ namespace EleInvoicePrint
                 }
                 else if (!InputInvoCodeTb.Text.StartsWith("0") && InputInvoTypeCode == InvoTpyeEnum.DFTY_DZPTFP)
                 {
-                    if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty))
+                    if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(this.InputInvoIncTaxAmnttb.Text.Trim(), out parsedAmnt))
                     {
                         cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) / (1M + cacuSlv);
                         InputInvoNoTaxAmntTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
@@ -302,7 +303,7 @@ namespace EleInvoicePrint
                 }
                 else
                 {
-                    if (!InputInvoNoTaxAmntTb.Text.Trim().Equals(string.Empty))
+                    if (!InputInvoNoTaxAmntTb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(InputInvoNoTaxAmntTb.Text.Trim(), out parsedAmnt))
                     {
                         cacuPrice = cacuSlv * Decimal.Parse(InputInvoNoTaxAmntTb.Text.Trim());
                         InputSeTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
