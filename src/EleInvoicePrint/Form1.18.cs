@@ -309,7 +309,8 @@ namespace EleInvoicePrint
                         {
                             foreach (Image image in images)
                             {
-                                MemoryStream ms = new System.IO.MemoryStream();
+                                using (MemoryStream ms = new System.IO.MemoryStream())
+                                {
                                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                                 QRCodeResultStr = ReadQRCode(ms);
                                 if (!QRCodeResultStr.Equals(string.Empty))
@@ -328,6 +329,11 @@ namespace EleInvoicePrint
                                     }
                                 }
                                 ms.Flush();
+                                }
+                            }
+                            foreach (Image image in images)
+                            {
+                                image.Dispose();
                             }
 
                             if (fGetQrCode)
@@ -348,6 +354,15 @@ namespace EleInvoicePrint
                                         invoIncTaxAmntStr = retVal.InvoIncTaxAmnt;
                                         invoSellNameStr = retVal.SellerName;
                                         getGfmcStr = retVal.BuyerName;
+
+                                        ////还需验证发票代码与发票号码是否已经存入数据库
+                                        DataRow[] drOnline = dt.Select("fpdm='" + (invoCodeStr ?? "").Replace("'", "''") + "' and fphm='" + (invoNoStr ?? "").Replace("'", "''") + "'");
+                                        if (invoCodeCheckList.Contains(invoCodeStr + "," + invoNoStr) || (drOnline != null && drOnline.Length > 0))
+                                        {
+                                            invoRepeatCntTmp++;
+                                            AppendNewData2TxtFile(RepeatFiles, "发票文件名：" + file.Name + "\t发票代码：" + invoCodeStr + "\t发票号码：" + invoNoStr);
+                                            continue;
+                                        }
                                     }
 
                                 }
@@ -414,7 +429,7 @@ namespace EleInvoicePrint
                                             {
                                                 invoDateStr = invoDateStr.Substring(0, 4) + "-" + invoDateStr.Substring(4, 2) + "-" + invoDateStr.Substring(6, 2);
                                             }
-                                            invoHashCodeStr = resultStringArr[6];
+                                            invoHashCodeStr = resultStringArr.Length > 6 ? resultStringArr[6] : "";
                                         }
                                     }
                                     else if ((resultStringArr.Length == 5) && (resultStringArr[0].Trim().Length == 12))
@@ -521,7 +536,7 @@ namespace EleInvoicePrint
                                                         {
                                                             invoCodeStr = line.Trim().TrimStart("发票代码:".ToCharArray());
                                                             invoCodeStr = invoCodeStr.TrimStart("发票代码：".ToCharArray()).Trim();
-                                                            invoCodeStr = invoCodeStr.Substring(0, 12).Trim();
+                                                            invoCodeStr = invoCodeStr.Substring(0, Math.Min(12, invoCodeStr.Length)).Trim();
                                                         }
                                                     }
                                                 }
@@ -603,7 +618,7 @@ namespace EleInvoicePrint
                                                             else
                                                             {
                                                                 //// 提取数字字符串
-                                                                string digits = null;
+                                                                string digits = "";
                                                                 foreach (var c in invoDateTmpStr)
                                                                 {
                                                                     if (c >= '0' && c <= '9')
