@@ -114,6 +114,7 @@ namespace EleInvoicePrint
                         Application.ExitThread();
                         Program.mutex.Close();
                         Application.Exit();
+                        return;
                     }
                 }
 
