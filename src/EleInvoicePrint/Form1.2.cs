@@ -1505,7 +1505,7 @@ namespace EleInvoicePrint
                                 {
                                     try
                                     {
-                                        Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database\\backup\\AutoBackup"));
+                                        SqlAutoBakupPathTb.Text = MsSqlPlanBak.bakupPath = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database\\backup\\AutoBackup")).FullName;
                                     }
                                     catch (Exception ex)
                                     {
