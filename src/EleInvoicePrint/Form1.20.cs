@@ -30,9 +30,9 @@ namespace EleInvoicePrint
             BlockchainInvoiceRegion = string.Empty;
             if (!MainFormOpParaClass.fKeepLastInvoBuyerName)
             {
-                InputSalerrNameTb.Clear();
+                InputBuyerNameTb.Clear();
             }
-            InputBuyerNameTb.Clear();
+            InputSalerrNameTb.Clear();
             InputSeTb.Clear();
             InputInvoIncTaxAmnttb.Clear();
             InputInvoJymTb.Clear();
@@ -86,7 +86,9 @@ namespace EleInvoicePrint
                     InputInvoJymTb.Text = BillDatFromServ.BillChksum;
                     InputInvoNoTaxAmntTb.Text = BillDatFromServ.BillNoTaxAmnt;
                     InputInvoIncTaxAmnttb.Text = BillDatFromServ.BillIncTaxAmnt;
+                    fCanDispCopInfoLv = false;
                     InputBuyerNameTb.Text = (getGfmcStr = BillDatFromServ.BillBuyer);
+                    fCanDispCopInfoLv = true;
                     getGfshStr = BillDatFromServ.BillBuyerTaxNo;
                     InputSalerrNameTb.Text = BillDatFromServ.BillSeller;
                 }
@@ -140,10 +142,10 @@ namespace EleInvoicePrint
                             InputInvoIncTaxAmnttb.Text = VeriRes.BcfpTaxAndAmnt;
                             InputSeTb.Text = VeriRes.BcfpTaxAmnt;
                             InputSalerrNameTb.Text = VeriRes.BcfpSelerName;
+                            fCanDispCopInfoLv = false;
                             InputBuyerNameTb.Text = (getGfmcStr = VeriRes.BcfpBuyerName);
                             fGfmcErr = false;
                             getGfshStr = "";
-                            fCanDispCopInfoLv = false;
                             fCanDispCopInfoLv = true;
                             InvoInputSlvCb.Text = "***";
                             fIsBcInvo = true;
@@ -152,7 +154,10 @@ namespace EleInvoicePrint
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, "区块链发票获取数据提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        if (fLocalOp)
+                        {
+                            MessageBox.Show(ex.Message, "区块链发票获取数据提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        }
                     }
                     InvoQrCodeRdRsltTb.Clear();
                 }
@@ -238,9 +243,10 @@ namespace EleInvoicePrint
                         if (!InvoInputSlvCb.Text.Trim().Equals(string.Empty) && decimal.TryParse(invoIncTaxAmntStr, out qrIncTaxAmnt))
                         {
                             decimal taxRate = default(decimal);
-                            calcAmnt = Math.Round(qrIncTaxAmnt / (Decimal.One + taxRate), 2, MidpointRounding.AwayFromZero);
+                            decimal.TryParse(InvoInputSlvCb.Text.Trim().Replace("%", ""), out taxRate);
+                            calcAmnt = Math.Round(qrIncTaxAmnt / (Decimal.One + taxRate / 100m), 2, MidpointRounding.AwayFromZero);
                             invoNoTaxAmntStr = calcAmnt.ToString();
-                            invoIncTaxAmntStr = (qrIncTaxAmnt - calcAmnt).ToString();
+                            invoSeStr = (qrIncTaxAmnt - calcAmnt).ToString();
                         }
                     }
                 }
@@ -387,7 +393,10 @@ namespace EleInvoicePrint
             }
             else
             {
-                MessageBox.Show("二维码错误或无法识别此二维码！\r\n请更换其他录入方法录入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                if (fLocalOp)
+                {
+                    MessageBox.Show("二维码错误或无法识别此二维码！\r\n请更换其他录入方法录入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
                 retObj.Add("RetCode", -1);
                 retObj.Add("RetMsg", "二维码无法识别！");
                 retObj.Add("RetData", "");
