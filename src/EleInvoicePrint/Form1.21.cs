@@ -127,10 +127,13 @@ namespace EleInvoicePrint
                     {
                         foreach (Image img in imageArray)
                         {
-                            MemoryStream ms = new MemoryStream();
-                            img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                            curFileQrRdRes = ReadQRCode(ms);
-                            ms.Flush();
+                            using (MemoryStream ms = new MemoryStream())
+                            {
+                                img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                                curFileQrRdRes = ReadQRCode(ms);
+                                ms.Flush();
+                            }
+                            img.Dispose();
                             if (curFileQrRdRes != string.Empty)
                             {
                                 fFileRdQrOk = ParseEleBillQrCodeDat(curFileQrRdRes);
@@ -250,7 +253,7 @@ namespace EleInvoicePrint
                                     idx = lineStr.IndexOf("交款人") + "交款人".Length + 1;
                                     EleBillBuyerTb.Text = lineStr.Substring(idx, dateIdx - idx).Trim();
                                 }
-                                if (string.IsNullOrEmpty(EleBillDateTb.Text))
+                                if (lineStr.Contains("开票日期") && string.IsNullOrEmpty(EleBillDateTb.Text))
                                 {
                                     idx = lineStr.IndexOf("开票日期") + "开票日期".Length + 1;
                                     EleBillDateTb.Text = lineStr.Substring(idx, ExpDbResvItemsLen).Trim();
@@ -549,7 +552,7 @@ namespace EleInvoicePrint
                 BillType = CurInputBillTypeEnum.INPUT_INVO;
                 CurInputInvoType = CurInputInvoTypeEnum.LOC_TAT_INVO;
             }
-            else if(strArr.Length>3&&strArr[2].Length >= ExpDbResvItemsLen&&strArr[2].Length >= 8)
+            else if(strArr.Length>3&&strArr[2].Length >= ExpDbResvItemsLen&&strArr[3].Length >= 8)
             {
                 BillType = CurInputBillTypeEnum.INPUT_INVO;
                 CurInputInvoType = CurInputInvoTypeEnum.VAT_INVO;
@@ -594,7 +597,7 @@ namespace EleInvoicePrint
                     {
                         tb.Clear();
                     }
-                    else if(tb.Name==InputSalerrNameTb.Name)
+                    else if(tb.Name==InputBuyerNameTb.Name)
                     {
                         if (!MainFormOpParaClass.fKeepLastInvoBuyerName)
                         {
