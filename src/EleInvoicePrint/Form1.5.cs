@@ -127,7 +127,7 @@ namespace EleInvoicePrint
                     EleBillExpPersonTb.Focus();
                     return false;
                 }
-                getGfmcStr = EleBillSellerTb.Text.Trim();
+                getGfmcStr = EleBillBuyerTb.Text.Trim();
             }
             else
             {
@@ -603,9 +603,9 @@ namespace EleInvoicePrint
             FieldValItems[1].name = "fplx";
             FieldValItems[1].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InvoTypeCb.Text : EleBillDispName;
             FieldValItems[2].name = "fpdm";
-            FieldValItems[2].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InputInvoCodeTb.Text.Trim() : EleBillCodeTb.Text;
+            FieldValItems[2].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InputInvoCodeTb.Text.Trim() : EleBillCodeTb.Text.Trim();
             FieldValItems[3].name = "fphm";
-            FieldValItems[3].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InputInvoNoTb.Text.Trim() : EleBillNoTb.Text;
+            FieldValItems[3].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InputInvoNoTb.Text.Trim() : EleBillNoTb.Text.Trim();
             FieldValItems[4].name = "fpje";
             FieldValItems[4].val = BillType == CurInputBillTypeEnum.INPUT_INVO ? InputInvoNoTaxAmntTb.Text.Trim() : EleBillAmountTb.Text;
             FieldValItems[5].name = "kprq";
@@ -735,20 +735,35 @@ namespace EleInvoicePrint
                             }
                             else
                             {//编号中实际转换为数值的部分增加后重新组合
-                                string PzhStr1 = "";        //非数字的部分
+                                string PzhStr1 = "";        //数字前的部分
                                 string PzhStr2 = "";        //数字部分
-                                for (int i = 0; i < InvoPzhStr.Length; i++)
+                                int DigitEnd = InvoPzhStr.Length;
+                                while (DigitEnd > 0 && (InvoPzhStr[DigitEnd - 1] < '0' || InvoPzhStr[DigitEnd - 1] > '9'))
                                 {
-                                    try
-                                    {
-                                        PzhStr2 += Convert.ToInt32(InvoPzhStr.Substring(i, 1));
-                                    }
-                                    catch
-                                    {
-                                        PzhStr1 += InvoPzhStr.Substring(i, 1);
-                                    }
+                                    DigitEnd--;
                                 }
-                                InvoPzhStr = PzhStr1 + (Convert.ToInt32(PzhStr2) + 1);
+                                int DigitStart = DigitEnd;
+                                while (DigitStart > 0 && InvoPzhStr[DigitStart - 1] >= '0' && InvoPzhStr[DigitStart - 1] <= '9')
+                                {
+                                    DigitStart--;
+                                }
+                                if (DigitEnd > DigitStart)
+                                {
+                                    PzhStr1 = InvoPzhStr.Substring(0, DigitStart);
+                                    char[] DigitArr = InvoPzhStr.Substring(DigitStart, DigitEnd - DigitStart).ToCharArray();
+                                    int j = DigitArr.Length - 1;
+                                    while (j >= 0 && DigitArr[j] == '9')
+                                    {
+                                        DigitArr[j] = '0';
+                                        j--;
+                                    }
+                                    if (j >= 0)
+                                    {
+                                        DigitArr[j]++;
+                                    }
+                                    PzhStr2 = (j < 0 ? "1" : "") + new string(DigitArr);
+                                    InvoPzhStr = PzhStr1 + PzhStr2 + InvoPzhStr.Substring(DigitEnd);
+                                }
                                 if (BillType == CurInputBillTypeEnum.INPUT_INVO)
                                 {
                                     InputPzhTb.Text = InvoPzhStr;
