@@ -97,6 +97,8 @@ namespace EleInvoicePrint
                     MessageBox.Show("OFD电子发票解析出错！\r\n" + ex.Message, "读取OFD电子发票", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                try
+                {
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
                 xdoc.Load(OfdContent);
@@ -154,6 +156,13 @@ namespace EleInvoicePrint
 
                 _nodeListElement = xdoc.GetElementsByTagName("fp:BuyerTaxID"); //单节点
                 getGfshStr = _nodeListElement[0].InnerXml;
+                }
+                catch (Exception ex)
+                {
+                    fCanDispCopInfoLv = true;
+                    MessageBox.Show("OFD电子发票解析出错！\r\n" + ex.Message, "读取OFD电子发票", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
             else
             {
@@ -185,6 +194,7 @@ namespace EleInvoicePrint
                     {
                         if (fContinue) break;
                         Image[] images = doc.Pages[i].ExtractImages();
+                        if (images != null) imageL.AddRange(images);
 
                         if (images != null && images.Length > 0)
                         {
@@ -195,6 +205,7 @@ namespace EleInvoicePrint
                                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                                 QrCodeStr = ReadQRCode(ms);
                                 ms.Flush();
+                                ms.Dispose();
                                 if (QrCodeStr != string.Empty)
                                 {
                                     if (QrCodeStr.StartsWith("http", StringComparison.OrdinalIgnoreCase))
@@ -311,11 +322,13 @@ namespace EleInvoicePrint
                             }
                         }
                     }
+                    foreach (Image img in imageL) img.Dispose();
                     imageL.Clear();
                 }
                 catch (Exception ex)
                 {
                     fContinue = false;//即使打开失败后续还得继续
+                    foreach (Image img in imageL) img.Dispose();
                     Console.WriteLine("读取PDF或OFD文件图片出错：" + ex.Message);
                 }
                 string txt = "";
@@ -431,7 +444,7 @@ namespace EleInvoicePrint
                                         {
                                             tmpStr = LineStr.Trim().TrimStart("发票号码:".ToCharArray());
                                             tmpStr = tmpStr.TrimStart("发票号码：".ToCharArray()).Trim();
-                                            InputInvoNoTb.Text = tmpStr.Substring(0, ExpDbResvItemsLen).Trim();
+                                            InputInvoNoTb.Text = tmpStr.Substring(0, Math.Min(tmpStr.Length, ExpDbResvItemsLen)).Trim();
                                         }
                                     }
                                     continue;
@@ -934,7 +947,7 @@ namespace EleInvoicePrint
                         if (!fChl3)
                         {
                             decimal NalV = 0, SeV = 0, Rate = 0;
-                            if (decimal.TryParse(InputInvoNoTaxAmntTb.Text, out NalV) && decimal.TryParse(InputSeTb.Text, out SeV))
+                            if (decimal.TryParse(InputInvoNoTaxAmntTb.Text, out NalV) && decimal.TryParse(InputSeTb.Text, out SeV) && NalV != 0)
                             {
                                 Rate = SeV / NalV;
                                 Rate = decimal.Round(Rate, 2, MidpointRounding.AwayFromZero);
