@@ -180,6 +180,7 @@ namespace EleInvoicePrint
             string ShName = "";
             for (int i = 0; i < OprDgvHeaderName.Length; i++)
             {
+                fHaskey = false;
                 foreach (KeyValuePair<string, int> TmpKeyVar in ExcelHeader2NoDic)
                 {
                     if (TmpKeyVar.Value == (i + 1))
@@ -286,7 +287,7 @@ namespace EleInvoicePrint
                     continue;
                 }
 
-                if (UserDataTable.Select("userNo='" + workerSn.Replace("'", "''") + "' or userEmail='" + stremial.Replace("'", "''") + "'").Length > 0)
+                if (UserDataTable.Select("userNo='" + workerSn.Replace("'", "''") + "'" + (string.IsNullOrEmpty(stremial) ? "" : " or userEmail='" + stremial.Replace("'", "''") + "'")).Length > 0)
                 {
                     imsgCount++;
                     continue;
@@ -344,6 +345,8 @@ namespace EleInvoicePrint
                     {
                         MessageBox.Show("导入出错！\r\n" + ex.Message, "导入提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         ProcStatProgBar.Visible = false;
+                        TmpDataTable.Dispose();
+                        TmpExcelCls.Dispose();
                         return;
                     }
                 }
@@ -368,6 +371,8 @@ namespace EleInvoicePrint
                 {
                     MessageBox.Show("导入出错！\r\n" + ex.Message, "导入提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ProcStatProgBar.Visible = false;
+                    TmpDataTable.Dispose();
+                    TmpExcelCls.Dispose();
                     return;
                 }
             }
