@@ -30,7 +30,7 @@ namespace EleInvoicePrint
         static void Main()
         {
             if (!File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "System.Data.SQLite.dll"))
-                && !File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NPOI.dll")))
+                || !File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NPOI.Core.dll")))
             {
                 MessageBox.Show("运行失败，缺失重要的运行组件！\r\n请正确安装软件后再打开软件！", "初始化提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
