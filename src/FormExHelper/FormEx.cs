@@ -23,6 +23,8 @@ using System.ComponentModel;
         public static extern bool ReleaseCapture();
         [DllImport("user32.dll")]
         public static extern bool SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         #endregion
 
 
@@ -93,7 +95,7 @@ using System.ComponentModel;
         }
 
         #region 标题栏部分
-        [System.ComponentModel.DefaultValueAttribute(typeof(Color), "51, 161, 224")]
+        [System.ComponentModel.DefaultValueAttribute(typeof(Color), "Turquoise")]
         public Color TitleBaseColor
         {
             get { return _titleColor; }
@@ -156,6 +158,7 @@ using System.ComponentModel;
             set
             {
                 _titleMinBtnImg = value;
+                pictureBox_Min.Image = _titleMinBtnImg;
                 this.Invalidate();
             }
             get { return _titleMinBtnImg; }
@@ -208,6 +211,7 @@ using System.ComponentModel;
             set
             {
                 _titleColseBtnImg = value;
+                pictureBox_Close.Image = _titleColseBtnImg;
                 this.Invalidate();
             }
             get { return _titleColseBtnImg; }
@@ -416,6 +420,10 @@ using System.ComponentModel;
                 BorderRight.Top = 0;
                 BorderRight.Left = this.Width - _Border;
             }
+            else
+            {
+                BorderTop.Visible = BorderBottom.Visible = BorderLeft.Visible = BorderRight.Visible = false;
+            }
         }
         /// <summary>
         /// 窗体初始化时的设置
@@ -434,14 +442,21 @@ using System.ComponentModel;
             //加载窗体Icon
             if (_dispFormIcon)
             {
-                Image _img = Image.FromHbitmap(this.Icon.ToBitmap().GetHbitmap());
-                Graphics gs = Graphics.FromImage(_img);
-                gs.DrawImage(_img, 0, 0, _img.Width, _img.Height);
-                Font fn = new System.Drawing.Font("Verdana", 32);
-                Brush br = new System.Drawing.SolidBrush(Color.Red);
-                gs.DrawString("!!!", fn, br, 0, 0);
+                Image _img;
+                using (Bitmap _bmp = this.Icon.ToBitmap())
+                {
+                    IntPtr _hbmp = _bmp.GetHbitmap();
+                    _img = Image.FromHbitmap(_hbmp);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        DeleteObject(_hbmp);
+                }
+                using (Graphics gs = Graphics.FromImage(_img))
+                {
+                    gs.DrawImage(_img, 0, 0, _img.Width, _img.Height);
+                }
 
                 _formIconImg = _img;
+                FormIconPb.Image = _formIconImg;
             }
 
             //加载顶栏的图常
