@@ -47,7 +47,7 @@ namespace FormExHelper
 
         bool _dispFormText = true;
 
-        Color _frmTextColor = SystemColors.ControlText;
+        Color _frmTextColor = Color.White;
 
         private int _Border = 1;
         private Color _BorderTopColor = Color.Black;
@@ -85,7 +85,7 @@ namespace FormExHelper
         /// <summary>
         /// 获取或设置顶部标题栏基础色
         /// </summary>
-        [DefaultValue(typeof(Color), "31, 186, 192")]
+        [DefaultValue(typeof(Color), "Turquoise")]
         public Color TitleBaseColor
         {
             get
@@ -192,6 +192,7 @@ namespace FormExHelper
             set
             {
                 this._titleMinBtnImg = value;
+                this.pictureBox_Min.Image = this._titleMinBtnImg;
                 this.Invalidate();
             }
         }
@@ -226,6 +227,10 @@ namespace FormExHelper
             set
             {
                 this._titleMaxBtnNomalImg = value;
+                if (this._maxBtnEnable && this.WindowState != FormWindowState.Maximized)
+                {
+                    this.pictureBox_Max.Image = this._titleMaxBtnNomalImg;
+                }
                 this.Invalidate();
             }
         }
@@ -243,6 +248,10 @@ namespace FormExHelper
             set
             {
                 this._titleMaxBtnMaxDisableImg = value;
+                if (!this._maxBtnEnable)
+                {
+                    this.pictureBox_Max.Image = this._titleMaxBtnMaxDisableImg;
+                }
                 this.Invalidate();
             }
         }
@@ -260,6 +269,7 @@ namespace FormExHelper
             set
             {
                 this._titleColseBtnImg = value;
+                this.pictureBox_Close.Image = this._titleColseBtnImg;
                 this.Invalidate();
             }
         }
@@ -285,7 +295,7 @@ namespace FormExHelper
         /// <summary>
         /// 获取或设置窗体标题字体颜色
         /// </summary>
-        [DefaultValue(typeof(Color), "Black")]
+        [DefaultValue(typeof(Color), "White")]
         public Color FormTextColor
         {
             get
@@ -482,6 +492,13 @@ namespace FormExHelper
                 this.BorderRight.BringToFront();
                 this.BorderRight.Top = 0;
                 this.BorderRight.Left = this.Width - this._Border;
+            }
+            else
+            {
+                this.BorderTop.Visible
+                    = this.BorderBottom.Visible
+                    = this.BorderLeft.Visible
+                    = this.BorderRight.Visible = false;
             }
         }
         
