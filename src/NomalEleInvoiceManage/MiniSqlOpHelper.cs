@@ -192,6 +192,8 @@ namespace NomalEleInvoiceManage
                         throw ex;
                     }
                 }
+                for (int waitCnt = 0; waitCnt < 1000; waitCnt++)   //最多等待约70秒
+                {
                 Thread.Sleep(20);
                 thisproc = Process.GetProcesses();
                 if (thisproc != null && thisproc.Length > 0)
@@ -210,8 +212,10 @@ namespace NomalEleInvoiceManage
                             return;
                         }
                     }
+                    else return;
                 }
                 Thread.Sleep(50);
+                }
             }, null);
         }
 
