@@ -203,6 +203,11 @@ namespace Update
         {
             wcExeDownload.Dispose();
             (sender as WebClient).Dispose();
+            if (e.Error != null && !e.Cancelled)
+            {
+                System.Console.WriteLine("wc_DownloadFileCompleted() 下载未完成：" + e.Error.Message);
+                FinalZipName = string.Empty;
+            }
             if (!UpdateFrmHelper.UpdateForm.ChgDownloadUrl)
             {
                 this.isFinish();
@@ -222,6 +227,8 @@ namespace Update
 
         public void checkUpdate()
         {
+            this.downloadUrlDic.Clear();
+            this.lzApiInfoList.Clear();
             //先取次要资源地址查询是否有更新
             isUpdate = CheckUpdProc(this.MinorUpdateUrl);
             if (!isUpdate)
