@@ -39,7 +39,7 @@ namespace Utils
                 comPort.Parity = Parity.None;
             }
             comPort.DataBits = Convert.ToInt32(dataBits);
-            comPort.StopBits = (StopBits)Convert.ToDecimal(stopBits);
+            comPort.StopBits = Convert.ToDecimal(stopBits) == 1.5m ? StopBits.OnePointFive : (StopBits)Convert.ToDecimal(stopBits);
             //打开并发送提示
             try
             {
