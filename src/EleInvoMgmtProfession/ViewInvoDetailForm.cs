@@ -246,7 +246,7 @@ namespace EleInvoMgmtProfession
             this.InputPersonTb.ReadOnly = true;
 
             if (this.EnChgInvoDateCb.Checked)
-            { this.InputPersonNoTb.ReadOnly = this.InputPersonNoTb.Text.Trim() == "" ? true : false; }
+            { this.InputPersonNoTb.ReadOnly = false; }
             else
             { this.InputPersonNoTb.ReadOnly = true; }
 
