@@ -185,6 +185,8 @@ using System.ComponentModel;
             set
             {
                 _titleMaxBtnNomalImg = value;
+                if (_maxBtnEnable && this.WindowState != FormWindowState.Maximized)
+                    pictureBox_Max.Image = _titleMaxBtnNomalImg;
                 this.Invalidate();
             }
             get { return _titleMaxBtnNomalImg; }
@@ -198,6 +200,8 @@ using System.ComponentModel;
             set
             {
                 _titleMaxBtnMaxDisableImg = value;
+                if (!_maxBtnEnable)
+                    pictureBox_Max.Image = _titleMaxBtnMaxDisableImg;
                 this.Invalidate();
             }
             get { return _titleMaxBtnMaxDisableImg; }
