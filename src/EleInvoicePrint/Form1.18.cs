@@ -562,7 +562,7 @@ namespace EleInvoicePrint
                                                         {
                                                             invoNoStr = line.Trim().TrimStart("发票号码:".ToCharArray());
                                                             invoNoStr = invoNoStr.TrimStart("发票号码：".ToCharArray()).Trim();
-                                                            invoNoStr = invoNoStr.Substring(0, ExpDbResvItemsLen).Trim();
+                                                            invoNoStr = invoNoStr.Substring(0, Math.Min(ExpDbResvItemsLen, invoNoStr.Length)).Trim();
                                                         }
                                                     }
                                                 }
@@ -1108,7 +1108,7 @@ namespace EleInvoicePrint
                                             decimal invoAmountDecimal = new Decimal(0.0);
                                             decimal invoTaxDecimal = new Decimal(0.0);
                                             decimal invoRateDecimal = new Decimal(0.0);
-                                            if (Decimal.TryParse(invoNoTaxAmntStr, out invoAmountDecimal) && Decimal.TryParse(invoTaxAmntStr, out invoTaxDecimal))
+                                            if (Decimal.TryParse(invoNoTaxAmntStr, out invoAmountDecimal) && Decimal.TryParse(invoTaxAmntStr, out invoTaxDecimal) && invoAmountDecimal != 0)
                                             {
                                                 invoRateDecimal = invoTaxDecimal / invoAmountDecimal;
                                                 invoRateDecimal = Decimal.Round(invoRateDecimal, 2, MidpointRounding.AwayFromZero);
