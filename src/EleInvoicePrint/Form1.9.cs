@@ -417,7 +417,7 @@ namespace EleInvoicePrint
                                         {
                                             tmpStr = LineStr.Trim().TrimStart("发票代码:".ToCharArray());
                                             tmpStr = tmpStr.TrimStart("发票代码：".ToCharArray()).Trim();
-                                            InputInvoCodeTb.Text = tmpStr.Substring(0, 12).Trim();
+                                            InputInvoCodeTb.Text = tmpStr.Substring(0, Math.Min(12, tmpStr.Length)).Trim();
                                         }
                                     }
                                     continue;
