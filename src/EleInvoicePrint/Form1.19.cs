@@ -169,6 +169,7 @@ namespace EleInvoicePrint
                     Application.ExitThread();
                     Program.mutex.Close();
                     Application.Exit();
+                    return;
                 }
             }
             else
@@ -238,6 +239,7 @@ namespace EleInvoicePrint
                     Application.ExitThread();
                     Program.mutex.Close();
                     Application.Exit();
+                    return;
                 }
 
             }
