@@ -226,7 +226,9 @@ namespace EleInvoicePrint
                                             InputInvoDateTb.Text = BcInvoVeriRetVal.InvoDate;
                                             InputSeTb.Text = BcInvoVeriRetVal.InvoTaxAmnt;
                                             InputSalerrNameTb.Text = BcInvoVeriRetVal.SellerName;
+                                            fCanDispCopInfoLv = false;
                                             getGfmcStr = InputBuyerNameTb.Text = BcInvoVeriRetVal.BuyerName;
+                                            fCanDispCopInfoLv = true;
                                             InputInvoJymTb.Text = BcInvoVeriRetVal.InvoHashCode;
                                             fContinue = true;
                                             break;
