@@ -299,7 +299,7 @@ namespace EleInvoicePrint
 				restRequest.AddParameter("total_amount", nameValueCollection["total_amount"]);
 				restRequest.AddParameter("tx_hash", nameValueCollection["hash"]);
 				JObject obj = (JObject)JsonConvert.DeserializeObject(client.Execute(restRequest).Content);
-				if (obj["retcode"].ToString() == "0")
+				if (null != obj && null != obj["retcode"] && obj["retcode"].ToString() == "0")
 				{
 					result.InvoType = "区块链电子发票";
 					JToken jToken = obj["bill_record"];
@@ -320,8 +320,8 @@ namespace EleInvoicePrint
 					result.InvoState = ((jToken["invalid_mark"].ToString().Trim() == "0") ? "已开票" : "发票异常");
 					return result;
 				}
-				Console.WriteLine("服务端响应错误：{0}", obj["retmsg"]);
-				System.Windows.Forms.MessageBox.Show(string.Format("区块链发票数据获取失败！\r\n服务端响应错误：{0}", obj["retmsg"]));
+				Console.WriteLine("服务端响应错误：{0}", null != obj ? obj["retmsg"] : null);
+				System.Windows.Forms.MessageBox.Show(string.Format("区块链发票数据获取失败！\r\n服务端响应错误：{0}", null != obj ? obj["retmsg"] : null));
 			}
 			catch (Exception ex)
 			{
