@@ -136,7 +136,8 @@ namespace EleInvoicePrint
         /// <param name="value"></param>
         private void WebSocketServer_SessionClosed(SuperWebSocket.WebSocketSession session, SuperSocket.SocketBase.CloseReason value)
         {
-            Form1.WsSessionList.Remove(session);
+            lock (Form1.WsSessionList)
+                Form1.WsSessionList.Remove(session);
             session.Close();
             Console.WriteLine("客户端{0}：关闭，原因：{1}", session.SessionID, value);
         }
