@@ -495,7 +495,7 @@ namespace EleInvoicePrint
 
 		private void UserMgmtDgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
-			this.UserMgmtDgvCellValBak = this.UserMgmtDgv.CurrentCell.Value.ToString().Trim();
+			this.UserMgmtDgvCellValBak = Convert.ToString(this.UserMgmtDgv.CurrentCell.Value).Trim();
 			if (e.ColumnIndex >= 4)
 			{
 				DataGridViewCell dataGridViewCell = this.UserMgmtDgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
