@@ -340,6 +340,9 @@ namespace EleInvoicePrint.Tests
                 using (new DialogAnswerer(DialogResult.Yes))
                 {
                     Assert.Same(Ui.Get<ContextMenuStrip>(f, "OperCms"), Ui.RightClick(dgv, 1, dgv.CurrentRow.Index));
+                    //the administrator selected with it is passed over
+                    dgv.Rows.Cast<DataGridViewRow>().First(r => !r.IsNewRow && Convert.ToString(r.Cells["userNo"].Value) == "001").Selected = true;
+                    Assert.Equal("001", dgv.SelectedRows[0].Cells["userNo"].Value);
                     Ui.Get<ToolStripMenuItem>(f, "OperCmsDelTspmi").PerformClick();
                     Ui.Pump();
                 }

@@ -137,6 +137,22 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), r["kprq"]);
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
 
+                //凭证号自增: only the voucher number's last digits rise, with their zeros
+                bool voucherNoAdd = GlobalVars.MfrmOpPara.fVoucherNoAdd;
+                try
+                {
+                    GlobalVars.MfrmOpPara.fVoucherNoAdd = true;
+                    FillVatInvoice(f, "032001900111", "12345679", 3);
+                    Set(f, "InputPzhTb", "记-2024-009");
+                    Press(f, "SaveInvoInfoBtn_Click");
+                    Assert.Equal("记-2024-010", Ui.Get<TextBox>(f, "InputPzhTb").Text);
+                }
+                finally
+                {
+                    GlobalVars.MfrmOpPara.fVoucherNoAdd = voucherNoAdd;
+                }
+                Assert.Equal(2, Records().Length);
+
                 //the repeat is found before saving: its notice, then the record's detail, read-only
                 FillVatInvoice(f, "032001900111", "12345678", 2);
                 bool readOnlyDetail = false;
@@ -157,7 +173,7 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains(d.Texts, t => t.Contains("本张发票已报销过"));
                 }
                 Assert.True(readOnlyDetail);
-                Assert.Single(Records());
+                Assert.Equal(2, Records().Length);
 
                 //the pages switch by a click on their tabs
                 TabControl tabs = Ui.Get<TabControl>(f, "MainTabControl");
@@ -251,6 +267,24 @@ namespace EleInvoicePrint.Tests
                     Assert.Contains(d.Texts, t => t.Contains("二维码数据错误"));
                 }
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
+
+                //a local e-invoice's total is split by the kept tax rate into amount and tax
+                bool keepSlv = GlobalVars.MfrmOpPara.fKeepLastInvoSlv;
+                try
+                {
+                    GlobalVars.MfrmOpPara.fKeepLastInvoSlv = true;
+                    Ui.Get<ComboBox>(f, "InvoInputSlvCb").SelectedItem = "3%";
+                    qr.Text = "144031900555,33445577," + date + ",103.50,ABCDE";
+                    using (new DialogAnswerer())
+                    {
+                        Ui.Call(f, "InvoQrCodeRdRsltTb_KeyDown", new KeyEventArgs(Keys.Enter));
+                    }
+                    Assert.Equal(new[] { "100.49", "3.01", "103.50" }, new[] { "InputInvoNoTaxAmntTb", "InputSeTb", "InputInvoIncTaxAmnttb" }.Select(n => Ui.Get<TextBox>(f, n).Text));
+                }
+                finally
+                {
+                    GlobalVars.MfrmOpPara.fKeepLastInvoSlv = keepSlv;
+                }
             });
         }
 
@@ -470,12 +504,17 @@ namespace EleInvoicePrint.Tests
                         Press(f, "TicketSaveBtn_Click");
                         Assert.Equal(add ? "PZ2" : "PZ1", Ui.Get<TextBox>(f, "TicketExpNoTb").Text);
                     }
+                    //only its last digits rise, with their zeros, the rest stays in place
+                    Set(f, "TicketNoTb", "E3");
+                    Set(f, "TicketExpNoTb", "PZ-2024-009");
+                    Press(f, "TicketSaveBtn_Click");
+                    Assert.Equal("PZ-2024-010", Ui.Get<TextBox>(f, "TicketExpNoTb").Text);
                 }
                 finally
                 {
                     GlobalVars.MfrmOpPara.fVoucherNoAdd = voucherNoAdd;
                 }
-                Assert.Equal(3, Records().Length);
+                Assert.Equal(4, Records().Length);
             });
         }
 

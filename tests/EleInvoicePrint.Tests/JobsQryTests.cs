@@ -388,6 +388,17 @@ namespace EleInvoicePrint.Tests
                     Assert.Empty(answers.Texts);
                 }
                 CloseForm(f);
+                //a cell edited and edited back leaves nothing to save, which is no failure
+                f = OpenForm();
+                using (DialogAnswerer answers = new DialogAnswerer())
+                {
+                    Ui.Call(f, "QryRecBtn_Click");
+                    EditCell(f, 0, "bxrm", "王六");
+                    EditCell(f, 0, "bxrm", "王五");
+                    Ui.Call(f, "SelAllRecBtn_Click");
+                    Assert.Contains("保存成功", answers.Texts.Last());
+                }
+                CloseForm(f);
             });
         }
 
