@@ -1,5 +1,5 @@
 /*
- * Form1.2.cs imports the namespace NormalProc and names NormalProc.Message in a using alias that
+ * Form1.Load.cs imports the namespace NormalProc and names NormalProc.Message in a using alias that
  * keeps `Message` from meaning System.Windows.Forms.Message there; nothing calls a member of it.
  */
 namespace NormalProc

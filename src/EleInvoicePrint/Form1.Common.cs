@@ -1,5 +1,5 @@
 /*
- * Members of the main window that its other files use and none declares: the nested types
+ * Members of the main window shared by its other files: the nested types
  * (licence key kinds, bill and invoice types, the data classes the entry pages fill), the paths,
  * registry keys and settings file names, the run-time state, and the small helpers for the
  * registry, log files, dialogs, QR codes, PDF text and mail. The values Form1 shares with
