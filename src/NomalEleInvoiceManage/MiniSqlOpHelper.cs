@@ -66,7 +66,7 @@ namespace NomalEleInvoiceManage
                 }
             }
             //将MiniSQLServer关闭
-            int result = PostMessage(h, WM_MiniSQLMsg, 1, 0);
+            int result = PostMessage(h, WM_MiniSQLMsg, MiniSqlStop, 0);
             if (result != 0)
             {
                 return true;    // "数据库关闭成功!";
@@ -86,7 +86,7 @@ namespace NomalEleInvoiceManage
                     return false;
                 }
             }
-            int result = PostMessage(h, WM_MiniSQLMsg, 2, 0);
+            int result = PostMessage(h, WM_MiniSQLMsg, MiniSqlStart, 0);
             if (result != 0)
             {
                 return true;// "数据库启动成功!";
@@ -109,7 +109,7 @@ namespace NomalEleInvoiceManage
                     return false;
                 }
             }
-            int result = PostMessage(h, WM_MiniSQLMsg, 3, 0);
+            int result = PostMessage(h, WM_MiniSQLMsg, MiniSqlClose, 0);
 
             if (result != 0)
             {
