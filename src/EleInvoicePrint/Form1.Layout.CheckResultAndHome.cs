@@ -29,7 +29,7 @@ namespace EleInvoicePrint {
             this.IpuntChkCodeRetBtn.ForeColor = System.Drawing.Color.White;
             this.IpuntChkCodeRetBtn.Location = new System.Drawing.Point(280, 159);
             this.IpuntChkCodeRetBtn.Name = "IpuntChkCodeRetBtn";
-            this.IpuntChkCodeRetBtn.Radius = ExpDbResvItemsLen;
+            this.IpuntChkCodeRetBtn.Radius = 10;
             this.IpuntChkCodeRetBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.IpuntChkCodeRetBtn.Size = new System.Drawing.Size(98, 37);
             this.IpuntChkCodeRetBtn.TabIndex = 25;
@@ -45,7 +45,7 @@ namespace EleInvoicePrint {
             this.AuxToolsBtn.ImageWidth = 12;
             this.AuxToolsBtn.Location = new System.Drawing.Point(391, 159);
             this.AuxToolsBtn.Name = "AuxToolsBtn";
-            this.AuxToolsBtn.Radius = ExpDbResvItemsLen;
+            this.AuxToolsBtn.Radius = 10;
             this.AuxToolsBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.AuxToolsBtn.Size = new System.Drawing.Size(98, 37);
             this.AuxToolsBtn.TabIndex = 1;
@@ -61,7 +61,7 @@ namespace EleInvoicePrint {
             this.RefreshChkCodeBtn.ImageWidth = 12;
             this.RefreshChkCodeBtn.Location = new System.Drawing.Point(67, 91);
             this.RefreshChkCodeBtn.Name = "RefreshChkCodeBtn";
-            this.RefreshChkCodeBtn.Radius = ExpDbResvItemsLen;
+            this.RefreshChkCodeBtn.Radius = 10;
             this.RefreshChkCodeBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.RefreshChkCodeBtn.Size = new System.Drawing.Size(107, 37);
             this.RefreshChkCodeBtn.TabIndex = 1;
@@ -77,7 +77,7 @@ namespace EleInvoicePrint {
             this.buttonEx18.ImageWidth = 12;
             this.buttonEx18.Location = new System.Drawing.Point(169, 159);
             this.buttonEx18.Name = "buttonEx18";
-            this.buttonEx18.Radius = ExpDbResvItemsLen;
+            this.buttonEx18.Radius = 10;
             this.buttonEx18.RoundStyle = MyCtrls.RoundStyle.All;
             this.buttonEx18.Size = new System.Drawing.Size(98, 37);
             this.buttonEx18.TabIndex = 1;
@@ -464,7 +464,7 @@ namespace EleInvoicePrint {
             this.InvoChkReturnBtn.ForeColor = System.Drawing.Color.White;
             this.InvoChkReturnBtn.Location = new System.Drawing.Point(549, 32);
             this.InvoChkReturnBtn.Name = "InvoChkReturnBtn";
-            this.InvoChkReturnBtn.Radius = ExpDbResvItemsLen;
+            this.InvoChkReturnBtn.Radius = 10;
             this.InvoChkReturnBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.InvoChkReturnBtn.Size = new System.Drawing.Size(139, 40);
             this.InvoChkReturnBtn.TabIndex = 1;
@@ -482,7 +482,7 @@ namespace EleInvoicePrint {
             this.ExportInvoChkResBtn.ForeColor = System.Drawing.Color.White;
             this.ExportInvoChkResBtn.Location = new System.Drawing.Point(701, 32);
             this.ExportInvoChkResBtn.Name = "ExportInvoChkResBtn";
-            this.ExportInvoChkResBtn.Radius = ExpDbResvItemsLen;
+            this.ExportInvoChkResBtn.Radius = 10;
             this.ExportInvoChkResBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ExportInvoChkResBtn.Size = new System.Drawing.Size(139, 40);
             this.ExportInvoChkResBtn.TabIndex = 1;

@@ -27,8 +27,7 @@ namespace EleInvoicePrint
     {
         #region -- 组件初始化分解代码 --
         /// <summary>
-        /// Images are loaded from Form1's resource file. Several radii, positions and tab indexes
-        /// use ExpDbResvItemsLen, so changing that value shifts these controls.
+        /// Images are loaded from Form1's resource file.
         /// </summary>
         private void InitializeComponentPart6()
         {
@@ -191,7 +190,7 @@ namespace EleInvoicePrint
             // label136
             // 
             this.label136.AutoSize = true;
-            this.label136.Location = new System.Drawing.Point(ExpDbResvItemsLen, 102);
+            this.label136.Location = new System.Drawing.Point(10, 102);
             this.label136.Name = "label136";
             this.label136.Size = new System.Drawing.Size(99, 20);
             this.label136.TabIndex = 1;
@@ -300,7 +299,7 @@ namespace EleInvoicePrint
             this.RefreshAutoBakDbPlanStatBtn.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.RefreshAutoBakDbPlanStatBtn.Location = new System.Drawing.Point(708, 146);
             this.RefreshAutoBakDbPlanStatBtn.Name = "RefreshAutoBakDbPlanStatBtn";
-            this.RefreshAutoBakDbPlanStatBtn.Radius = ExpDbResvItemsLen;
+            this.RefreshAutoBakDbPlanStatBtn.Radius = 10;
             this.RefreshAutoBakDbPlanStatBtn.RoundStyle = RoundStyle.All;
             this.RefreshAutoBakDbPlanStatBtn.Size = new System.Drawing.Size(118, 35);
             this.RefreshAutoBakDbPlanStatBtn.TabIndex = 113;
@@ -316,7 +315,7 @@ namespace EleInvoicePrint
             this.OpenAutoBakDbPlanBtn.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.OpenAutoBakDbPlanBtn.Location = new System.Drawing.Point(833, 146);
             this.OpenAutoBakDbPlanBtn.Name = "OpenAutoBakDbPlanBtn";
-            this.OpenAutoBakDbPlanBtn.Radius = ExpDbResvItemsLen;
+            this.OpenAutoBakDbPlanBtn.Radius = 10;
             this.OpenAutoBakDbPlanBtn.RoundStyle = RoundStyle.All;
             this.OpenAutoBakDbPlanBtn.Size = new System.Drawing.Size(118, 35);
             this.OpenAutoBakDbPlanBtn.TabIndex = 113;
@@ -332,7 +331,7 @@ namespace EleInvoicePrint
             this.CloseAutoBakDbPlanBtn.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.CloseAutoBakDbPlanBtn.Location = new System.Drawing.Point(958, 146);
             this.CloseAutoBakDbPlanBtn.Name = "CloseAutoBakDbPlanBtn";
-            this.CloseAutoBakDbPlanBtn.Radius = ExpDbResvItemsLen;
+            this.CloseAutoBakDbPlanBtn.Radius = 10;
             this.CloseAutoBakDbPlanBtn.RoundStyle = RoundStyle.All;
             this.CloseAutoBakDbPlanBtn.Size = new System.Drawing.Size(118, 35);
             this.CloseAutoBakDbPlanBtn.TabIndex = 113;
@@ -363,7 +362,7 @@ namespace EleInvoicePrint
             this.UpdAutoBakDbPlanBtn.ForeColor = System.Drawing.Color.White;
             this.UpdAutoBakDbPlanBtn.Location = new System.Drawing.Point(1083, 146);
             this.UpdAutoBakDbPlanBtn.Name = "UpdAutoBakDbPlanBtn";
-            this.UpdAutoBakDbPlanBtn.Radius = ExpDbResvItemsLen;
+            this.UpdAutoBakDbPlanBtn.Radius = 10;
             this.UpdAutoBakDbPlanBtn.RoundStyle = RoundStyle.All;
             this.UpdAutoBakDbPlanBtn.Size = new System.Drawing.Size(115, 35);
             this.UpdAutoBakDbPlanBtn.TabIndex = 113;
@@ -379,7 +378,7 @@ namespace EleInvoicePrint
             this.ChgAutoBakDbPlanPathBtn.ForeColor = System.Drawing.Color.White;
             this.ChgAutoBakDbPlanPathBtn.Location = new System.Drawing.Point(1073, 86);
             this.ChgAutoBakDbPlanPathBtn.Name = "ChgAutoBakDbPlanPathBtn";
-            this.ChgAutoBakDbPlanPathBtn.Radius = ExpDbResvItemsLen;
+            this.ChgAutoBakDbPlanPathBtn.Radius = 10;
             this.ChgAutoBakDbPlanPathBtn.RoundStyle = RoundStyle.All;
             this.ChgAutoBakDbPlanPathBtn.Size = new System.Drawing.Size(125, 35);
             this.ChgAutoBakDbPlanPathBtn.TabIndex = 113;
@@ -414,7 +413,7 @@ namespace EleInvoicePrint
             this.DbAutoBakupDTP.ShowUpDown = true;
             this.DbAutoBakupDTP.Size = new System.Drawing.Size(107, 27);
             this.DbAutoBakupDTP.TabIndex = 1;
-            this.DbAutoBakupDTP.Value = new System.DateTime(2019, 8, ExpDbResvItemsLen, 12, 0, 0, 0);
+            this.DbAutoBakupDTP.Value = new System.DateTime(2019, 8, 10, 12, 0, 0, 0);
             // 
             // label78
             // 
@@ -506,7 +505,7 @@ namespace EleInvoicePrint
             this.CheckMinisqlLinkBtn.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.CheckMinisqlLinkBtn.Location = new System.Drawing.Point(1043, 38);
             this.CheckMinisqlLinkBtn.Name = "CheckMinisqlLinkBtn";
-            this.CheckMinisqlLinkBtn.Radius = ExpDbResvItemsLen;
+            this.CheckMinisqlLinkBtn.Radius = 10;
             this.CheckMinisqlLinkBtn.RoundStyle = RoundStyle.All;
             this.CheckMinisqlLinkBtn.Size = new System.Drawing.Size(115, 35);
             this.CheckMinisqlLinkBtn.TabIndex = 113;
@@ -522,7 +521,7 @@ namespace EleInvoicePrint
             this.OpenMinisqlBtn.ForeColor = System.Drawing.Color.White;
             this.OpenMinisqlBtn.Location = new System.Drawing.Point(922, 38);
             this.OpenMinisqlBtn.Name = "OpenMinisqlBtn";
-            this.OpenMinisqlBtn.Radius = ExpDbResvItemsLen;
+            this.OpenMinisqlBtn.Radius = 10;
             this.OpenMinisqlBtn.RoundStyle = RoundStyle.All;
             this.OpenMinisqlBtn.Size = new System.Drawing.Size(115, 35);
             this.OpenMinisqlBtn.TabIndex = 113;
@@ -538,7 +537,7 @@ namespace EleInvoicePrint
             this.RepairMiniSqlDbBtn.ForeColor = System.Drawing.Color.White;
             this.RepairMiniSqlDbBtn.Location = new System.Drawing.Point(1043, 76);
             this.RepairMiniSqlDbBtn.Name = "RepairMiniSqlDbBtn";
-            this.RepairMiniSqlDbBtn.Radius = ExpDbResvItemsLen;
+            this.RepairMiniSqlDbBtn.Radius = 10;
             this.RepairMiniSqlDbBtn.RoundStyle = RoundStyle.All;
             this.RepairMiniSqlDbBtn.Size = new System.Drawing.Size(115, 35);
             this.RepairMiniSqlDbBtn.TabIndex = 113;
@@ -554,7 +553,7 @@ namespace EleInvoicePrint
             this.StopMiniSqlBtn.ForeColor = System.Drawing.Color.White;
             this.StopMiniSqlBtn.Location = new System.Drawing.Point(922, 76);
             this.StopMiniSqlBtn.Name = "StopMiniSqlBtn";
-            this.StopMiniSqlBtn.Radius = ExpDbResvItemsLen;
+            this.StopMiniSqlBtn.Radius = 10;
             this.StopMiniSqlBtn.RoundStyle = RoundStyle.All;
             this.StopMiniSqlBtn.Size = new System.Drawing.Size(115, 35);
             this.StopMiniSqlBtn.TabIndex = 113;
@@ -570,7 +569,7 @@ namespace EleInvoicePrint
             this.ShutdownMinsqlBtn.ForeColor = System.Drawing.Color.White;
             this.ShutdownMinsqlBtn.Location = new System.Drawing.Point(795, 76);
             this.ShutdownMinsqlBtn.Name = "ShutdownMinsqlBtn";
-            this.ShutdownMinsqlBtn.Radius = ExpDbResvItemsLen;
+            this.ShutdownMinsqlBtn.Radius = 10;
             this.ShutdownMinsqlBtn.RoundStyle = RoundStyle.All;
             this.ShutdownMinsqlBtn.Size = new System.Drawing.Size(121, 35);
             this.ShutdownMinsqlBtn.TabIndex = 113;
@@ -586,7 +585,7 @@ namespace EleInvoicePrint
             this.LoadMinsqlBtn.ForeColor = System.Drawing.Color.White;
             this.LoadMinsqlBtn.Location = new System.Drawing.Point(795, 38);
             this.LoadMinsqlBtn.Name = "LoadMinsqlBtn";
-            this.LoadMinsqlBtn.Radius = ExpDbResvItemsLen;
+            this.LoadMinsqlBtn.Radius = 10;
             this.LoadMinsqlBtn.RoundStyle = RoundStyle.All;
             this.LoadMinsqlBtn.Size = new System.Drawing.Size(121, 35);
             this.LoadMinsqlBtn.TabIndex = 113;
@@ -672,7 +671,7 @@ namespace EleInvoicePrint
             this.buttonEx27.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.buttonEx27.Location = new System.Drawing.Point(24, 36);
             this.buttonEx27.Name = "buttonEx27";
-            this.buttonEx27.Radius = ExpDbResvItemsLen;
+            this.buttonEx27.Radius = 10;
             this.buttonEx27.RoundStyle = RoundStyle.All;
             this.buttonEx27.Size = new System.Drawing.Size(93, 35);
             this.buttonEx27.TabIndex = 113;
@@ -688,7 +687,7 @@ namespace EleInvoicePrint
             this.buttonEx26.ForeColor = System.Drawing.Color.White;
             this.buttonEx26.Location = new System.Drawing.Point(138, 36);
             this.buttonEx26.Name = "buttonEx26";
-            this.buttonEx26.Radius = ExpDbResvItemsLen;
+            this.buttonEx26.Radius = 10;
             this.buttonEx26.RoundStyle = RoundStyle.All;
             this.buttonEx26.Size = new System.Drawing.Size(93, 35);
             this.buttonEx26.TabIndex = 113;
@@ -716,7 +715,7 @@ namespace EleInvoicePrint
             this.buttonEx29.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.buttonEx29.Location = new System.Drawing.Point(21, 36);
             this.buttonEx29.Name = "buttonEx29";
-            this.buttonEx29.Radius = ExpDbResvItemsLen;
+            this.buttonEx29.Radius = 10;
             this.buttonEx29.RoundStyle = RoundStyle.All;
             this.buttonEx29.Size = new System.Drawing.Size(93, 35);
             this.buttonEx29.TabIndex = 113;
@@ -732,7 +731,7 @@ namespace EleInvoicePrint
             this.buttonEx28.ForeColor = System.Drawing.Color.White;
             this.buttonEx28.Location = new System.Drawing.Point(126, 36);
             this.buttonEx28.Name = "buttonEx28";
-            this.buttonEx28.Radius = ExpDbResvItemsLen;
+            this.buttonEx28.Radius = 10;
             this.buttonEx28.RoundStyle = RoundStyle.All;
             this.buttonEx28.Size = new System.Drawing.Size(93, 35);
             this.buttonEx28.TabIndex = 113;
@@ -946,7 +945,7 @@ namespace EleInvoicePrint
             this.panel43.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel43.Location = new System.Drawing.Point(0, 0);
             this.panel43.Name = "panel43";
-            this.panel43.Padding = new System.Windows.Forms.Padding(0, ExpDbResvItemsLen, 0, 0);
+            this.panel43.Padding = new System.Windows.Forms.Padding(0, 10, 0, 0);
             this.panel43.Size = new System.Drawing.Size(1205, 189);
             this.panel43.TabIndex = 17;
             // 
@@ -958,7 +957,7 @@ namespace EleInvoicePrint
             this.ServOrClientSelGb.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ServOrClientSelGb.Enabled = false;
             this.ServOrClientSelGb.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ServOrClientSelGb.Location = new System.Drawing.Point(311, ExpDbResvItemsLen);
+            this.ServOrClientSelGb.Location = new System.Drawing.Point(311, 10);
             this.ServOrClientSelGb.Name = "ServOrClientSelGb";
             this.ServOrClientSelGb.Size = new System.Drawing.Size(305, 179);
             this.ServOrClientSelGb.TabIndex = 9;
@@ -1003,10 +1002,10 @@ namespace EleInvoicePrint
             this.SingleOrMoreSelGb.Controls.Add(this.SelSingleVer);
             this.SingleOrMoreSelGb.Dock = System.Windows.Forms.DockStyle.Left;
             this.SingleOrMoreSelGb.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.SingleOrMoreSelGb.Location = new System.Drawing.Point(0, ExpDbResvItemsLen);
+            this.SingleOrMoreSelGb.Location = new System.Drawing.Point(0, 10);
             this.SingleOrMoreSelGb.Name = "SingleOrMoreSelGb";
             this.SingleOrMoreSelGb.Size = new System.Drawing.Size(311, 179);
-            this.SingleOrMoreSelGb.TabIndex = ExpDbResvItemsLen;
+            this.SingleOrMoreSelGb.TabIndex = 10;
             this.SingleOrMoreSelGb.TabStop = false;
             this.SingleOrMoreSelGb.Text = "工作模式选择";
             // 
@@ -1043,7 +1042,7 @@ namespace EleInvoicePrint
             this.IpAndPortSetGb.Controls.Add(this.ServPortTb);
             this.IpAndPortSetGb.Controls.Add(this.CurPcIpDispTb);
             this.IpAndPortSetGb.Dock = System.Windows.Forms.DockStyle.Right;
-            this.IpAndPortSetGb.Location = new System.Drawing.Point(616, ExpDbResvItemsLen);
+            this.IpAndPortSetGb.Location = new System.Drawing.Point(616, 10);
             this.IpAndPortSetGb.Name = "IpAndPortSetGb";
             this.IpAndPortSetGb.Size = new System.Drawing.Size(589, 179);
             this.IpAndPortSetGb.TabIndex = 14;
@@ -1246,7 +1245,7 @@ namespace EleInvoicePrint
             this.EleBillIputDatClearBtn.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillIputDatClearBtn.Name = "EleBillIputDatClearBtn";
             this.EleBillIputDatClearBtn.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
-            this.EleBillIputDatClearBtn.Radius = ExpDbResvItemsLen;
+            this.EleBillIputDatClearBtn.Radius = 10;
             this.EleBillIputDatClearBtn.RoundStyle = RoundStyle.All;
             this.EleBillIputDatClearBtn.Size = new System.Drawing.Size(160, 45);
             this.EleBillIputDatClearBtn.TabIndex = 126;

@@ -57,7 +57,7 @@ namespace EleInvoicePrint
             this.EleBillStartScanQrCodeBtn.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillStartScanQrCodeBtn.Name = "EleBillStartScanQrCodeBtn";
             this.EleBillStartScanQrCodeBtn.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
-            this.EleBillStartScanQrCodeBtn.Radius = ExpDbResvItemsLen;
+            this.EleBillStartScanQrCodeBtn.Radius = 10;
             this.EleBillStartScanQrCodeBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.EleBillStartScanQrCodeBtn.Size = new System.Drawing.Size(160, 45);
             this.EleBillStartScanQrCodeBtn.TabIndex = 127;
@@ -75,7 +75,7 @@ namespace EleInvoicePrint
             this.EleBillDatSaveBtn.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillDatSaveBtn.Name = "EleBillDatSaveBtn";
             this.EleBillDatSaveBtn.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
-            this.EleBillDatSaveBtn.Radius = ExpDbResvItemsLen;
+            this.EleBillDatSaveBtn.Radius = 10;
             this.EleBillDatSaveBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.EleBillDatSaveBtn.Size = new System.Drawing.Size(160, 45);
             this.EleBillDatSaveBtn.TabIndex = 128;
@@ -94,7 +94,7 @@ namespace EleInvoicePrint
             this.EleBillStartRdPdfBtn.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillStartRdPdfBtn.Name = "EleBillStartRdPdfBtn";
             this.EleBillStartRdPdfBtn.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
-            this.EleBillStartRdPdfBtn.Radius = ExpDbResvItemsLen;
+            this.EleBillStartRdPdfBtn.Radius = 10;
             this.EleBillStartRdPdfBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.EleBillStartRdPdfBtn.Size = new System.Drawing.Size(160, 45);
             this.EleBillStartRdPdfBtn.TabIndex = 130;
@@ -179,7 +179,7 @@ namespace EleInvoicePrint
             this.EleBillSelInvoFilePathBtn.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillSelInvoFilePathBtn.Name = "EleBillSelInvoFilePathBtn";
             this.EleBillSelInvoFilePathBtn.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
-            this.EleBillSelInvoFilePathBtn.Radius = ExpDbResvItemsLen;
+            this.EleBillSelInvoFilePathBtn.Radius = 10;
             this.EleBillSelInvoFilePathBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.EleBillSelInvoFilePathBtn.Size = new System.Drawing.Size(78, 30);
             this.EleBillSelInvoFilePathBtn.TabIndex = 17;
@@ -236,7 +236,7 @@ namespace EleInvoicePrint
             this.EleBillExpPersonTb.Margin = new System.Windows.Forms.Padding(2);
             this.EleBillExpPersonTb.Name = "EleBillExpPersonTb";
             this.EleBillExpPersonTb.Size = new System.Drawing.Size(415, 27);
-            this.EleBillExpPersonTb.TabIndex = ExpDbResvItemsLen;
+            this.EleBillExpPersonTb.TabIndex = 10;
             this.EleBillExpPersonTb.Click += new System.EventHandler(this.EleBillExpPersonTb_Click);
             this.EleBillExpPersonTb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.EleBillExpPersonTb_KeyPress);
             // 
@@ -313,7 +313,7 @@ namespace EleInvoicePrint
             this.label19.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(66, 20);
-            this.label19.TabIndex = ExpDbResvItemsLen;
+            this.label19.TabIndex = 10;
             this.label19.Text = "凭 证 号:";
             // 
             // EleBillAmountTb
@@ -365,7 +365,7 @@ namespace EleInvoicePrint
             this.label22.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(80, 20);
-            this.label22.TabIndex = ExpDbResvItemsLen;
+            this.label22.TabIndex = 10;
             this.label22.Text = "*票据金额:";
             // 
             // label50
@@ -376,7 +376,7 @@ namespace EleInvoicePrint
             this.label50.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(73, 20);
-            this.label50.TabIndex = ExpDbResvItemsLen;
+            this.label50.TabIndex = 10;
             this.label50.Text = "报销部门:";
             // 
             // label51
@@ -387,7 +387,7 @@ namespace EleInvoicePrint
             this.label51.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(73, 20);
-            this.label51.TabIndex = ExpDbResvItemsLen;
+            this.label51.TabIndex = 10;
             this.label51.Text = "票据分类:";
             // 
             // label57
@@ -398,7 +398,7 @@ namespace EleInvoicePrint
             this.label57.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(73, 20);
-            this.label57.TabIndex = ExpDbResvItemsLen;
+            this.label57.TabIndex = 10;
             this.label57.Text = "*报 销 人:";
             // 
             // label58
@@ -409,7 +409,7 @@ namespace EleInvoicePrint
             this.label58.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(118, 20);
-            this.label58.TabIndex = ExpDbResvItemsLen;
+            this.label58.TabIndex = 10;
             this.label58.Text = "票据源文件路径:";
             // 
             // label70
@@ -420,7 +420,7 @@ namespace EleInvoicePrint
             this.label70.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(88, 20);
-            this.label70.TabIndex = ExpDbResvItemsLen;
+            this.label70.TabIndex = 10;
             this.label70.Text = "报销人工号:";
             // 
             // label72
@@ -431,7 +431,7 @@ namespace EleInvoicePrint
             this.label72.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(51, 20);
-            this.label72.TabIndex = ExpDbResvItemsLen;
+            this.label72.TabIndex = 10;
             this.label72.Text = "备  注:";
             // 
             // label87
@@ -442,7 +442,7 @@ namespace EleInvoicePrint
             this.label87.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(73, 20);
-            this.label87.TabIndex = ExpDbResvItemsLen;
+            this.label87.TabIndex = 10;
             this.label87.Text = "收款单位:";
             // 
             // label134
@@ -453,7 +453,7 @@ namespace EleInvoicePrint
             this.label134.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label134.Name = "label134";
             this.label134.Size = new System.Drawing.Size(66, 20);
-            this.label134.TabIndex = ExpDbResvItemsLen;
+            this.label134.TabIndex = 10;
             this.label134.Text = "交 款 人:";
             // 
             // label156
@@ -464,7 +464,7 @@ namespace EleInvoicePrint
             this.label156.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label156.Name = "label156";
             this.label156.Size = new System.Drawing.Size(73, 20);
-            this.label156.TabIndex = ExpDbResvItemsLen;
+            this.label156.TabIndex = 10;
             this.label156.Text = "*校 验 码:";
             // 
             // label157
@@ -475,7 +475,7 @@ namespace EleInvoicePrint
             this.label157.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label157.Name = "label157";
             this.label157.Size = new System.Drawing.Size(80, 20);
-            this.label157.TabIndex = ExpDbResvItemsLen;
+            this.label157.TabIndex = 10;
             this.label157.Text = "*开票日期:";
             // 
             // label164
@@ -486,7 +486,7 @@ namespace EleInvoicePrint
             this.label164.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label164.Name = "label164";
             this.label164.Size = new System.Drawing.Size(80, 20);
-            this.label164.TabIndex = ExpDbResvItemsLen;
+            this.label164.TabIndex = 10;
             this.label164.Text = "*票据号码:";
             // 
             // label166
@@ -497,7 +497,7 @@ namespace EleInvoicePrint
             this.label166.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label166.Name = "label166";
             this.label166.Size = new System.Drawing.Size(80, 20);
-            this.label166.TabIndex = ExpDbResvItemsLen;
+            this.label166.TabIndex = 10;
             this.label166.Text = "*票据代码:";
             // 
             // groupBox6
@@ -570,7 +570,7 @@ namespace EleInvoicePrint
             // 
             this.EleBillScannerTipsLab.AutoSize = true;
             this.EleBillScannerTipsLab.ForeColor = System.Drawing.Color.DeepPink;
-            this.EleBillScannerTipsLab.Location = new System.Drawing.Point(44, ExpDbResvItemsLen);
+            this.EleBillScannerTipsLab.Location = new System.Drawing.Point(44, 10);
             this.EleBillScannerTipsLab.Name = "EleBillScannerTipsLab";
             this.EleBillScannerTipsLab.Size = new System.Drawing.Size(144, 20);
             this.EleBillScannerTipsLab.TabIndex = 0;
@@ -592,7 +592,7 @@ namespace EleInvoicePrint
             this.EleBillInputWaySelPanel.Controls.Add(this.EleBillCodeScannerInputPanel);
             this.EleBillInputWaySelPanel.Controls.Add(this.EleBillWxScanrInputPanel);
             this.EleBillInputWaySelPanel.Controls.Add(this.EleBillRdPdfInputPanel);
-            this.EleBillInputWaySelPanel.Location = new System.Drawing.Point(ExpDbResvItemsLen, 25);
+            this.EleBillInputWaySelPanel.Location = new System.Drawing.Point(10, 25);
             this.EleBillInputWaySelPanel.Name = "EleBillInputWaySelPanel";
             this.EleBillInputWaySelPanel.Size = new System.Drawing.Size(356, 82);
             this.EleBillInputWaySelPanel.TabIndex = 126;
@@ -629,7 +629,7 @@ namespace EleInvoicePrint
             this.EleBillManualInputLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.EleBillManualInputLab.Name = "EleBillManualInputLab";
             this.EleBillManualInputLab.Size = new System.Drawing.Size(52, 16);
-            this.EleBillManualInputLab.TabIndex = ExpDbResvItemsLen;
+            this.EleBillManualInputLab.TabIndex = 10;
             this.EleBillManualInputLab.Text = "手工录入";
             // 
             // EleBillCodeScannerInputPanel
@@ -660,11 +660,11 @@ namespace EleInvoicePrint
             this.EleBillCodeScannerInputLab.AutoSize = true;
             this.EleBillCodeScannerInputLab.Font = new System.Drawing.Font("微软雅黑", 6.6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.EleBillCodeScannerInputLab.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.EleBillCodeScannerInputLab.Location = new System.Drawing.Point(ExpDbResvItemsLen, 49);
+            this.EleBillCodeScannerInputLab.Location = new System.Drawing.Point(10, 49);
             this.EleBillCodeScannerInputLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.EleBillCodeScannerInputLab.Name = "EleBillCodeScannerInputLab";
             this.EleBillCodeScannerInputLab.Size = new System.Drawing.Size(63, 16);
-            this.EleBillCodeScannerInputLab.TabIndex = ExpDbResvItemsLen;
+            this.EleBillCodeScannerInputLab.TabIndex = 10;
             this.EleBillCodeScannerInputLab.Text = "扫码枪录入";
             // 
             // EleBillWxScanrInputPanel
@@ -700,7 +700,7 @@ namespace EleInvoicePrint
             this.EleBillWxScanrInputLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.EleBillWxScanrInputLab.Name = "EleBillWxScanrInputLab";
             this.EleBillWxScanrInputLab.Size = new System.Drawing.Size(74, 16);
-            this.EleBillWxScanrInputLab.TabIndex = ExpDbResvItemsLen;
+            this.EleBillWxScanrInputLab.TabIndex = 10;
             this.EleBillWxScanrInputLab.Text = "微信扫码录入";
             // 
             // EleBillRdPdfInputPanel
@@ -736,7 +736,7 @@ namespace EleInvoicePrint
             this.EleBillRdPdfInputLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.EleBillRdPdfInputLab.Name = "EleBillRdPdfInputLab";
             this.EleBillRdPdfInputLab.Size = new System.Drawing.Size(73, 16);
-            this.EleBillRdPdfInputLab.TabIndex = ExpDbResvItemsLen;
+            this.EleBillRdPdfInputLab.TabIndex = 10;
             this.EleBillRdPdfInputLab.Text = "读取PDF录入";
             // 
             // EleBillQrCodeOrgDatTb
@@ -759,7 +759,7 @@ namespace EleInvoicePrint
             this.panel48.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel48.Location = new System.Drawing.Point(3, 3);
             this.panel48.Name = "panel48";
-            this.panel48.Size = new System.Drawing.Size(1205, ExpDbResvItemsLen);
+            this.panel48.Size = new System.Drawing.Size(1205, 10);
             this.panel48.TabIndex = 125;
             // 
             // panel42
@@ -854,7 +854,7 @@ namespace EleInvoicePrint
             this.statusStrip1.Padding = new System.Windows.Forms.Padding(1, 0, 12, 0);
             this.statusStrip1.Size = new System.Drawing.Size(1211, 26);
             this.statusStrip1.SizingGrip = false;
-            this.statusStrip1.TabIndex = ExpDbResvItemsLen;
+            this.statusStrip1.TabIndex = 10;
             this.statusStrip1.Text = "statusStrip1";
             this.statusStrip1.DoubleClick += new System.EventHandler(this.statusStrip1_DoubleClick_1);
             // 

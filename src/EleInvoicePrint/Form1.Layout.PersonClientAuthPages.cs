@@ -3,9 +3,6 @@
  */
 namespace EleInvoicePrint {
 	public partial class Form1 {
-		/// <summary>
-		/// Many radii and offsets reuse ExpDbResvItemsLen rather than literals.
-		/// </summary>
 		private void InitializeComponentPart4() {
 			System.ComponentModel.ComponentResourceManager resources;
 			resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
@@ -162,7 +159,7 @@ namespace EleInvoicePrint {
 			this.buttonEx7.ForeColor = System.Drawing.Color.White;
 			this.buttonEx7.Location = new System.Drawing.Point(982, 38);
 			this.buttonEx7.Name = "buttonEx7";
-			this.buttonEx7.Radius = ExpDbResvItemsLen;
+			this.buttonEx7.Radius = 10;
 			this.buttonEx7.RoundStyle = MyCtrls.RoundStyle.All;
 			this.buttonEx7.Size = new System.Drawing.Size(104, 32);
 			this.buttonEx7.TabIndex = 9;
@@ -178,10 +175,10 @@ namespace EleInvoicePrint {
 			this.buttonEx6.ForeColor = System.Drawing.Color.White;
 			this.buttonEx6.Location = new System.Drawing.Point(1090, 38);
 			this.buttonEx6.Name = "buttonEx6";
-			this.buttonEx6.Radius = ExpDbResvItemsLen;
+			this.buttonEx6.Radius = 10;
 			this.buttonEx6.RoundStyle = MyCtrls.RoundStyle.All;
 			this.buttonEx6.Size = new System.Drawing.Size(104, 32);
-			this.buttonEx6.TabIndex = ExpDbResvItemsLen;
+			this.buttonEx6.TabIndex = 10;
 			this.buttonEx6.Text = "导入模板  ";
 			this.buttonEx6.UseVisualStyleBackColor = true;
 			this.buttonEx6.Click += new System.EventHandler(this.button7_Click);
@@ -194,7 +191,7 @@ namespace EleInvoicePrint {
 			this.ClearExpPersonQryBtn.ForeColor = System.Drawing.Color.White;
 			this.ClearExpPersonQryBtn.Location = new System.Drawing.Point(874, 4);
 			this.ClearExpPersonQryBtn.Name = "ClearExpPersonQryBtn";
-			this.ClearExpPersonQryBtn.Radius = ExpDbResvItemsLen;
+			this.ClearExpPersonQryBtn.Radius = 10;
 			this.ClearExpPersonQryBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.ClearExpPersonQryBtn.Size = new System.Drawing.Size(104, 32);
 			this.ClearExpPersonQryBtn.TabIndex = 5;
@@ -210,7 +207,7 @@ namespace EleInvoicePrint {
 			this.buttonEx3.ForeColor = System.Drawing.Color.White;
 			this.buttonEx3.Location = new System.Drawing.Point(1090, 4);
 			this.buttonEx3.Name = "buttonEx3";
-			this.buttonEx3.Radius = ExpDbResvItemsLen;
+			this.buttonEx3.Radius = 10;
 			this.buttonEx3.RoundStyle = MyCtrls.RoundStyle.All;
 			this.buttonEx3.Size = new System.Drawing.Size(104, 32);
 			this.buttonEx3.TabIndex = 7;
@@ -226,7 +223,7 @@ namespace EleInvoicePrint {
 			this.buttonEx1.ForeColor = System.Drawing.Color.White;
 			this.buttonEx1.Location = new System.Drawing.Point(982, 4);
 			this.buttonEx1.Name = "buttonEx1";
-			this.buttonEx1.Radius = ExpDbResvItemsLen;
+			this.buttonEx1.Radius = 10;
 			this.buttonEx1.RoundStyle = MyCtrls.RoundStyle.All;
 			this.buttonEx1.Size = new System.Drawing.Size(104, 32);
 			this.buttonEx1.TabIndex = 6;
@@ -242,7 +239,7 @@ namespace EleInvoicePrint {
 			this.QryExperInfoBtn.ForeColor = System.Drawing.Color.White;
 			this.QryExperInfoBtn.Location = new System.Drawing.Point(874, 38);
 			this.QryExperInfoBtn.Name = "QryExperInfoBtn";
-			this.QryExperInfoBtn.Radius = ExpDbResvItemsLen;
+			this.QryExperInfoBtn.Radius = 10;
 			this.QryExperInfoBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.QryExperInfoBtn.Size = new System.Drawing.Size(104, 32);
 			this.QryExperInfoBtn.TabIndex = 8;
@@ -253,11 +250,11 @@ namespace EleInvoicePrint {
 			// label6
 			// 
 			this.label6.AutoSize = true;
-			this.label6.Location = new System.Drawing.Point(462, ExpDbResvItemsLen);
+			this.label6.Location = new System.Drawing.Point(462, 10);
 			this.label6.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.label6.Name = "label6";
 			this.label6.Size = new System.Drawing.Size(73, 20);
-			this.label6.TabIndex = ExpDbResvItemsLen;
+			this.label6.TabIndex = 10;
 			this.label6.Text = "姓名简拼:";
 			// 
 			// textBox44
@@ -302,7 +299,7 @@ namespace EleInvoicePrint {
 			// label36
 			// 
 			this.label36.AutoSize = true;
-			this.label36.Location = new System.Drawing.Point(5, ExpDbResvItemsLen);
+			this.label36.Location = new System.Drawing.Point(5, 10);
 			this.label36.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.label36.Name = "label36";
 			this.label36.Size = new System.Drawing.Size(43, 20);
@@ -312,7 +309,7 @@ namespace EleInvoicePrint {
 			// label35
 			// 
 			this.label35.AutoSize = true;
-			this.label35.Location = new System.Drawing.Point(208, ExpDbResvItemsLen);
+			this.label35.Location = new System.Drawing.Point(208, 10);
 			this.label35.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.label35.Name = "label35";
 			this.label35.Size = new System.Drawing.Size(43, 20);
@@ -388,7 +385,7 @@ namespace EleInvoicePrint {
 			this.groupBox4.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.groupBox4.Location = new System.Drawing.Point(328, 0);
 			this.groupBox4.Name = "groupBox4";
-			this.groupBox4.Padding = new System.Windows.Forms.Padding(3, ExpDbResvItemsLen, 3, 3);
+			this.groupBox4.Padding = new System.Windows.Forms.Padding(3, 10, 3, 3);
 			this.groupBox4.Size = new System.Drawing.Size(877, 551);
 			this.groupBox4.TabIndex = 4;
 			this.groupBox4.TabStop = false;
@@ -413,7 +410,7 @@ namespace EleInvoicePrint {
 			this.groupBox2.Dock = System.Windows.Forms.DockStyle.Left;
 			this.groupBox2.Location = new System.Drawing.Point(0, 0);
 			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Padding = new System.Windows.Forms.Padding(3, ExpDbResvItemsLen, 3, 3);
+			this.groupBox2.Padding = new System.Windows.Forms.Padding(3, 10, 3, 3);
 			this.groupBox2.Size = new System.Drawing.Size(328, 551);
 			this.groupBox2.TabIndex = 3;
 			this.groupBox2.TabStop = false;
@@ -494,7 +491,7 @@ namespace EleInvoicePrint {
 			this.groupBox32.Controls.Add(this.ServSocketPortDispTb);
 			this.groupBox32.Controls.Add(this.label161);
 			this.groupBox32.Dock = System.Windows.Forms.DockStyle.Top;
-			this.groupBox32.Location = new System.Drawing.Point(0, ExpDbResvItemsLen);
+			this.groupBox32.Location = new System.Drawing.Point(0, 10);
 			this.groupBox32.Name = "groupBox32";
 			this.groupBox32.Size = new System.Drawing.Size(1211, 70);
 			this.groupBox32.TabIndex = 18;
@@ -545,7 +542,7 @@ namespace EleInvoicePrint {
 			this.panel40.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panel40.Location = new System.Drawing.Point(0, 0);
 			this.panel40.Name = "panel40";
-			this.panel40.Size = new System.Drawing.Size(1211, ExpDbResvItemsLen);
+			this.panel40.Size = new System.Drawing.Size(1211, 10);
 			this.panel40.TabIndex = 20;
 			// 
 			// findPsw
@@ -595,7 +592,7 @@ namespace EleInvoicePrint {
 			this.buttonEx15.ForeColor = System.Drawing.Color.White;
 			this.buttonEx15.Location = new System.Drawing.Point(149, 140);
 			this.buttonEx15.Name = "buttonEx15";
-			this.buttonEx15.Radius = ExpDbResvItemsLen;
+			this.buttonEx15.Radius = 10;
 			this.buttonEx15.RoundStyle = MyCtrls.RoundStyle.All;
 			this.buttonEx15.Size = new System.Drawing.Size(176, 32);
 			this.buttonEx15.TabIndex = 2;
@@ -1193,7 +1190,7 @@ namespace EleInvoicePrint {
 			this.CloseAuxToolsBtn.ImageWidth = 12;
 			this.CloseAuxToolsBtn.Location = new System.Drawing.Point(299, 219);
 			this.CloseAuxToolsBtn.Name = "CloseAuxToolsBtn";
-			this.CloseAuxToolsBtn.Radius = ExpDbResvItemsLen;
+			this.CloseAuxToolsBtn.Radius = 10;
 			this.CloseAuxToolsBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.CloseAuxToolsBtn.Size = new System.Drawing.Size(133, 37);
 			this.CloseAuxToolsBtn.TabIndex = 1;
@@ -1209,7 +1206,7 @@ namespace EleInvoicePrint {
 			this.UndoBtn.ImageWidth = 12;
 			this.UndoBtn.Location = new System.Drawing.Point(155, 219);
 			this.UndoBtn.Name = "UndoBtn";
-			this.UndoBtn.Radius = ExpDbResvItemsLen;
+			this.UndoBtn.Radius = 10;
 			this.UndoBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.UndoBtn.Size = new System.Drawing.Size(133, 37);
 			this.UndoBtn.TabIndex = 1;
@@ -1225,7 +1222,7 @@ namespace EleInvoicePrint {
 			this.OnlyDispDestWordBtn.ImageWidth = 12;
 			this.OnlyDispDestWordBtn.Location = new System.Drawing.Point(443, 219);
 			this.OnlyDispDestWordBtn.Name = "OnlyDispDestWordBtn";
-			this.OnlyDispDestWordBtn.Radius = ExpDbResvItemsLen;
+			this.OnlyDispDestWordBtn.Radius = 10;
 			this.OnlyDispDestWordBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.OnlyDispDestWordBtn.Size = new System.Drawing.Size(133, 37);
 			this.OnlyDispDestWordBtn.TabIndex = 1;
@@ -1241,7 +1238,7 @@ namespace EleInvoicePrint {
 			this.ResizePicPbBtn.ImageWidth = 12;
 			this.ResizePicPbBtn.Location = new System.Drawing.Point(11, 219);
 			this.ResizePicPbBtn.Name = "ResizePicPbBtn";
-			this.ResizePicPbBtn.Radius = ExpDbResvItemsLen;
+			this.ResizePicPbBtn.Radius = 10;
 			this.ResizePicPbBtn.RoundStyle = MyCtrls.RoundStyle.All;
 			this.ResizePicPbBtn.Size = new System.Drawing.Size(133, 37);
 			this.ResizePicPbBtn.TabIndex = 1;

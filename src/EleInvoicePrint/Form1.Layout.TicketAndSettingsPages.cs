@@ -157,7 +157,7 @@ namespace EleInvoicePrint
             this.label7.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(58, 20);
-            this.label7.TabIndex = ExpDbResvItemsLen;
+            this.label7.TabIndex = 10;
             this.label7.Text = "凭证号:";
 
             this.TicketNoTb.BackColor = System.Drawing.Color.White;
@@ -212,7 +212,7 @@ namespace EleInvoicePrint
             this.label14.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(73, 20);
-            this.label14.TabIndex = ExpDbResvItemsLen;
+            this.label14.TabIndex = 10;
             this.label14.Text = "票据号码:";
 
             this.label66.AutoSize = true;
@@ -221,7 +221,7 @@ namespace EleInvoicePrint
             this.label66.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(73, 20);
-            this.label66.TabIndex = ExpDbResvItemsLen;
+            this.label66.TabIndex = 10;
             this.label66.Text = "报销部门:";
 
             this.label76.AutoSize = true;
@@ -230,7 +230,7 @@ namespace EleInvoicePrint
             this.label76.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(88, 20);
-            this.label76.TabIndex = ExpDbResvItemsLen;
+            this.label76.TabIndex = 10;
             this.label76.Text = "报销人姓名:";
 
             this.label88.AutoSize = true;
@@ -239,7 +239,7 @@ namespace EleInvoicePrint
             this.label88.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(88, 20);
-            this.label88.TabIndex = ExpDbResvItemsLen;
+            this.label88.TabIndex = 10;
             this.label88.Text = "报销人工号:";
 
             this.label90.AutoSize = true;
@@ -248,7 +248,7 @@ namespace EleInvoicePrint
             this.label90.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(43, 20);
-            this.label90.TabIndex = ExpDbResvItemsLen;
+            this.label90.TabIndex = 10;
             this.label90.Text = "备注:";
 
             this.label97.AutoSize = true;
@@ -257,7 +257,7 @@ namespace EleInvoicePrint
             this.label97.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(73, 20);
-            this.label97.TabIndex = ExpDbResvItemsLen;
+            this.label97.TabIndex = 10;
             this.label97.Text = "开票日期:";
 
             this.TicketExpPersonTipLab.AutoSize = true;
@@ -267,7 +267,7 @@ namespace EleInvoicePrint
             this.TicketExpPersonTipLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.TicketExpPersonTipLab.Name = "TicketExpPersonTipLab";
             this.TicketExpPersonTipLab.Size = new System.Drawing.Size(111, 19);
-            this.TicketExpPersonTipLab.TabIndex = ExpDbResvItemsLen;
+            this.TicketExpPersonTipLab.TabIndex = 10;
             this.TicketExpPersonTipLab.Text = "(票上旅客姓名)";
             this.TicketExpPersonTipLab.Visible = false;
 
@@ -278,7 +278,7 @@ namespace EleInvoicePrint
             this.FuelAddCostsLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.FuelAddCostsLabel.Name = "FuelAddCostsLabel";
             this.FuelAddCostsLabel.Size = new System.Drawing.Size(111, 19);
-            this.FuelAddCostsLabel.TabIndex = ExpDbResvItemsLen;
+            this.FuelAddCostsLabel.TabIndex = 10;
             this.FuelAddCostsLabel.Text = "(含燃油附加费)";
             this.FuelAddCostsLabel.Visible = false;
 
@@ -288,7 +288,7 @@ namespace EleInvoicePrint
             this.label98.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(73, 20);
-            this.label98.TabIndex = ExpDbResvItemsLen;
+            this.label98.TabIndex = 10;
             this.label98.Text = "进项税额:";
 
             this.label99.AutoSize = true;
@@ -297,7 +297,7 @@ namespace EleInvoicePrint
             this.label99.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.label99.Name = "label99";
             this.label99.Size = new System.Drawing.Size(73, 20);
-            this.label99.TabIndex = ExpDbResvItemsLen;
+            this.label99.TabIndex = 10;
             this.label99.Text = "票面金额:";
 
             this.panel33.Dock = System.Windows.Forms.DockStyle.Top;
@@ -444,7 +444,7 @@ namespace EleInvoicePrint
             this.DelBuyerMsgBtn.ForeColor = System.Drawing.Color.White;
             this.DelBuyerMsgBtn.Location = new System.Drawing.Point(1053, 8);
             this.DelBuyerMsgBtn.Name = "DelBuyerMsgBtn";
-            this.DelBuyerMsgBtn.Radius = ExpDbResvItemsLen;
+            this.DelBuyerMsgBtn.Radius = 10;
             this.DelBuyerMsgBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.DelBuyerMsgBtn.Size = new System.Drawing.Size(100, 32);
             this.DelBuyerMsgBtn.TabIndex = 5;
@@ -464,7 +464,7 @@ namespace EleInvoicePrint
             this.ClearCopInfoQryBtn.ForeColor = System.Drawing.Color.White;
             this.ClearCopInfoQryBtn.Location = new System.Drawing.Point(845, 8);
             this.ClearCopInfoQryBtn.Name = "ClearCopInfoQryBtn";
-            this.ClearCopInfoQryBtn.Radius = ExpDbResvItemsLen;
+            this.ClearCopInfoQryBtn.Radius = 10;
             this.ClearCopInfoQryBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ClearCopInfoQryBtn.Size = new System.Drawing.Size(100, 32);
             this.ClearCopInfoQryBtn.TabIndex = 3;
@@ -478,7 +478,7 @@ namespace EleInvoicePrint
             this.CopInfoQry.ForeColor = System.Drawing.Color.White;
             this.CopInfoQry.Location = new System.Drawing.Point(741, 8);
             this.CopInfoQry.Name = "CopInfoQry";
-            this.CopInfoQry.Radius = ExpDbResvItemsLen;
+            this.CopInfoQry.Radius = 10;
             this.CopInfoQry.RoundStyle = MyCtrls.RoundStyle.All;
             this.CopInfoQry.Size = new System.Drawing.Size(100, 32);
             this.CopInfoQry.TabIndex = 2;
@@ -492,7 +492,7 @@ namespace EleInvoicePrint
             this.GsxxSetBtn.ForeColor = System.Drawing.Color.White;
             this.GsxxSetBtn.Location = new System.Drawing.Point(949, 8);
             this.GsxxSetBtn.Name = "GsxxSetBtn";
-            this.GsxxSetBtn.Radius = ExpDbResvItemsLen;
+            this.GsxxSetBtn.Radius = 10;
             this.GsxxSetBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.GsxxSetBtn.Size = new System.Drawing.Size(100, 32);
             this.GsxxSetBtn.TabIndex = 4;
@@ -591,7 +591,7 @@ namespace EleInvoicePrint
             this.ChgEmailBtn.ImageWidth = 26;
             this.ChgEmailBtn.Location = new System.Drawing.Point(110, 167);
             this.ChgEmailBtn.Name = "ChgEmailBtn";
-            this.ChgEmailBtn.Radius = ExpDbResvItemsLen;
+            this.ChgEmailBtn.Radius = 10;
             this.ChgEmailBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ChgEmailBtn.Size = new System.Drawing.Size(216, 38);
             this.ChgEmailBtn.TabIndex = 0;
@@ -729,7 +729,7 @@ namespace EleInvoicePrint
             this.UserMgmtDgvTipLab.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.UserMgmtDgvTipLab.Name = "UserMgmtDgvTipLab";
             this.UserMgmtDgvTipLab.Size = new System.Drawing.Size(234, 20);
-            this.UserMgmtDgvTipLab.TabIndex = ExpDbResvItemsLen;
+            this.UserMgmtDgvTipLab.TabIndex = 10;
             this.UserMgmtDgvTipLab.Text = "查询后单击鼠标右键选择更多功能";
 
             this.UserInfoDgvCb.BackColor = System.Drawing.Color.White;
@@ -832,7 +832,7 @@ namespace EleInvoicePrint
             this.ImportOperInfoBtn.ForeColor = System.Drawing.Color.White;
             this.ImportOperInfoBtn.Location = new System.Drawing.Point(1103, 39);
             this.ImportOperInfoBtn.Name = "ImportOperInfoBtn";
-            this.ImportOperInfoBtn.Radius = ExpDbResvItemsLen;
+            this.ImportOperInfoBtn.Radius = 10;
             this.ImportOperInfoBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ImportOperInfoBtn.Size = new System.Drawing.Size(95, 32);
             this.ImportOperInfoBtn.TabIndex = 13;
@@ -846,7 +846,7 @@ namespace EleInvoicePrint
             this.ExportOperInfoBtn.ForeColor = System.Drawing.Color.White;
             this.ExportOperInfoBtn.Location = new System.Drawing.Point(1103, 4);
             this.ExportOperInfoBtn.Name = "ExportOperInfoBtn";
-            this.ExportOperInfoBtn.Radius = ExpDbResvItemsLen;
+            this.ExportOperInfoBtn.Radius = 10;
             this.ExportOperInfoBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ExportOperInfoBtn.Size = new System.Drawing.Size(95, 32);
             this.ExportOperInfoBtn.TabIndex = 12;
@@ -860,7 +860,7 @@ namespace EleInvoicePrint
             this.QryOperInfoBtn.ForeColor = System.Drawing.Color.White;
             this.QryOperInfoBtn.Location = new System.Drawing.Point(803, 4);
             this.QryOperInfoBtn.Name = "QryOperInfoBtn";
-            this.QryOperInfoBtn.Radius = ExpDbResvItemsLen;
+            this.QryOperInfoBtn.Radius = 10;
             this.QryOperInfoBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.QryOperInfoBtn.Size = new System.Drawing.Size(95, 32);
             this.QryOperInfoBtn.TabIndex = 0;
@@ -874,7 +874,7 @@ namespace EleInvoicePrint
             this.AddOperInfoBtn.ForeColor = System.Drawing.Color.White;
             this.AddOperInfoBtn.Location = new System.Drawing.Point(1003, 4);
             this.AddOperInfoBtn.Name = "AddOperInfoBtn";
-            this.AddOperInfoBtn.Radius = ExpDbResvItemsLen;
+            this.AddOperInfoBtn.Radius = 10;
             this.AddOperInfoBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.AddOperInfoBtn.Size = new System.Drawing.Size(95, 32);
             this.AddOperInfoBtn.TabIndex = 0;
@@ -888,7 +888,7 @@ namespace EleInvoicePrint
             this.ClearOperInfoQryResBtn.ForeColor = System.Drawing.Color.White;
             this.ClearOperInfoQryResBtn.Location = new System.Drawing.Point(903, 4);
             this.ClearOperInfoQryResBtn.Name = "ClearOperInfoQryResBtn";
-            this.ClearOperInfoQryResBtn.Radius = ExpDbResvItemsLen;
+            this.ClearOperInfoQryResBtn.Radius = 10;
             this.ClearOperInfoQryResBtn.RoundStyle = MyCtrls.RoundStyle.All;
             this.ClearOperInfoQryResBtn.Size = new System.Drawing.Size(95, 32);
             this.ClearOperInfoQryResBtn.TabIndex = 0;
@@ -983,7 +983,7 @@ namespace EleInvoicePrint
             this.ChgSysCfgPermCb.Margin = new System.Windows.Forms.Padding(2);
             this.ChgSysCfgPermCb.Name = "ChgSysCfgPermCb";
             this.ChgSysCfgPermCb.Size = new System.Drawing.Size(121, 24);
-            this.ChgSysCfgPermCb.TabIndex = ExpDbResvItemsLen;
+            this.ChgSysCfgPermCb.TabIndex = 10;
             this.ChgSysCfgPermCb.Text = "选项设定更改";
             this.ChgSysCfgPermCb.UseVisualStyleBackColor = true;
 
