@@ -553,16 +553,16 @@ namespace EleInvoicePrint
                                                         if (propArry.Length >= 2)
                                                         {
                                                             invoNoStr = propArry[1].Trim();
-                                                            if (invoNoStr.Length > ExpDbResvItemsLen)
+                                                            if (invoNoStr.Length > 10)
                                                             {
-                                                                invoNoStr = invoNoStr.Substring(0, ExpDbResvItemsLen);
+                                                                invoNoStr = invoNoStr.Substring(0, 10);
                                                             }
                                                         }
                                                         else
                                                         {
                                                             invoNoStr = line.Trim().TrimStart("发票号码:".ToCharArray());
                                                             invoNoStr = invoNoStr.TrimStart("发票号码：".ToCharArray()).Trim();
-                                                            invoNoStr = invoNoStr.Substring(0, Math.Min(ExpDbResvItemsLen, invoNoStr.Length)).Trim();
+                                                            invoNoStr = invoNoStr.Substring(0, Math.Min(10, invoNoStr.Length)).Trim();
                                                         }
                                                     }
                                                 }
@@ -693,7 +693,7 @@ namespace EleInvoicePrint
                                                                             int.TryParse(invoTaxRateNumTmp, out shuiLvIntNum);
                                                                             if (shuiLvIntNum > 20)
                                                                             {
-                                                                                shuiLvIntNum = shuiLvIntNum % ExpDbResvItemsLen;
+                                                                                shuiLvIntNum = shuiLvIntNum % 10;
                                                                             }
                                                                             invoTaxRateStr = shuiLvIntNum.ToString() + "%";
                                                                         }

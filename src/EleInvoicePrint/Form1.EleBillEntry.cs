@@ -216,7 +216,7 @@ namespace EleInvoicePrint
                                     if (lineStr.Contains("票据号码")&&string.IsNullOrEmpty(EleBillNoTb.Text))
                                     {
                                         idx = lineStr.IndexOf("票据号码") + "票据号码".Length + 1;
-                                        EleBillNoTb.Text = lineStr.Substring(idx, ExpDbResvItemsLen).Trim();
+                                        EleBillNoTb.Text = lineStr.Substring(idx, 10).Trim();
                                     }
                                 }
                             }
@@ -225,7 +225,7 @@ namespace EleInvoicePrint
                                 if (string.IsNullOrEmpty(EleBillNoTb.Text))
                                 {
                                     idx = lineStr.IndexOf("票据号码") + "票据号码".Length + 1;
-                                    EleBillNoTb.Text = lineStr.Substring(idx, ExpDbResvItemsLen).Trim();
+                                    EleBillNoTb.Text = lineStr.Substring(idx, 10).Trim();
                                 }
                             }
                             else if (lineStr.Contains("校验码"))
@@ -256,7 +256,7 @@ namespace EleInvoicePrint
                                 if (lineStr.Contains("开票日期") && string.IsNullOrEmpty(EleBillDateTb.Text))
                                 {
                                     idx = lineStr.IndexOf("开票日期") + "开票日期".Length + 1;
-                                    EleBillDateTb.Text = lineStr.Substring(idx, ExpDbResvItemsLen).Trim();
+                                    EleBillDateTb.Text = lineStr.Substring(idx, 10).Trim();
                                 }
                             }
                             else if (lineStr.Contains("开票日期"))
@@ -264,7 +264,7 @@ namespace EleInvoicePrint
                                 if (string.IsNullOrEmpty(EleBillDateTb.Text))
                                 {
                                     idx = lineStr.IndexOf("开票日期") + "开票日期".Length + 1;
-                                    EleBillDateTb.Text = lineStr.Substring(idx, ExpDbResvItemsLen).Trim();
+                                    EleBillDateTb.Text = lineStr.Substring(idx, 10).Trim();
                                 }
                             }
                             else if (lineStr.Contains("金额合计"))
@@ -547,12 +547,12 @@ namespace EleInvoicePrint
                 BillType = CurInputBillTypeEnum.INPUT_INVO;
                 CurInputInvoType = CurInputInvoTypeEnum.BCFP_INVO;
             }
-            else if (strArr.Length>2&&strArr[0].Length >= ExpDbResvItemsLen && strArr[1].Length >=8)
+            else if (strArr.Length>2&&strArr[0].Length >= 10 && strArr[1].Length >=8)
             {
                 BillType = CurInputBillTypeEnum.INPUT_INVO;
                 CurInputInvoType = CurInputInvoTypeEnum.LOC_TAT_INVO;
             }
-            else if(strArr.Length>3&&strArr[2].Length >= ExpDbResvItemsLen&&strArr[3].Length >= 8)
+            else if(strArr.Length>3&&strArr[2].Length >= 10&&strArr[3].Length >= 8)
             {
                 BillType = CurInputBillTypeEnum.INPUT_INVO;
                 CurInputInvoType = CurInputInvoTypeEnum.VAT_INVO;

@@ -116,7 +116,7 @@ namespace EleInvoicePrint
                         Panel headPanel = f.HeaderPanel;
                         f.Controls.Clear();
                         BcpInvoVeriUc uc = new BcpInvoVeriUc();
-                        f.Size = new System.Drawing.Size(uc.Width+ ExpDbResvItemsLen , uc.Height + 50);
+                        f.Size = new System.Drawing.Size(uc.Width+ 10 , uc.Height + 50);
                         f.Controls.Add(uc);
                         f.Controls.Add(headPanel);
                         headPanel.Dock = DockStyle.Top;
@@ -130,7 +130,7 @@ namespace EleInvoicePrint
                 return;
             }
 
-            if (InputInvoCodeTb.Text.Trim().Length < ExpDbResvItemsLen)
+            if (InputInvoCodeTb.Text.Trim().Length < 10)
             {
                 MessageBox.Show("请正确填写发票代码！", "发票查验提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 InputInvoCodeTb.Focus();

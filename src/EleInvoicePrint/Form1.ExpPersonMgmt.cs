@@ -399,9 +399,9 @@ namespace EleInvoicePrint
                     return;
                 }
                 tmpXlsHelp.SetValue(0, 0, "姓名简拼", tmpCellStyle);
-                tmpXlsHelp.SetCollumWdith(0, Form1.ExpDbResvItemsLen);
+                tmpXlsHelp.SetCollumWdith(0, 10);
                 tmpXlsHelp.SetValue(0, 1, "姓名", tmpCellStyle);
-                tmpXlsHelp.SetCollumWdith(0, Form1.ExpDbResvItemsLen);
+                tmpXlsHelp.SetCollumWdith(0, 10);
                 tmpXlsHelp.SetValue(0, 2, "工号", tmpCellStyle);
                 tmpXlsHelp.SetCollumWdith(1, 16);
                 tmpXlsHelp.SetValue(0, 3, "职位", tmpCellStyle);

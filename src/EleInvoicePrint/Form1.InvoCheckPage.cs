@@ -181,15 +181,15 @@ namespace EleInvoicePrint
                 {
                     if (invocode.Substring(0, 1) == "0")
                     {
-                        if (invocode.Substring(ExpDbResvItemsLen, 2) == "11")
+                        if (invocode.Substring(10, 2) == "11")
                             InvoTpye = "10";
-                        else if (invocode.Substring(ExpDbResvItemsLen, 2) == "04" || invocode.Substring(ExpDbResvItemsLen, 2) == "05")
+                        else if (invocode.Substring(10, 2) == "04" || invocode.Substring(10, 2) == "05")
                             InvoTpye = "04";
-                        else if (invocode.Substring(ExpDbResvItemsLen, 2) == "06" || invocode.Substring(ExpDbResvItemsLen, 2) == "07")
+                        else if (invocode.Substring(10, 2) == "06" || invocode.Substring(10, 2) == "07")
                             InvoTpye = "11";
-                        else if (invocode.Substring(ExpDbResvItemsLen, 2) == "12")
+                        else if (invocode.Substring(10, 2) == "12")
                             InvoTpye = "14";
-                        else if (invocode.Substring(ExpDbResvItemsLen, 2) == "17")
+                        else if (invocode.Substring(10, 2) == "17")
                             InvoTpye = "15";
                         else
                             InvoTpye = "99";
@@ -200,7 +200,7 @@ namespace EleInvoicePrint
                     }
                 }
             }
-            else if (invocode.Length == ExpDbResvItemsLen)//常规
+            else if (invocode.Length == 10)//常规
             {
                 wlaqpzfs = invocode.Substring(7, 1);
                 switch (wlaqpzfs)
@@ -321,7 +321,7 @@ namespace EleInvoicePrint
                             }
                             else
                             {
-                                ChkResInvoChkCodeTb.Text = basicInfoArray[ExpDbResvItemsLen];
+                                ChkResInvoChkCodeTb.Text = basicInfoArray[10];
                             }
                             ChkResInvoMachineNoTb.Text = basicInfoArray[14];
 

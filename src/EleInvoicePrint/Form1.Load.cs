@@ -91,7 +91,7 @@ namespace EleInvoicePrint
                 ds = accessHelp.GetTabAllRecord(OemConfDbFullName, OemInfoDbPsw, "OemInfo");
                 if (ds != null)
                 {
-                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Columns.Count >= ExpDbResvItemsLen)
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Columns.Count >= 10)
                     {
                         OemInfo.fOemEn = ds.Tables[0].Rows[0][0].ToString().Trim().Equals("Y") ? true : false;
                         OemInfo.fOemSelTel = ds.Tables[0].Rows[0][1].ToString().Trim().Equals("Y") ? true : false;
@@ -192,7 +192,7 @@ namespace EleInvoicePrint
                 linkLabel1.Text = "访问网站|使用说明|版本检测|360误报处理";
                 linkLabel1.Links.Add(0, 4, "http://www.vendor-site.example/new/");
                 linkLabel1.Links.Add(5, 4, "http://www.vendor-site.example/usage-guide");
-                linkLabel1.Links.Add(ExpDbResvItemsLen, 4, "CheckUpdate");
+                linkLabel1.Links.Add(10, 4, "CheckUpdate");
 
                 linkLabel1.Links.Add(15, 7, "https://www.vendor-site.example/false-positive"); //360误报处理
             }

@@ -155,7 +155,7 @@ namespace EleInvoicePrint
             try
             {
                 exh.DataGridViewExportExcel(path, FileName, "销货清单", ExcelTitle, 9d, 135f, ExcelHelper.ExcelHelp.CellAligStyle.Left,
-                    CheckInvoListDgv, 0, colVisibleCnt, "Arial", ExpDbResvItemsLen);
+                    CheckInvoListDgv, 0, colVisibleCnt, "Arial", 10);
             }
             finally
             {
@@ -353,7 +353,7 @@ namespace EleInvoicePrint
             MainTabControl.TabPages.Clear();
             
             LoginPage.Parent = MainTabControl;
-            Thread.Sleep(ExpDbResvItemsLen);
+            Thread.Sleep(10);
             InvoInputPersonBtm.Clear();
             TicketInputPersonBtm.Clear();
             label53.Text = string.Empty;

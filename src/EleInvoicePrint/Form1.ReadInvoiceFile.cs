@@ -436,9 +436,9 @@ namespace EleInvoicePrint
                                         if (ItemsArr.Length >= 2)
                                         {
                                             tmpStr = ItemsArr[1].Trim();
-                                            if (tmpStr.Length > ExpDbResvItemsLen)
+                                            if (tmpStr.Length > 10)
                                             {
-                                                tmpStr = tmpStr.Substring(0, ExpDbResvItemsLen);
+                                                tmpStr = tmpStr.Substring(0, 10);
                                             }
                                             InputInvoNoTb.Text = tmpStr;
                                         }
@@ -446,7 +446,7 @@ namespace EleInvoicePrint
                                         {
                                             tmpStr = LineStr.Trim().TrimStart("发票号码:".ToCharArray());
                                             tmpStr = tmpStr.TrimStart("发票号码：".ToCharArray()).Trim();
-                                            InputInvoNoTb.Text = tmpStr.Substring(0, Math.Min(tmpStr.Length, ExpDbResvItemsLen)).Trim();
+                                            InputInvoNoTb.Text = tmpStr.Substring(0, Math.Min(tmpStr.Length, 10)).Trim();
                                         }
                                     }
                                     continue;
@@ -517,7 +517,7 @@ namespace EleInvoicePrint
                                                     int.TryParse(tmpdstr, out Slvint);
                                                     if (Slvint > 20)
                                                     {
-                                                        Slvint = Slvint % ExpDbResvItemsLen;
+                                                        Slvint = Slvint % 10;
                                                     }
                                                     InvoInputSlvCb.Text = Slvint.ToString() + "%";
                                                 }

@@ -213,7 +213,7 @@ namespace EleInvoicePrint
                         int loopCnt = 200;
                         while (loopCnt-- > 0)
                         {
-                            Thread.Sleep(ExpDbResvItemsLen);
+                            Thread.Sleep(10);
                             if (SocketHeper.fClientConnServOk)
                                 break;
                         }
@@ -645,7 +645,7 @@ namespace EleInvoicePrint
                 int cnt = CopQryDispDgv.SelectedRows.Count;
                 while (CopQryDispDgv.SelectedRows.Count > 0)
                 {
-                    Thread.Sleep(ExpDbResvItemsLen);
+                    Thread.Sleep(10);
                     if (ProcStatProgBar.Value < ProcStatProgBar.Maximum)
                         ProcStatProgBar.Value += 1;
 

@@ -317,8 +317,8 @@ namespace EleInvoicePrint
                 itemss[8].val = (RdPdfIputPermCb.Checked ? "Y" : "N");
                 itemss[9].name = "ModifyRec";
                 itemss[9].val = (ModifyRecPermCb.Checked ? "Y" : "N");
-                itemss[ExpDbResvItemsLen].name = "OnlyQryOwnInputDat";
-                itemss[ExpDbResvItemsLen].val = (QryOwnInputRecCb.Checked ? "Y" : "N");
+                itemss[10].name = "OnlyQryOwnInputDat";
+                itemss[10].val = (QryOwnInputRecCb.Checked ? "Y" : "N");
                 itemss[11].name = "AllowModifySetCfg";
                 itemss[11].val = (ChgSysCfgPermCb.Checked ? "Y" : "N");
             }

@@ -232,7 +232,7 @@ namespace EleInvoicePrint
         /// </summary>
         private void InputInvoCode_tb_TextChanged(object sender, EventArgs e)
         {
-            if (this.InputInvoCodeTb.Text.Trim().Length >= Form1.ExpDbResvItemsLen)
+            if (this.InputInvoCodeTb.Text.Trim().Length >= 10)
             {
                 string[] swjgGetRet = InvoCheckHelper.InvoCheck.getSwjg(this.InputInvoCodeTb.Text.Trim(), "0");
                 if (swjgGetRet[0] != null && swjgGetRet[0] != "")

@@ -169,7 +169,7 @@ namespace EleInvoicePrint
                 }
             }
 
-            TmpExcel.DataGridViewExportExcel(saveFileName, "软件操作人员", UserMgmtDgv, 0, ColW, "Arial", ExpDbResvItemsLen);
+            TmpExcel.DataGridViewExportExcel(saveFileName, "软件操作人员", UserMgmtDgv, 0, ColW, "Arial", 10);
             TmpExcel.Dispose();
             TmpExcel = null;
         }
