@@ -48,9 +48,9 @@ namespace EleInvoMgmtProfession
             this.CheckInvoAfterQrInputCb.Checked = GlobalVars.MfrmOpPara.fCheckInvoAfterQrInput;
             this.AutoSaveAfterQrInputCb.Checked = GlobalVars.MfrmOpPara.fAutoSaveAfterQrInput;
 
-            if ((decimal)WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval > this.ScannerDelaysetNud.Minimum && (decimal)WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval < this.ScannerDelaysetNud.Maximum)
+            if (WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval > this.ScannerDelaysetNud.Minimum && WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval < this.ScannerDelaysetNud.Maximum)
             {
-                this.ScannerDelaysetNud.Value = (decimal)WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval;
+                this.ScannerDelaysetNud.Value = WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval;
             }
 
             if (GlobalVars.MfrmOpPara.UsbScannerScanMode == 1)
@@ -169,7 +169,7 @@ namespace EleInvoMgmtProfession
                         XmlOp.SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "UsbScannerScanMode", GlobalVars.MfrmOpPara.UsbScannerScanMode.ToString());
                     }
 
-                    if ((decimal)WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval != this.ScannerDelaysetNud.Value)
+                    if (WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval != this.ScannerDelaysetNud.Value)
                     {
                         WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval = (int)this.ScannerDelaysetNud.Value;
                         XmlOp.SystemConfigHelper.WriteConfigData(GlobalVars.sysCfgFileName, "ScannerDlyset", WinForm_Scaner.ScanerHook.ScanerCodes.DetectInterval.ToString());

@@ -126,7 +126,7 @@ namespace EleInvoicePrint
                     SqlAutoBakupPathTb.Text = autobakpath;
                 }
 
-                if ((decimal)MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
+                if (MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
                     || (!MsSqlPlanBak.bakupPath.Equals(autobakpath))
                     || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Value.ToString("HH:mm:ss")))
                     || (!MsSqlPlanBak.bakupWeekPeriod.Equals(DbAutoBakupWeekCb.SelectedIndex.ToString()))
@@ -504,7 +504,7 @@ namespace EleInvoicePrint
 
                 #region 如果参数变化则重新设置备份计划值
 
-                if ((decimal)MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
+                if (MsSqlPlanBak.bakupCnt != DbAutoBakResvFilesCntNumUd.Value
                     || (!MsSqlPlanBak.bakupPath.Equals(autobakpath))
                     || (!MsSqlPlanBak.bakupTime.Equals(DbAutoBakupDTP.Value.ToString("HH:mm:ss")))
                     || (!MsSqlPlanBak.bakupWeekPeriod.Equals(DbAutoBakupWeekCb.SelectedIndex.ToString()))

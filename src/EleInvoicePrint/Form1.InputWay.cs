@@ -306,13 +306,13 @@ namespace EleInvoicePrint
 					DateTime time = UnixTimeToDateTime(jToken.Value<long>("time"));
 					result.InvoCode = jToken["bill_code"].ToString();
 					result.InvoNo = jToken["bill_num"].ToString();
-					double num = (double)jToken.Value<int>("amount") * 0.01;
+					double num = jToken.Value<int>("amount") * 0.01;
 					result.InvoNoTaxAmnt = num.ToString("0.00");
 					result.InvoDate = time.ToString("yyyy-MM-dd");
 					result.InvoHashCode = jToken["tx_hash"].ToString();
-					num = (double)jToken.Value<int>("total_amount") * 0.01;
+					num = jToken.Value<int>("total_amount") * 0.01;
 					result.InvoIncTaxAmnt = num.ToString("0.00");
-					num = (double)jToken.Value<int>("tax_amount") * 0.01;
+					num = jToken.Value<int>("tax_amount") * 0.01;
 					result.InvoTaxAmnt = num.ToString("0.00");
 					result.SellerName = jToken["seller_name"].ToString();
 					result.SellerTaxNo = jToken["seller_taxpayer_id"].ToString();

@@ -230,10 +230,9 @@ namespace EleInvoicePrint
             PictureBox thisObj = (PictureBox)sender;
             base.OnMouseEnter(e);
             thisObj.BackColor = Color.LightSalmon;
-            Panel panel = (Panel)thisObj.Parent as Panel;
-            foreach (var par in panel.Controls)                                 //修改整个面板的区域控件（无论是属性是label还是picturebox）
+            Panel panel = (Panel)thisObj.Parent;
+            foreach (Control con in panel.Controls)                                 //修改整个面板的区域控件（无论是属性是label还是picturebox）
             {
-                Control con = (Control)par;
                 con.ForeColor = Color.LightSalmon;
                 FontFamily font = con.Font.FontFamily;
                 float fontSize = con.Font.Size;
@@ -250,10 +249,9 @@ namespace EleInvoicePrint
             thisObj.BackColor = Color.White;
             if (thisObj.Enabled == true)                                    //当区域被选中时被禁用则不返还样式到初始
             {
-                Panel panel = (Panel)thisObj.Parent as Panel;
-                foreach (var par in panel.Controls)                                 //修改整个面板的区域控件（无论是属性是label还是picturebox）
+                Panel panel = (Panel)thisObj.Parent;
+                foreach (Control con in panel.Controls)                                 //修改整个面板的区域控件（无论是属性是label还是picturebox）
                 {
-                    Control con = (Control)par;
                     con.ForeColor = SystemColors.ControlText;
                     FontFamily font = con.Font.FontFamily;
                     float fontSize = con.Font.Size;
@@ -269,34 +267,34 @@ namespace EleInvoicePrint
             PictureBox thisObj = (PictureBox)sender;
             if (thisObj.Enabled == true)
             {
-                Panel groupPanel = (Panel)thisObj.Parent as Panel;
-                Panel panel = (Panel)groupPanel.Parent as Panel;
-                foreach (var par in panel.Controls)                                   //修改整个主菜单区域控件启用状态
+                Panel groupPanel = (Panel)thisObj.Parent;
+                Panel panel = (Panel)groupPanel.Parent;
+                foreach (Control par in panel.Controls)                                   //修改整个主菜单区域控件启用状态
                 {
-                    if ((Control)par != groupPanel)
+                    if (par != groupPanel)
                     {
-                        foreach (var control in ((Control)par).Controls)
+                        foreach (Control control in par.Controls)
                         {
-                            ((Control)control).Enabled = true;
-                            if (((Control)control).GetType() == typeof(Label))
+                            control.Enabled = true;
+                            if (control.GetType() == typeof(Label))
                             {
-                                ((Control)control).ForeColor = SystemColors.ControlText;
-                                FontFamily font = ((Control)control).Font.FontFamily;
-                                float fontSize = ((Control)control).Font.Size;
-                                ((Control)control).Font = new Font(font, fontSize, FontStyle.Regular);
+                                control.ForeColor = SystemColors.ControlText;
+                                FontFamily font = control.Font.FontFamily;
+                                float fontSize = control.Font.Size;
+                                control.Font = new Font(font, fontSize, FontStyle.Regular);
                             }
                         }
                         continue;
                     }
-                    foreach (var control in groupPanel.Controls)                        //修改整个主菜单区域控件（无论是属性是label还是picturebox）
+                    foreach (Control control in groupPanel.Controls)                        //修改整个主菜单区域控件（无论是属性是label还是picturebox）
                     {
                         Console.WriteLine(control.GetType());
-                        if (((Control)control).GetType() == typeof(Label))
+                        if (control.GetType() == typeof(Label))
                         {
-                            ((Control)control).ForeColor = Color.LightSalmon;
-                            FontFamily font = ((Control)control).Font.FontFamily;
-                            float fontSize = ((Control)control).Font.Size;
-                            ((Control)control).Font = new Font(font, fontSize, FontStyle.Bold);                   //文字加粗
+                            control.ForeColor = Color.LightSalmon;
+                            FontFamily font = control.Font.FontFamily;
+                            float fontSize = control.Font.Size;
+                            control.Font = new Font(font, fontSize, FontStyle.Bold);                   //文字加粗
                             break;
                         }
                     }

@@ -414,8 +414,7 @@ namespace EleInvoicePrint
         private static string GetExceptionMsg(Exception ex, string backStr)
         {
             CloseProcTipsFrmEvent?.Invoke(true, new EventArgs());
-            string ret = UtilityHeper.GetExceptionMsg(ex, backStr);
-            return ret;
+            return UtilityHeper.GetExceptionMsg(ex, backStr);
         }
 
         private static bool ImpportantErrFeedback(string ErrInfo)
