@@ -73,7 +73,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job02_RemembersThePasswordLogsOutAndForgetsItWhenUnticked()
+        public void RemembersThePasswordLogsOutAndForgetsItWhenUnticked()
         {
             Ui.Run(() =>
             {
@@ -116,7 +116,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job12_ExpensePersonsAreAddedQueriedEditedExportedDeletedAndImported()
+        public void ExpensePersonsAreAddedQueriedEditedExportedDeletedAndImported()
         {
             Ui.Run(() =>
             {
@@ -213,7 +213,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job12_AnEmptyNameOrARepeatedJobNumberSavesNoExpensePerson()
+        public void AnEmptyNameOrARepeatedJobNumberSavesNoExpensePerson()
         {
             Ui.Run(() =>
             {
@@ -243,7 +243,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job13_TheAdministratorAddsAnAccountWithPermissionsWhichLogsInWithoutAdministration()
+        public void TheAdministratorAddsAnAccountWithPermissionsWhichLogsInWithoutAdministration()
         {
             Ui.Run(() =>
             {
@@ -293,7 +293,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job13_AccountRulesEmptyFieldsRepeatedIdOrEmailAndDeletingTheAdministrator()
+        public void AccountRulesEmptyFieldsRepeatedIdOrEmailAndDeletingTheAdministrator()
         {
             Ui.Run(() =>
             {
@@ -353,7 +353,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job14_TheAdministratorAddsQueriesAndDeletesACompanyAnotherUserIsRefused()
+        public void TheAdministratorAddsQueriesAndDeletesACompanyAnotherUserIsRefused()
         {
             Ui.Run(() =>
             {
@@ -416,7 +416,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job20_AUserBindsAnEmailAndChangesThePasswordOnTheAccountPage()
+        public void AUserBindsAnEmailAndChangesThePasswordOnTheAccountPage()
         {
             Ui.Run(() =>
             {
@@ -480,7 +480,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job22_OperatorsExportedToExcelAreImportedBack()
+        public void OperatorsExportedToExcelAreImportedBack()
         {
             Ui.Run(() =>
             {
@@ -523,7 +523,7 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
-        public void Job22_ThePrinterListStartsWithTheDefaultPrinterOnce()
+        public void ThePrinterListStartsWithTheDefaultPrinterOnce()
         {
             printHelper ph = new printHelper();
             var list = ph.GetLocalPrinter();
