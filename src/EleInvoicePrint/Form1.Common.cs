@@ -493,6 +493,31 @@ namespace EleInvoicePrint
         }
 
         /// <summary>
+        /// 凭证号递增：末尾一段数字加1（保留前导零，全为9时进位加长），其前后的非数字部分不变；不含数字时原样返回
+        /// </summary>
+        public static string IncVoucherNoDigits(string str)
+        {
+            int numEnd = str.Length;
+            while (numEnd > 0 && (str[numEnd - 1] < '0' || str[numEnd - 1] > '9'))
+                numEnd--;
+            int numStart = numEnd;
+            while (numStart > 0 && str[numStart - 1] >= '0' && str[numStart - 1] <= '9')
+                numStart--;
+            if (numStart == numEnd)
+                return str;
+            char[] digits = str.Substring(numStart, numEnd - numStart).ToCharArray();
+            int pos = digits.Length - 1;
+            while (pos >= 0 && digits[pos] == '9')
+            {
+                digits[pos] = '0';
+                pos--;
+            }
+            if (pos >= 0)
+                digits[pos]++;
+            return str.Substring(0, numStart) + (pos < 0 ? "1" : "") + new string(digits) + str.Substring(numEnd);
+        }
+
+        /// <summary>
         /// 取字符串末尾len个字符，不足时返回整串
         /// </summary>
         public static string GetLastStr(string str, int len)

@@ -735,35 +735,7 @@ namespace EleInvoicePrint
                             }
                             else
                             {//编号中实际转换为数值的部分增加后重新组合
-                                string PzhStr1 = "";        //数字前的部分
-                                string PzhStr2 = "";        //数字部分
-                                int DigitEnd = InvoPzhStr.Length;
-                                while (DigitEnd > 0 && (InvoPzhStr[DigitEnd - 1] < '0' || InvoPzhStr[DigitEnd - 1] > '9'))
-                                {
-                                    DigitEnd--;
-                                }
-                                int DigitStart = DigitEnd;
-                                while (DigitStart > 0 && InvoPzhStr[DigitStart - 1] >= '0' && InvoPzhStr[DigitStart - 1] <= '9')
-                                {
-                                    DigitStart--;
-                                }
-                                if (DigitEnd > DigitStart)
-                                {
-                                    PzhStr1 = InvoPzhStr.Substring(0, DigitStart);
-                                    char[] DigitArr = InvoPzhStr.Substring(DigitStart, DigitEnd - DigitStart).ToCharArray();
-                                    int j = DigitArr.Length - 1;
-                                    while (j >= 0 && DigitArr[j] == '9')
-                                    {
-                                        DigitArr[j] = '0';
-                                        j--;
-                                    }
-                                    if (j >= 0)
-                                    {
-                                        DigitArr[j]++;
-                                    }
-                                    PzhStr2 = (j < 0 ? "1" : "") + new string(DigitArr);
-                                    InvoPzhStr = PzhStr1 + PzhStr2 + InvoPzhStr.Substring(DigitEnd);
-                                }
+                                InvoPzhStr = IncVoucherNoDigits(InvoPzhStr);
                                 if (BillType == CurInputBillTypeEnum.INPUT_INVO)
                                 {
                                     InputPzhTb.Text = InvoPzhStr;

@@ -708,30 +708,11 @@ namespace EleInvoicePrint
                     {
                         if (!string.IsNullOrEmpty(TicketExpNoTb.Text.Trim()))//凭证号不为空则递增处理
                         {
-                            string headString = "";
-                            string originNumString = "";
                             string strSrc = TicketExpNoTb.Text.Trim();
-                            int numEnd = strSrc.Length;
-                            while (numEnd > 0 && (strSrc[numEnd - 1] < '0' || strSrc[numEnd - 1] > '9'))
-                                numEnd--;
-                            int numStart = numEnd;
-                            while (numStart > 0 && strSrc[numStart - 1] >= '0' && strSrc[numStart - 1] <= '9')
-                                numStart--;
-                            headString = strSrc.Substring(0, numStart);
-                            originNumString = strSrc.Substring(numStart, numEnd - numStart);
-                            if (originNumString.Length > 0)//凭证号不含数字则不递增
+                            string strNew = IncVoucherNoDigits(strSrc);
+                            if (strNew != strSrc)//凭证号不含数字则不递增
                             {
-                                char[] digits = originNumString.ToCharArray();
-                                int pos = digits.Length - 1;
-                                while (pos >= 0 && digits[pos] == '9')
-                                {
-                                    digits[pos] = '0';
-                                    pos--;
-                                }
-                                if (pos >= 0)
-                                    digits[pos]++;
-                                strSrc = headString + (pos < 0 ? "1" : "") + new string(digits) + strSrc.Substring(numEnd);
-                                TicketExpNoTb.Text = strSrc;
+                                TicketExpNoTb.Text = strNew;
                             }
                         }
                     }
