@@ -226,20 +226,8 @@ namespace EleInvoMgmtProfession
                 {
                     rnString += item.Text + "\r\n";
                 }
-                try
-                {
-                    wstream.WriteLine(rnString);
-                    MessageBoxEx.Show(this, "导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                catch (Exception er)
-                {
-                    MessageBoxEx.Show(this, "导出失败\r\n" + UtilityHeper.GetExceptionMsg(er, null), "错误提示"
-                        , MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                finally
-                {
-                    wstream.Close();
-                }
+                wstream.WriteLine(rnString);
+                MessageBoxEx.Show(this, "导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             }
             catch (Exception er)

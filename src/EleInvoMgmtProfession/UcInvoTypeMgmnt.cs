@@ -221,19 +221,8 @@ namespace EleInvoMgmtProfession
                 {
                     str = str + item.Text + "\r\n";
                 }
-                try
-                {
-                    ss.WriteLine(str);
-                    MessageBoxExHelper.MessageBoxEx.Show(this, "导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                catch (Exception ee)
-                {
-                    MessageBoxExHelper.MessageBoxEx.Show(this, "导出失败\r\n" + Utility.UtilityHeper.GetExceptionMsg(ee, null), "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                finally
-                {
-                    ss.Close();
-                }
+                ss.WriteLine(str);
+                MessageBoxExHelper.MessageBoxEx.Show(this, "导出成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             }
             catch (Exception ee)
