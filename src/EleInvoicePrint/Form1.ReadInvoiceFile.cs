@@ -324,14 +324,16 @@ namespace EleInvoicePrint
                             }
                         }
                     }
-                    foreach (Image img in imageL) img.Dispose();
-                    imageL.Clear();
                 }
                 catch (Exception ex)
                 {
                     fContinue = false;//即使打开失败后续还得继续
-                    foreach (Image img in imageL) img.Dispose();
                     Console.WriteLine("读取PDF或OFD文件图片出错：" + ex.Message);
+                }
+                finally
+                {
+                    foreach (Image img in imageL) img.Dispose();
+                    imageL.Clear();
                 }
                 string txt = "";
                 try
