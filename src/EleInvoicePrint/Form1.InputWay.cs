@@ -284,7 +284,7 @@ namespace EleInvoicePrint
 		{
 			BcInvoVeriRetValClass result = new BcInvoVeriRetValClass();
 			Uri uri = new Uri(qrUrl);
-			if (!uri.Host.StartsWith("bcfp"))
+			if (!uri.Host.StartsWith("bcfp") || !uri.Host.EndsWith(".chinatax.gov.cn", StringComparison.OrdinalIgnoreCase))
 			{
 				Console.WriteLine("不是区块链电子普通发票");
 				return result;

@@ -417,6 +417,12 @@ namespace EleInvoicePrint.Tests
                 Assert.Contains(ReadOneFile(f, bad), t => t.Contains("OFD电子发票解析出错"));
                 Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
                 Assert.Equal(3, Records().Length);
+
+                //a blockchain invoice's address on a bcfp host that is not the tax office's is not asked
+                Form1.BlockchainInvoiceRegion = "";
+                ReadOneFile(f, MakePdf(dir, "https://bcfp.shenzhen.example.com/verify/scan?hash=0a1b2c3d4e5f&bill_num=12345678&total_amount=11300", "bc.pdf"));
+                Assert.Equal("", Form1.BlockchainInvoiceRegion);
+                Assert.Equal("", Ui.Get<TextBox>(f, "InputInvoNoTb").Text);
             });
         }
 
