@@ -99,13 +99,10 @@ namespace EleInvoMgmtProfession
                             MessageBoxEx.Show(ParentFrm, "当前选择连接的是串口扫码枪，请点击“检查串口”按钮检查当前的串口号是否可用！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        else if (!this.fRs232ConnOk)
-                        {
-                            if (MessageBoxEx.Show(ParentFrm, "当前选择连接的是串口扫码枪，未对扫码枪的连接进行校准！\r\n是否执行校准？", "提示",
+                        else if (!this.fRs232ConnOk && MessageBoxEx.Show(ParentFrm, "当前选择连接的是串口扫码枪，未对扫码枪的连接进行校准！\r\n是否执行校准？", "提示",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, new[] { "执行校准", "暂不校准" }) == DialogResult.Yes)
-                            {
-                                return;
-                            }
+                        {
+                            return;
                         }
                         else
                         {
