@@ -88,7 +88,7 @@ namespace EleInvoicePrint
             {
                 if (softWorkMode == softWorkModeEnum.NET_VAR_CLIENT)
                 {
-                    if (MessageBox.Show("连接服务器数据库出错！\r\n当前选择连接的服务器IP为：" + SqlServerHelp.ServIp + "\r\n数据库端口为：" + SqlServerHelp.ServDbPort + "\r\n如需更改请点击“设置”按钮！", "登录提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.Yes)
+                    if (MessageBoxExHelper.MessageBoxEx.Show(this, "连接服务器数据库出错！\r\n当前选择连接的服务器IP为：" + SqlServerHelp.ServIp + "\r\n数据库端口为：" + SqlServerHelp.ServDbPort + "\r\n如需更改请点击“设置”按钮！", "登录提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, new string[] { "确定", "设置" }) == DialogResult.No)
                     {
                         ServOrClientSelGb.Enabled = true;
                         SelMorePcRunModeTips.Visible = true;
@@ -182,7 +182,7 @@ namespace EleInvoicePrint
                 });
                 if (!fClientConnServSate)
                 {
-                    if (MessageBoxExHelper.MessageBoxEx.Show(this, "连接服务器失败！\r\n当前选择连接的服务器IP为：" + SqlServerHelp.ServIp + "\r\n服务器端口为：" + RemoteServSocketPort + "\r\n请确认服务器端软件是否已开启！\r\n如需更改请点击“设置”按钮！", "登录提示", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.No)
+                    if (MessageBoxExHelper.MessageBoxEx.Show(this, "连接服务器失败！\r\n当前选择连接的服务器IP为：" + SqlServerHelp.ServIp + "\r\n服务器端口为：" + RemoteServSocketPort + "\r\n请确认服务器端软件是否已开启！\r\n如需更改请点击“设置”按钮！", "登录提示", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, new string[] { "确定", "设置" }) == DialogResult.No)
                     {
                         SoftRunModeSelPage.Parent = MainTabControl;
                         MainTabControl.SelectedTab = SoftRunModeSelPage;

@@ -386,6 +386,62 @@ namespace EleInvoicePrint.Tests
         }
 
         [Fact]
+        public void AClientThatCannotReachTheServerOrItsDatabaseIsOfferedTheWorkModePage()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f;
+                using (new DialogAnswerer())
+                {
+                    f = MainWindow.Start();
+                }
+                TabControl tabs = Ui.Get<TabControl>(f, "MainTabControl");
+                string oldPort = SystemConfigHelper.GetConfigData(Form1.sysCfgFileName, "ServPort", string.Empty);
+                string oldIp = ElneTo.DatabaseHelp.SqlServerHelp.ServIp;
+                string oldDbPort = ElneTo.DatabaseHelp.SqlServerHelp.ServDbPort;
+                string oldConnStr = ElneTo.DatabaseHelp.SqlServerHelp.ConfigSqlConnStr;
+                ElneTo.DatabaseHelp.SqlServerHelp.ServIp = "127.0.0.1";
+                Form1.softWorkMode = Form1.softWorkModeEnum.NET_VAR_CLIENT;
+                //登录 is refused with the text given; 设置 on its box opens the work-mode page
+                Action<string> logInAndPressSettings = refusal =>
+                {
+                    tabs.SelectedTab = Ui.Get<TabPage>(f, "LoginPage");
+                    using (var dlg = new DialogAnswerer(DialogResult.OK))
+                    {
+                        dlg.Buttons.Enqueue("设置");
+                        MainWindow.LogIn(f, "001", "123456");
+                        Assert.Contains(dlg.Texts, t => t.Contains(refusal));
+                    }
+                    Assert.Equal("SoftRunModeSelPage", tabs.SelectedTab.Name);
+                };
+                try
+                {
+                    //no server listens on its port
+                    SystemConfigHelper.WriteConfigData(Form1.sysCfgFileName, "ServPort", FreePort().ToString());
+                    logInAndPressSettings("连接服务器失败");
+
+                    //nor a database server on the database port: the page opens with the client mode chosen
+                    Form1.DbType = Form1.dbTypeEnum.MSSQL;
+                    ElneTo.DatabaseHelp.SqlServerHelp.ServDbPort = FreePort().ToString();
+                    ElneTo.DatabaseHelp.SqlServerHelp.ConfigSqlConnStr = ElneTo.DatabaseHelp.SqlServerHelp.GetDbConnStr("config");
+                    logInAndPressSettings("连接服务器数据库出错");
+                    Assert.True(Ui.Get<RadioButton>(f, "selClient_rb").Checked);
+                    Assert.Equal("", GlobalVars.opUserMsg.id);
+                }
+                finally
+                {
+                    Form1.DbType = Form1.dbTypeEnum.SQLITE;
+                    Form1.softWorkMode = Form1.softWorkModeEnum.SINGLE_VAR;
+                    ElneTo.DatabaseHelp.SqlServerHelp.ServIp = oldIp;
+                    ElneTo.DatabaseHelp.SqlServerHelp.ServDbPort = oldDbPort;
+                    ElneTo.DatabaseHelp.SqlServerHelp.ConfigSqlConnStr = oldConnStr;
+                    SystemConfigHelper.WriteConfigData(Form1.sysCfgFileName, "ServPort", oldPort);
+                }
+                MainWindow.Close(f);
+            });
+        }
+
+        [Fact]
         public void WorkModeSettingsRefuseABadDatabasePortOrServerAddressAndKeepTheOldSettings()
         {
             Ui.Run(() =>
