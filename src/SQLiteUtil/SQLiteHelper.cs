@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
+using System.Text.RegularExpressions;
 
 namespace SQLiteUtil
 {
@@ -985,6 +986,7 @@ namespace SQLiteUtil
         /// </summary>
         private static SQLiteDataAdapter GetDataAdapter(string sqlStr, string DbFileFullName, List<SQLiteParameter> pars)
         {
+            SQLiteConnection conn = new SQLiteConnection();     //适配器填充时再打开，故不用共用的连接
             SQLiteDataAdapter adapter = new SQLiteDataAdapter();
             try
             {
@@ -1233,34 +1235,38 @@ namespace SQLiteUtil
             DbConnStrBuilder = new SQLiteConnectionStringBuilder();
             DbConnStrBuilder.DataSource = DbFileFullName;
             DbConnStrBuilder.Password = SQLiteDbPsw;
-            SQLiteConnection mycon = new SQLiteConnection();
-            mycon.ConnectionString = DbConnStrBuilder.ConnectionString;
-            mycon.Open();
-            DbTransaction trans = mycon.BeginTransaction();
-            SQLiteCommand com = new SQLiteCommand(mycon);
-            string colnames = "";
-            string colvalues = "";
-
-            for (int i = 0; i < dt.Rows.Count; i++)
+            using (SQLiteConnection mycon = new SQLiteConnection())
             {
-                for (int j = 0; j < dt.Columns.Count; j++)
+                mycon.ConnectionString = DbConnStrBuilder.ConnectionString;
+                mycon.Open();
+                using (DbTransaction trans = mycon.BeginTransaction())
+                using (SQLiteCommand com = new SQLiteCommand(mycon))
                 {
-                    if (j == 0)
+                    string colnames = "";
+                    string colvalues = "";
+
+                    for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        colnames = dt.Columns[j].ColumnName;
-                        colvalues = "'" + dt.Rows[i][j].ToString().Replace("'", "’") + "'";
+                        for (int j = 0; j < dt.Columns.Count; j++)
+                        {
+                            if (j == 0)
+                            {
+                                colnames = dt.Columns[j].ColumnName;
+                                colvalues = "'" + dt.Rows[i][j].ToString().Replace("'", "’") + "'";
+                            }
+                            else
+                            {
+                                colnames = colnames + "," + dt.Columns[j].ColumnName;
+                                colvalues = colvalues + ",'" + dt.Rows[i][j].ToString().Replace("'", "’") + "'";
+                            }
+                        }
+                        string strSqlstr = "INSERT INTO " + TabName + " (" + colnames + ") VALUES (" + colvalues + ")";
+                        com.CommandText = strSqlstr;
+                        com.ExecuteNonQuery();
                     }
-                    else
-                    {
-                        colnames = colnames + "," + dt.Columns[j].ColumnName;
-                        colvalues = colvalues + ",'" + dt.Rows[i][j].ToString().Replace("'", "’") + "'";
-                    }
+                    trans.Commit();
                 }
-                string strSqlstr = "INSERT INTO " + TabName + " (" + colnames + ") VALUES (" + colvalues + ")";
-                com.CommandText = strSqlstr;
-                com.ExecuteNonQuery();
             }
-            trans.Commit();
         }
 
         /// <summary>
@@ -1284,7 +1290,7 @@ namespace SQLiteUtil
                 SQLiteDataReader read = com.ExecuteReader();
                 while (read.Read())
                 {
-                    flag = read["sql"].ToString().Contains(FieldName);
+                    flag = Regex.IsMatch(read["sql"].ToString(), @"[(,]\s*['""\[`]?" + Regex.Escape(FieldName) + @"['""\]`]?[\s,)]", RegexOptions.IgnoreCase);
                     break;
                 }
             }

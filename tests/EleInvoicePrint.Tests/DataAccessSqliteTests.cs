@@ -56,6 +56,8 @@ namespace EleInvoicePrint.Tests
             Assert.True(SQLiteHelper.CreateDataTable(db, "DbVerInfo", new Dictionary<string, string> { { "DbName", "varchar(100)" } }));
 
             Assert.False(SQLiteHelper.JudgeFieldExist(db, "userMsg", "RdPdfWayInput"));
+            //a name that only a longer field's name holds is no field
+            Assert.False(SQLiteHelper.JudgeFieldExist(db, "userMsg", "user"));
             Assert.True(SQLiteHelper.AddNewFields2DbTab(db, "SoftCfg", "userMsg", new Dictionary<string, string> { { "RdPdfWayInput", "20" }, { "ModifyRec", "20" } }));
             Assert.True(SQLiteHelper.JudgeFieldExist(db, "userMsg", "ModifyRec"));
             Assert.Equal(10, SQLiteHelper.GetTabAllRecord(db, "userMsg").Columns.Count);
@@ -80,6 +82,23 @@ namespace EleInvoicePrint.Tests
             Assert.True(SQLiteHelper.MultCondDelTabRecord(db, "bxr_msg", Item("bxrgh", "12053751")));
             Assert.False(SQLiteHelper.MatchItemValue(db, "bxr_msg", "bxrgh", "12053751"));
             Assert.Single(SQLiteHelper.GetTabAllRecord(db, "bxr_msg").Rows);
+
+            //a bulk insert that fails on its second row adds none and leaves the file free for the next write
+            SQLiteHelper.ExcuteNonSQL("CREATE TABLE bulkTab (a varchar(10) UNIQUE)", db);
+            DataTable bulk = new DataTable();
+            bulk.Columns.Add("a");
+            bulk.Rows.Add("x");
+            bulk.Rows.Add("x");
+            Assert.ThrowsAny<Exception>(() => SQLiteHelper.InsertDataBulkWay(db, "bulkTab", bulk));
+            Assert.True(SQLiteHelper.InsertNewVals(db, "bulkTab", Item("a", "y")));
+            Assert.Single(SQLiteHelper.GetTabAllRecord(db, "bulkTab").Rows);
+
+            //an adapter reads its own database, whichever file the helper opened since
+            System.Data.SQLite.SQLiteDataAdapter adapter = SQLiteHelper.GetDataAdapter("SELECT * FROM bxr_msg", db);
+            Assert.False(SQLiteHelper.IsTableExist(Path.Combine(TestUtil.NewDir(), "other.db"), "bxr_msg"));
+            DataTable filled = new DataTable();
+            adapter.Fill(filled);
+            Assert.Equal("O'Neil", filled.Rows[0]["bxrm"]);
         }
     }
 }
