@@ -306,10 +306,11 @@ namespace EleInvoicePrint
                 {
                     try
                     {
-                        TmpMsSlqMultItem.val = UserMgmtDgv.SelectedRows[0].Cells["userNo"].Value.ToString().Trim();
+                        //表格和进度条只在界面线程里读写
+                        TmpMsSlqMultItem.val = (string)Invoke(new Func<string>(() => UserMgmtDgv.SelectedRows[0].Cells["userNo"].Value.ToString().Trim()));
                         if (TmpMsSlqMultItem.val == "001")
                         {
-                            UserMgmtDgv.SelectedRows[0].Selected = false;
+                            Invoke(new Action(() => UserMgmtDgv.SelectedRows[0].Selected = false));
                             continue;
                         }
                         if (DbType == dbTypeEnum.SQLITE)
@@ -321,13 +322,19 @@ namespace EleInvoicePrint
                             ErrMsg = "用户" + TmpMsSlqMultItem.val + "删除失败！";
                             break;
                         }
-                        UserMgmtDgv.Rows.Remove(UserMgmtDgv.SelectedRows[0]);
-                        UserMgmtDgv.Update();
-                        Thread.Sleep(50);
-                        if (ProcStatProgBar.Value < ProcStatProgBar.Maximum)
+                        Invoke(new Action(() =>
                         {
-                            ProcStatProgBar.Value++;
-                        }
+                            UserMgmtDgv.Rows.Remove(UserMgmtDgv.SelectedRows[0]);
+                            UserMgmtDgv.Update();
+                        }));
+                        Thread.Sleep(50);
+                        Invoke(new Action(() =>
+                        {
+                            if (ProcStatProgBar.Value < ProcStatProgBar.Maximum)
+                            {
+                                ProcStatProgBar.Value++;
+                            }
+                        }));
                     }
                     catch (Exception ex)
                     {
@@ -380,7 +387,8 @@ namespace EleInvoicePrint
                 {
                     try
                     {
-                        TmpMsSlqMultItem.val = ExpPersonMgmtDgv.SelectedRows[0].Cells["bxrgh"].Value.ToString().Trim();
+                        //表格和进度条只在界面线程里读写
+                        TmpMsSlqMultItem.val = (string)Invoke(new Func<string>(() => ExpPersonMgmtDgv.SelectedRows[0].Cells["bxrgh"].Value.ToString().Trim()));
                         if (DbType == dbTypeEnum.SQLITE)
                             ret = SQLiteHelper.MultCondDelTabRecord(SQLiteHelper.CfgDbFullName, "bxr_msg", new MsSlqMultItems[] { TmpMsSlqMultItem });
                         else
@@ -390,13 +398,19 @@ namespace EleInvoicePrint
                             ErrMsg = "报销人" + TmpMsSlqMultItem.val + "删除失败！";
                             break;
                         }
-                        ExpPersonMgmtDgv.Rows.Remove(ExpPersonMgmtDgv.SelectedRows[0]);
-                        ExpPersonMgmtDgv.Update();
-                        Thread.Sleep(50);
-                        if (ProcStatProgBar.Value < ProcStatProgBar.Maximum)
+                        Invoke(new Action(() =>
                         {
-                            ProcStatProgBar.Value++;
-                        }
+                            ExpPersonMgmtDgv.Rows.Remove(ExpPersonMgmtDgv.SelectedRows[0]);
+                            ExpPersonMgmtDgv.Update();
+                        }));
+                        Thread.Sleep(50);
+                        Invoke(new Action(() =>
+                        {
+                            if (ProcStatProgBar.Value < ProcStatProgBar.Maximum)
+                            {
+                                ProcStatProgBar.Value++;
+                            }
+                        }));
                     }
                     catch (Exception ex)
                     {
