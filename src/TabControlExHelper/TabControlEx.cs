@@ -330,6 +330,7 @@ namespace TabControlExHelper
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
 			// A full repaint is needed because the hover state is only recomputed inside OnPaint.
 			Invalidate();
 		}
@@ -338,7 +339,7 @@ namespace TabControlExHelper
 		{
 			// The base selects the clicked tab under Mono (on Windows the native control already has).
 			base.OnMouseDown(e);
-			if (showclose_button)
+			if (showclose_button && SelectedIndex >= 0)
 			{
 				Point point = PointToClient(MousePosition);
 				point.Offset(2, -8);

@@ -212,6 +212,24 @@ namespace EleInvoicePrint.Tests
             }
         }
 
+        [Fact]
+        public void TabControlExRaisesItsMouseEventsAndTakesAClickWhenItHasNoPage()
+        {
+            Ui.Run(() =>
+            {
+                using (var tabs = new TabControlExHelper.TabControlEx { Size = new Size(300, 200) })
+                {
+                    int moves = 0, downs = 0;
+                    tabs.MouseMove += (s, e) => moves++;
+                    tabs.MouseDown += (s, e) => downs++;
+                    Ui.Raise(tabs, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+                    Ui.Raise(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    Assert.Equal(1, moves);
+                    Assert.Equal(1, downs);
+                }
+            });
+        }
+
         /// <summary>
         /// The manifest names are those new ComponentResourceManager(typeof(X)) opens for each form.
         /// </summary>
