@@ -39,7 +39,7 @@ namespace EleInvoicePrint
                 }
                 return;
             }
-            if (textBox20.Text.Trim().Equals(string.Empty) && textBox24.Text.Trim().Equals(string.Empty) && textBox25.Text.Trim().Equals(string.Empty) && BxrGlBmSelCb.Text.Trim().Equals(string.Empty))
+            if (textBox44.Text.Trim().Equals(string.Empty) && textBox20.Text.Trim().Equals(string.Empty) && textBox24.Text.Trim().Equals(string.Empty) && textBox25.Text.Trim().Equals(string.Empty) && BxrGlBmSelCb.Text.Trim().Equals(string.Empty))
             {
                 #region 查询所有记录
                 try

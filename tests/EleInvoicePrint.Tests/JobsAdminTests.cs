@@ -208,6 +208,20 @@ namespace EleInvoicePrint.Tests
                 }
                 dt = Rows("SELECT * FROM bxr_msg WHERE bxrgh = 'T9001'");
                 Assert.Equal("出纳", dt.Rows[0]["bxrzw"]);
+
+                // 只按姓名简拼查询
+                SQLiteHelper.ExcuteNonSQL("INSERT INTO bxr_msg (bxrmjp, bxrm, bxrgh, bxrbm) VALUES ('LS', '李四', 'T9002', '市场部')", SQLiteHelper.CfgDbFullName);
+                foreach (string box in new[] { "textBox20", "textBox24", "textBox25" })
+                {
+                    Ui.Get<TextBox>(f, box).Text = "";
+                }
+                Ui.Get<ComboBox>(f, "BxrGlBmSelCb").Text = "";
+                Ui.Get<TextBox>(f, "textBox44").Text = "ZXM";
+                using (new DialogAnswerer())
+                {
+                    Press(f, "QryExperInfoBtn");
+                }
+                Assert.Equal("T9001", dgv.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).Cells["bxrgh"].Value);
                 MainWindow.Close(f);
             });
         }
