@@ -286,9 +286,9 @@ namespace EleInvoicePrint
                 {
                     if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(this.InputInvoIncTaxAmnttb.Text.Trim(), out parsedAmnt))
                     {
-                        cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) / (1M + cacuSlv);
+                        cacuPrice = parsedAmnt / (1M + cacuSlv);
                         this.InputInvoNoTaxAmntTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
-                        cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) - cacuPrice;
+                        cacuPrice = parsedAmnt - cacuPrice;
                         InputSeTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
                     }
                 }
@@ -296,9 +296,9 @@ namespace EleInvoicePrint
                 {
                     if (!this.InputInvoIncTaxAmnttb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(this.InputInvoIncTaxAmnttb.Text.Trim(), out parsedAmnt))
                     {
-                        cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) / (1M + cacuSlv);
+                        cacuPrice = parsedAmnt / (1M + cacuSlv);
                         InputInvoNoTaxAmntTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
-                        cacuPrice = Decimal.Parse(this.InputInvoIncTaxAmnttb.Text.Trim()) - cacuPrice;
+                        cacuPrice = parsedAmnt - cacuPrice;
                         InputSeTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
                     }
                 }
@@ -306,9 +306,9 @@ namespace EleInvoicePrint
                 {
                     if (!InputInvoNoTaxAmntTb.Text.Trim().Equals(string.Empty) && Decimal.TryParse(InputInvoNoTaxAmntTb.Text.Trim(), out parsedAmnt))
                     {
-                        cacuPrice = cacuSlv * Decimal.Parse(InputInvoNoTaxAmntTb.Text.Trim());
+                        cacuPrice = cacuSlv * parsedAmnt;
                         InputSeTb.Text = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
-                        cacuPrice = cacuPrice + Decimal.Parse(InputInvoNoTaxAmntTb.Text.Trim());
+                        cacuPrice = cacuPrice + parsedAmnt;
                         strTemp = Math.Round(cacuPrice, 2, MidpointRounding.AwayFromZero).ToString();
                         InputInvoIncTaxAmnttb.Text = strTemp;
                     }
