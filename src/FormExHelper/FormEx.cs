@@ -454,10 +454,6 @@ using System.ComponentModel;
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                         DeleteObject(_hbmp);
                 }
-                using (Graphics gs = Graphics.FromImage(_img))
-                {
-                    gs.DrawImage(_img, 0, 0, _img.Width, _img.Height);
-                }
 
                 _formIconImg = _img;
                 FormIconPb.Image = _formIconImg;
